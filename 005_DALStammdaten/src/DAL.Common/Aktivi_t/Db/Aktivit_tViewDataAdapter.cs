@@ -1,0 +1,13 @@
+namespace DAL.Aktivität
+{
+	public enum AktivitätViewListSortColumns
+	{
+		Status,
+		Kontakt,
+		Verantwortlicher,
+		Beschreibung,
+		Termin,
+		Bemerkung,
+		Erfasser
+	}
+}

@@ -1,0 +1,11 @@
+namespace DAL.Artikel
+{
+	public enum ArtikelBatchnummerViewListSortColumns
+	{
+		Batchnummer,
+		ArtikelNummer,
+		MatchCode,
+		Bezeichnung,
+		ErstelltAm
+	}
+}

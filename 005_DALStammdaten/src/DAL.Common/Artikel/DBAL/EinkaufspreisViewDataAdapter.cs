@@ -1,0 +1,9 @@
+namespace DAL.Artikel
+{
+	public enum EinkaufspreisViewListSortColumns
+	{
+		Lieferant,
+		Einkaufspreis,
+		Währung
+	}
+}

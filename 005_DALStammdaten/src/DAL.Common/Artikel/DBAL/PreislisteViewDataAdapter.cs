@@ -1,0 +1,12 @@
+namespace DAL.Artikel
+{
+	public enum PreislisteViewListSortColumns
+	{
+		Preisliste,
+		Artikelnummer,
+		Artikelbezeichnung,
+		GültikkeitAb,
+		Verkaufspreis,
+		Währung
+	}
+}

@@ -1,0 +1,9 @@
+namespace DAL.Berechtigung
+{
+	public enum BerechtigungViewListSortColumns
+	{
+		Benutzername,
+		Benutzerrolle,
+		Kontakt
+	}
+}

@@ -1,0 +1,11 @@
+namespace DAL.Einkaufskondition
+{
+	public enum EinkaufskonditionViewListSortColumns
+	{
+		Preisliste,
+		Warengruppe,
+		Artikelnummer,
+		Artikelbezeichnung,
+		Artikelcode
+	}
+}

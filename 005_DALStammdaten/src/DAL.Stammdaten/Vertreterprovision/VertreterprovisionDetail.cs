@@ -1,0 +1,16 @@
+namespace DAL.Vertreterprovision
+{
+    /// <summary>
+    ///  Liste der Spalten des Anzeige-Views
+    /// </summary>
+    public enum VertreterprovisionViewListSortColumns
+    {
+        Kunde,
+        Preisliste,
+        Warengruppe,
+        Artikelnummer,
+        Artikelbezeichnung,
+        Artikelcode
+    }
+    
+}

@@ -1,0 +1,11 @@
+namespace DAL.Kontakt.Forms
+{
+	public enum KontakteControlMaske
+	{
+		Kontaktdaten,
+		Zusatzdaten,
+		Aktivitäten,
+		Bemerkungen,
+		Kundeninfo
+	}
+}
