@@ -77,7 +77,7 @@ namespace DAL.Stammdaten
 			DAL.Berechtigung.Berechtigung _Benutzer = new DAL.Berechtigung.Berechtigung(this.Database.ServerConnection, Tabellennamen);
 			_Benutzer.Refresh(this.Berechtigungen[Benutzername].ID);
 			Debug.Assert(!_Benutzer.Empty);
-			Benutzer = _Benutzer.Kontakt;
+			Benutzer = ((BerechtigungItem)_Benutzer).Kontakt;
 			Debug.Assert(Benutzer != null);
 			_Benutzerfilter = Benutzer;
 		}

@@ -321,14 +321,6 @@ namespace DAL.Konfiguration
 	//				 14 AlsLieferdatum drucken Ja/Nein
 	//				 15 TotalGewicht drucken Ja/Nein
 	//				 16 Kundentelefon drucken Ja/Nein
-	public enum BelegKonfigId
-	{
-		KundenNummer = 13,
-		AlsLieferdatum,
-		TotalGewicht,
-		KundenTelefon
-	}
-
 	public class BelegKonfigurationItemView : KonfigurationItemView
 	{
 		public BelegKonfigurationItemView( KonfigurationItemView other ):base( other )

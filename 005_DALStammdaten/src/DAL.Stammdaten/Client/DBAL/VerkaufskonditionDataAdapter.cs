@@ -6,7 +6,7 @@ namespace DAL.Verkaufskondition.DBAL
     using System.Text;
     using System.Data;
     using System.Data.Common;
-    using DBAL.SQL.Client;
+    using global::DBAL.SQL.Client;
     using DAL.Common;
     using DAL.Common.DBAL;
 

@@ -3,7 +3,7 @@ using System;
 namespace DAL.Verkaufskondition.DBAL
 {
 	using System.Data;
-	using DBAL.SQL.Client;
+	using global::DBAL.SQL.Client;
 	using System.Collections;
 	using DAL.Konstante;
 	using DAL.Common;

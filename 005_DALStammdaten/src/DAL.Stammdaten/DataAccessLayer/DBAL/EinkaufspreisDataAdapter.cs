@@ -7,6 +7,7 @@ using DAL.Master;
 
 namespace DAL.Artikel.DBAL
 {
+	using DBAL = global::DBAL;
 	/// <summary>
 	/// Represents a Data Adapter object
 	/// </summary>

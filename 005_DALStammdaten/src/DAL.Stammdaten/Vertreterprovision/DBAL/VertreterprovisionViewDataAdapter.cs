@@ -8,16 +8,6 @@ using DAL.Common.DBAL;
 
 namespace DAL.Vertreterprovision.DBAL
 {
-	public enum VertreterprovisionViewListSortColumns
-	{
-		Kunde,
-		Preisliste,
-		Warengruppe,
-		Artikelnummer,
-		Artikelbezeichnung,
-		Artikelcode
-	}
-	
 	public class VertreterprovisionViewDataAdapter : DALItemViewDataAdapter
 	{
 		public static readonly SortedList ColumnNames;

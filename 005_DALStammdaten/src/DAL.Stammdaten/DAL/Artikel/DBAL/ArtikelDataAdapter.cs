@@ -257,7 +257,7 @@ namespace DAL.Artikel.DBAL
             FetchType type = FetchType.EAN;
             SetupFetchBase(FetchCommand, LagerabbuchungBeiLSDruck);
 
-            SelectCommand.Parameters.Add(new SqlParameter("@FetchDir", FetchDirection.FIRST.ToString()));
+            SelectCommand.Parameters.Add(new SqlParameter("@FetchDir", FetchDirection.First.ToString()));
             SelectCommand.Parameters.Add(new SqlParameter("@FetchType", type.ToString()));
             SelectCommand.Parameters.Add(new SqlParameter("@Artikelnummer", ean));
         }

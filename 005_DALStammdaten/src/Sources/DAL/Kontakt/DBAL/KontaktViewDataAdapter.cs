@@ -5,6 +5,7 @@ using DBAL.SQL.Client;
 
 namespace DAL.Kontakt.DBAL
 {
+	using Kontakt = global::DAL.Kontakt;
 	/// <summary>
 	/// Der DataAdapter für die Datenbankinteraktionen der Klasse View 
 	/// (KontaktView)
