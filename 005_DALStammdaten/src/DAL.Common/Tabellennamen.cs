@@ -109,3 +109,16 @@ namespace DAL.SQLStrings { }
 namespace DAL.Warengruppe { }
 namespace DBAL.Util { }
 namespace DBAL.SQL.Server { }
+namespace DBAL.SQL.Client.Enums { }
+namespace DAL.Auftragsbearbeitung { }
+namespace DAL.Auftragsbearbeitung.Forms { }
+namespace DAL.Firmendaten.Forms { }
+namespace DAL.Model.Client { }
+
+// Bedingungen einer WHERE-Klausel; nur als Alias importiert, nirgends benutzt.
+namespace DAL.Common.ADO
+{
+	public class WhereRule { }
+	public enum WhereOp { }
+	public enum WhereBool { }
+}

@@ -156,7 +156,7 @@ namespace DAL.ImportExport.Forms
 			// Datei suchen
 			SaveFileDialog dlg = new SaveFileDialog();
 
-			KonstanteViewList kvl = ((DAL.Stammdaten.FirmenStammdaten)_FirmenDaten).Konstanten[KonstanteKennung.b_Artikelstamm_Scanner_Exportieren];
+			KonstanteViewList kvl = ((DAL.Stammdaten.FirmenStammdaten)_FirmenDaten).Konstanten[KonstanteKennung.Scanner];
 			foreach (DAL.Konstante.KonstanteItemView kiv in kvl)
 			{
 				if (kiv.Nummer == 1) ExportDefaultPath = kiv.Wert;

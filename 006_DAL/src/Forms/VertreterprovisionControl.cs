@@ -10,6 +10,7 @@ using DAL.Kontakt;
 using DAL.Kontakt.Forms;
 using DAL.Artikel;
 using DAL.Artikel.Forms;
+using Galtaza = Teslab;
 
 namespace DAL.Vertreterprovision.Forms
 {
@@ -100,7 +101,7 @@ namespace DAL.Vertreterprovision.Forms
             KundenTextBoxes.DefaultValue = KontaktItemView.AlleAdressen;
             TextBoxArtikelnummer.DefaultValue = ArtikelItemView.AlleArtikel;
             TextBoxArtikelCode.DefaultValue = ArtikelItemView.AlleArtikel;
-            ComboBoxPreisliste.DefaultValue = (DALItemView)((FirmenStammdaten)_FirmenDaten).Standardwerte[KonstanteKennung.PREISLISTE];
+            ComboBoxPreisliste.DefaultValue = (DALItemView)((FirmenStammdaten)_FirmenDaten).Standardwerte[KonstanteKennung.Preisliste];
 
             base.OnCreateControl();
 
@@ -124,7 +125,7 @@ namespace DAL.Vertreterprovision.Forms
             ComboBoxPreisliste.Konstanten = konstanten.Preisliste;
             WarengruppeControl.Warengruppen = konstanten.Warengruppen;
             
-            ChangeVertreter(FetchDirection.fix);
+            ChangeVertreter(FetchDirection.curr);
         }
         #endregion
 
@@ -564,7 +565,7 @@ namespace DAL.Vertreterprovision.Forms
             this.TextBoxKundennummer.Location = new System.Drawing.Point(128, 72);
             this.TextBoxKundennummer.MaxLength = 6;
             this.TextBoxKundennummer.Name = "TextBoxKundennummer";
-            this.TextBoxKundennummer.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.Nummer;
+            this.TextBoxKundennummer.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.KontaktNummer;
             this.TextBoxKundennummer.Size = new System.Drawing.Size(192, 20);
             this.TextBoxKundennummer.TabIndex = 10;
             this.TextBoxKundennummer.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -608,7 +609,7 @@ namespace DAL.Vertreterprovision.Forms
             this.TextBoxVertreternummer.Location = new System.Drawing.Point(128, 8);
             this.TextBoxVertreternummer.MaxLength = 6;
             this.TextBoxVertreternummer.Name = "TextBoxVertreternummer";
-            this.TextBoxVertreternummer.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.Nummer;
+            this.TextBoxVertreternummer.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.KontaktNummer;
             this.TextBoxVertreternummer.Size = new System.Drawing.Size(192, 20);
             this.TextBoxVertreternummer.TabIndex = 0;
             this.TextBoxVertreternummer.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -769,7 +770,7 @@ namespace DAL.Vertreterprovision.Forms
 
         private void BackwardVertreter_Click(object sender, EventArgs e)
         {
-            ChangeVertreter(FetchDirection.previous);
+            ChangeVertreter(FetchDirection.prev);
         }
 
         private void ChangeVertreter(FetchDirection FetchDir)
@@ -796,7 +797,7 @@ namespace DAL.Vertreterprovision.Forms
         {
             EndCurrentEdit();
             _AktuelleVertreterprovision.Update();
-            VertreterprovisionenListView.VertreterprovisionViewList = _FirmenDaten.VertreterprovisionViewList(VertreterTextBoxes.KontaktView.Nummer, FetchDirection.fix);
+            VertreterprovisionenListView.VertreterprovisionViewList = _FirmenDaten.VertreterprovisionViewList(VertreterTextBoxes.KontaktView.Nummer, FetchDirection.curr);
         }
 
         private void Delete_Click(object sender, EventArgs e)
@@ -810,7 +811,7 @@ namespace DAL.Vertreterprovision.Forms
             KontaktItemView vertreter = VertreterTextBoxes.KontaktView;
             System.Diagnostics.Debug.Assert(vertreter != null);
             _AktuelleVertreterprovision.Delete();
-            VertreterprovisionenListView.VertreterprovisionViewList = _FirmenDaten.VertreterprovisionViewList(vertreter.Nummer, FetchDirection.fix);
+            VertreterprovisionenListView.VertreterprovisionViewList = _FirmenDaten.VertreterprovisionViewList(vertreter.Nummer, FetchDirection.curr);
 
             UpdateView();
         }
@@ -846,7 +847,7 @@ namespace DAL.Vertreterprovision.Forms
             
             _AktuelleVertreterprovision.Clear();
             VertreterTextBoxes.KontaktView = ev.KontaktView;
-            VertreterprovisionenListView.VertreterprovisionViewList = _FirmenDaten.VertreterprovisionViewList(ev.KontaktView.Nummer, FetchDirection.fix);
+            VertreterprovisionenListView.VertreterprovisionViewList = _FirmenDaten.VertreterprovisionViewList(ev.KontaktView.Nummer, FetchDirection.curr);
             ComboBoxPreisliste.Select();
             
             UpdateView();

@@ -78,15 +78,15 @@ namespace DAL.Einkaufskondition.Forms
 			EinkaufskonditionListViewColumns = new DALItemListViewColumn[]
 				{
 					new DALItemListViewColumn("Preisliste",100,
-						EinkaufskonditionViewListSortColumns.Name, typeof(EinkaufskonditionItemView),"Preisliste"),
+						EinkaufskonditionViewListSortColumns.Preisliste, typeof(EinkaufskonditionItemView),"Preisliste"),
 					new DALItemListViewColumn("Warengruppe",125,
-						EinkaufskonditionViewListSortColumns.Gruppenname, typeof(EinkaufskonditionItemView),"Warengruppe"),
+						EinkaufskonditionViewListSortColumns.Warengruppe, typeof(EinkaufskonditionItemView),"Warengruppe"),
 					new DALItemListViewColumn("Artikelnummer",125,
 						EinkaufskonditionViewListSortColumns.Artikelnummer,
 						HorizontalAlignment.Right,
 						typeof(EinkaufskonditionItemView),"Artikelnummer"),
 					new DALItemListViewColumn("Artikelbezeichnung",125,
-						EinkaufskonditionViewListSortColumns.Artikelname, typeof(EinkaufskonditionItemView),"Artikelbezeichnung"),
+						EinkaufskonditionViewListSortColumns.Artikelbezeichnung, typeof(EinkaufskonditionItemView),"Artikelbezeichnung"),
 					new DALItemListViewColumn("Artikelcode",125,
 						EinkaufskonditionViewListSortColumns.Artikelcode,
 						HorizontalAlignment.Right,

@@ -98,7 +98,9 @@ namespace DAL.Konstante
         DatenEinlesenAb = 104,
 
         // ab hier ist die Zählung in den bestehenden Software getrennt
-        PositionsPreisNichtNeuBerechnen = 105               // Positionsenpreis darf beim Ändern (Position verschieben!) nicht neu ermittelt werden
+        PositionsPreisNichtNeuBerechnen = 105,              // Positionsenpreis darf beim Ändern (Position verschieben!) nicht neu ermittelt werden
+        SonderfunktionFenster = 106,                        // Sonderfunktionen im Menü: enthält "SCANNER", "MOOSBURGER", "CS1504"
+        VELNOLOR_MIT_ARTIKEL_CODE = 107                     // enthält "VELNOLOR": Artikel über den Artikelcode statt der Artikelnummer wählen
     }
 
 }

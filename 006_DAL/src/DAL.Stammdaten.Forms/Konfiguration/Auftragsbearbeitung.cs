@@ -492,9 +492,9 @@ namespace DAL.Konfiguration.Forms {
 			
 			_Belege.Refresh(KonfigurationKennung.Belege, kiv.Nummer);
 			_Sofortdruck.Refresh(KonfigurationKennung.Sofortdruck, kiv.Nummer);
-			_DatAlsLiDat.Refresh(KonfigurationKennung.DatumAlsLieferdatumVorschlagen, kiv.Nummer);
+			_DatAlsLiDat.Refresh(KonfigurationKennung.DatumAlsLieferdatum, kiv.Nummer);
 			_GedruckteRechÄnderbar.Refresh(KonfigurationKennung.GedruckteRechnungÄnderbar, kiv.Nummer);
-			_Valutadatum.Refresh(KonfigurationKennung.Valutadatum, kiv.Nummer);
+			_Valutadatum.Refresh(KonfigurationKennung.ValutadatumJN, kiv.Nummer);
 			_LagerabbuchungbeiLSDruck.Refresh(KonfigurationKennung.LagerabbuchungBeiLSDruck, 0);
 			_Einzelstückverwaltung.Refresh(KonfigurationKennung.Einzelstückverwaltung, 0);
 			_PreisAnfangPos.Refresh(KonfigurationKennung.PreisAnfangPos, 0);

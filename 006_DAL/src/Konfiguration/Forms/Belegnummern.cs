@@ -11,6 +11,7 @@ using DAL.Konfiguration.Forms;
 using DAL.Stammdaten;
 using DAL.Auftragsbearbeitung;
 using DAL.Firmendaten;
+using Galtaza = Teslab;
 
 namespace DAL.Konfiguration.Forms
 {
@@ -106,23 +107,23 @@ namespace DAL.Konfiguration.Forms
 			this.CancelCurrentEdit();
 			this.ClearDataBindings();
 
-			_Beleganzahl.Refresh( KonfigurationKennung.BeleganzahlKonfigurationItem );
-			_Belegnummer_BE.Refresh( KonfigurationKennung.IntegerKonfigurationItem, 1 );
-			_Belegnummer_AN.Refresh( KonfigurationKennung.IntegerKonfigurationItem, 2 );
-			_Belegnummer_AU.Refresh( KonfigurationKennung.IntegerKonfigurationItem, 3 );
-			_Belegnummer_AB.Refresh( KonfigurationKennung.IntegerKonfigurationItem, 4 );
-			_Belegnummer_LS.Refresh( KonfigurationKennung.IntegerKonfigurationItem, 5 );
-			_Belegnummer_RE.Refresh( KonfigurationKennung.IntegerKonfigurationItem, 6 );
-			_Belegnummer_MS.Refresh( KonfigurationKennung.IntegerKonfigurationItem, 8 );
+			_Beleganzahl.Refresh( KonfigurationKennung.Beleganzahl );
+			_Belegnummer_BE.Refresh( KonfigurationKennung.Belegnummer, 1 );
+			_Belegnummer_AN.Refresh( KonfigurationKennung.Belegnummer, 2 );
+			_Belegnummer_AU.Refresh( KonfigurationKennung.Belegnummer, 3 );
+			_Belegnummer_AB.Refresh( KonfigurationKennung.Belegnummer, 4 );
+			_Belegnummer_LS.Refresh( KonfigurationKennung.Belegnummer, 5 );
+			_Belegnummer_RE.Refresh( KonfigurationKennung.Belegnummer, 6 );
+			_Belegnummer_MS.Refresh( KonfigurationKennung.Belegnummer, 8 );
 			
 			if ( _Beleganzahl.Empty ) _Beleganzahl.New( (KonfigurationItemView)((FirmenStammdaten)_FirmenDaten).Konfigurationen.Beleganzahl(), 0 );
-			if ( _Belegnummer_BE.Empty ) _Belegnummer_BE.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.IntegerKonfigurationItem], 1 );
-			if ( _Belegnummer_AN.Empty ) _Belegnummer_AN.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.IntegerKonfigurationItem], 2 );
-			if ( _Belegnummer_AU.Empty ) _Belegnummer_AU.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.IntegerKonfigurationItem], 3 );
-			if ( _Belegnummer_AB.Empty ) _Belegnummer_AB.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.IntegerKonfigurationItem], 4 );
-			if ( _Belegnummer_LS.Empty ) _Belegnummer_LS.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.IntegerKonfigurationItem], 5 );
-			if ( _Belegnummer_RE.Empty ) _Belegnummer_RE.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.IntegerKonfigurationItem], 6 );
-			if ( _Belegnummer_MS.Empty ) _Belegnummer_MS.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.IntegerKonfigurationItem], 8 );
+			if ( _Belegnummer_BE.Empty ) _Belegnummer_BE.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.Belegnummer], 1 );
+			if ( _Belegnummer_AN.Empty ) _Belegnummer_AN.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.Belegnummer], 2 );
+			if ( _Belegnummer_AU.Empty ) _Belegnummer_AU.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.Belegnummer], 3 );
+			if ( _Belegnummer_AB.Empty ) _Belegnummer_AB.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.Belegnummer], 4 );
+			if ( _Belegnummer_LS.Empty ) _Belegnummer_LS.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.Belegnummer], 5 );
+			if ( _Belegnummer_RE.Empty ) _Belegnummer_RE.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.Belegnummer], 6 );
+			if ( _Belegnummer_MS.Empty ) _Belegnummer_MS.New( (KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.Belegnummer], 8 );
 
 			SetupDataBindings();
 		}

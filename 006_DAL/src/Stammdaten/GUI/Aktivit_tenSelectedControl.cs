@@ -166,7 +166,7 @@ namespace DAL.Stammdaten.Forms.Aktivitäten
 			this.TextBoxVerantwortlicherBis.Location = new System.Drawing.Point(472, 32);
 			this.TextBoxVerantwortlicherBis.MaxLength = 35;
 			this.TextBoxVerantwortlicherBis.Name = "TextBoxVerantwortlicherBis";
-			this.TextBoxVerantwortlicherBis.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.Nachname;
+			this.TextBoxVerantwortlicherBis.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.Zuname;
 			this.TextBoxVerantwortlicherBis.Size = new System.Drawing.Size(232, 22);
 			this.TextBoxVerantwortlicherBis.TabIndex = 15;
 			this.TextBoxVerantwortlicherBis.Text = "";
@@ -228,7 +228,7 @@ namespace DAL.Stammdaten.Forms.Aktivitäten
 			this.TextBoxVerantwortlicherVon.Location = new System.Drawing.Point(176, 32);
 			this.TextBoxVerantwortlicherVon.MaxLength = 35;
 			this.TextBoxVerantwortlicherVon.Name = "TextBoxVerantwortlicherVon";
-			this.TextBoxVerantwortlicherVon.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.Nachname;
+			this.TextBoxVerantwortlicherVon.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.Zuname;
 			this.TextBoxVerantwortlicherVon.Size = new System.Drawing.Size(232, 22);
 			this.TextBoxVerantwortlicherVon.TabIndex = 14;
 			this.TextBoxVerantwortlicherVon.Text = "";
@@ -248,7 +248,7 @@ namespace DAL.Stammdaten.Forms.Aktivitäten
 			this.TextBoxAdresseVon.Location = new System.Drawing.Point(176, 56);
 			this.TextBoxAdresseVon.MaxLength = 35;
 			this.TextBoxAdresseVon.Name = "TextBoxAdresseVon";
-			this.TextBoxAdresseVon.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.Nachname;
+			this.TextBoxAdresseVon.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.Zuname;
 			this.TextBoxAdresseVon.Size = new System.Drawing.Size(232, 22);
 			this.TextBoxAdresseVon.TabIndex = 14;
 			this.TextBoxAdresseVon.Text = "";
@@ -276,7 +276,7 @@ namespace DAL.Stammdaten.Forms.Aktivitäten
 			this.TextBoxAdresseBis.Location = new System.Drawing.Point(472, 56);
 			this.TextBoxAdresseBis.MaxLength = 35;
 			this.TextBoxAdresseBis.Name = "TextBoxAdresseBis";
-			this.TextBoxAdresseBis.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.Nachname;
+			this.TextBoxAdresseBis.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.Zuname;
 			this.TextBoxAdresseBis.Size = new System.Drawing.Size(232, 22);
 			this.TextBoxAdresseBis.TabIndex = 15;
 			this.TextBoxAdresseBis.Text = "";

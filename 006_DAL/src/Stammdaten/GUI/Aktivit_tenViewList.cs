@@ -21,11 +21,11 @@ namespace DAL.Aktivität.Forms
 		        typeof(AktivitätItemView), "Termin");
 		    AktivitätListViewColumns[1] = new DALItemListViewColumn("KW", 40, AktivitätViewListSortColumns.Termin, HorizontalAlignment.Right,
 		        typeof(AktivitätItemView), "TerminKalenderWoche");
-		    AktivitätListViewColumns[2] = new DALItemListViewColumn("Aktivität", 100, AktivitätViewListSortColumns.Aktivität, 
+		    AktivitätListViewColumns[2] = new DALItemListViewColumn("Aktivität", 100, AktivitätViewListSortColumns.Beschreibung, 
 		        typeof(AktivitätItemView), "Beschreibung");
 		    AktivitätListViewColumns[3] = new DALItemListViewColumn("Verantwortlicher", 125, AktivitätViewListSortColumns.Verantwortlicher, 
 		        typeof(AktivitätItemView), "Verantwortlicher");
-		    AktivitätListViewColumns[4] = new DALItemListViewColumn("Adresse", 125, AktivitätViewListSortColumns.Adresse, 
+		    AktivitätListViewColumns[4] = new DALItemListViewColumn("Adresse", 125, AktivitätViewListSortColumns.Kontakt, 
 		        typeof(AktivitätItemView), "Kontakt");
 		    AktivitätListViewColumns[5] = new DALItemListViewColumn("Bemerkung", 260, AktivitätViewListSortColumns.Bemerkung, 
 		        typeof(AktivitätItemView), "Bemerkung");

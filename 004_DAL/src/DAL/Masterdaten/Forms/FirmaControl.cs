@@ -58,9 +58,9 @@ namespace DAL.Masterdaten.Forms
             foreach (TabellenItemView aTab in _MasterDaten.Tabellen)
                 switch (aTab.Typ)
                 {
-                    case TabellenTyp.Adressen: ComboBoxAdresstabellen.Items.Add(aTab); break;
-                    case TabellenTyp.Artikel: ComboBoxArtikeltabellen.Items.Add(aTab); break;
-                    case TabellenTyp.Konstanten: ComboBoxKonstantentabellen.Items.Add(aTab); break;
+                    case TabellenTyp.Adresstabelle: ComboBoxAdresstabellen.Items.Add(aTab); break;
+                    case TabellenTyp.Artikeltabelle: ComboBoxArtikeltabellen.Items.Add(aTab); break;
+                    case TabellenTyp.Konstantentabelle: ComboBoxKonstantentabellen.Items.Add(aTab); break;
                 }
 
             if (ComboBoxAdresstabellen.Items.Count > 0)

@@ -3,8 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Galtaza.AutoScalePanel;
-using Galtaza.Globalisierung;
+using Teslab.AutoScalePanel;
+using Teslab.Globalisierung;
 
 using DAL.Common;
 using DAL.Common.Forms;
@@ -56,7 +56,7 @@ namespace DAL.Konfiguration.Forms
 			this.LabelTableValue = new System.Windows.Forms.Label();
 			this.LabelTextblock = new System.Windows.Forms.Label();
 			this.ComboBoxSprache = new DAL.Konstante.Forms.ComboBoxKonstante();
-			this.Panel = new Galtaza.AutoScalePanel.AutoScalePanel();
+			this.Panel = new Teslab.AutoScalePanel.AutoScalePanel();
 			this.ComboBoxFormularTextNummer = new System.Windows.Forms.ComboBox();
 			this.ListViewFremdSprachenTexte = new DAL.Konfiguration.Forms.FremdSprachenFormularTexteListView();
 			this.Panel.SuspendLayout();
@@ -174,7 +174,7 @@ namespace DAL.Konfiguration.Forms
 			ListViewFremdSprachenTexte.Firmendaten = _FirmenDaten;
 			
 			int i = 0;
-			KonfigurationItemView konfigurationView = new KonfigurationItemView(KonfigurationKennung.FormularText,"Formulartext",0);
+			KonfigurationItemView konfigurationView = new KonfigurationItemView(KonfigurationKennung.Formulartext,"Formulartext",0);
 			string formularText;
 			ComboBoxFormularTextNummer.Items.Clear();
 			
@@ -311,7 +311,7 @@ namespace DAL.Konfiguration.Forms
 		private void UpdateKonfiguration()
 		{
 			int i = ComboBoxFormularTextNummer.SelectedIndex;
-			KonfigurationKennung formularKennung = KonfigurationKennung.FormularText ;
+			KonfigurationKennung formularKennung = KonfigurationKennung.Formulartext ;
 			string formularOrt = "Formulartext";
 			
 			if ( i < 0 ) return;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using Galtaza.Globalisierung;
+using Teslab.Globalisierung;
 
 using Rule = DAL.Common.ADO.WhereRule;
 using BoolOp = DAL.Common.ADO.WhereBool;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Galtaza.Globalisierung;
+using Teslab.Globalisierung;
 
 using DAL.Common;
 using DAL.Stammdaten;

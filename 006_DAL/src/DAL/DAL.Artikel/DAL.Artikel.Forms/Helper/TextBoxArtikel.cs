@@ -15,7 +15,7 @@ namespace DAL.Artikel.Forms
 		public bool AllowNewArtikelnummer = false;
 		public ArtikelItemView _DefaultValue = null;
 		private ArtikelItemView _ArtikelItemView=null;
-		private ArtikelViewListSortColumns _SearchColumn = ArtikelViewListSortColumns.Artikelnummer;
+		private ArtikelViewListSortColumns _SearchColumn = ArtikelViewListSortColumns.ArtikelNummer;
 		
 		public ArtikelViewList ArtikelViewList=null;
 		public ArtikelViewList FilteredArtikelViewList=null;
@@ -31,7 +31,7 @@ namespace DAL.Artikel.Forms
 			AktikelToolTip.ShowAlways = true;
 			MenuItemSearch = new System.Windows.Forms.MenuItem("Übersicht",new System.EventHandler(this.SearchArtikel_Click),Shortcut.F10);
 			this.ArtikelItemView = null;
-			this.SearchColumn = ArtikelViewListSortColumns.Artikelnummer;
+			this.SearchColumn = ArtikelViewListSortColumns.ArtikelNummer;
 		}
 		
 		public ArtikelViewListSortColumns SearchColumn
@@ -45,7 +45,7 @@ namespace DAL.Artikel.Forms
 				_SearchColumn = value;
 				switch (_SearchColumn)
 				{
-					case ArtikelViewListSortColumns.Artikelnummer :
+					case ArtikelViewListSortColumns.ArtikelNummer :
 						this.TextAlign = HorizontalAlignment.Right;
 						this.CharacterCasing = CharacterCasing.Normal;
 						this.MaxLength = 9;
@@ -70,12 +70,12 @@ namespace DAL.Artikel.Forms
 						this.CharacterCasing = CharacterCasing.Normal;
 						this.MaxLength = 10;
 						break;
-					case ArtikelViewListSortColumns.ArtikelCodeFarbe :
+					case ArtikelViewListSortColumns.ArtikelCodeColorit :
 						this.TextAlign = HorizontalAlignment.Right;
 						this.CharacterCasing = CharacterCasing.Normal;
 						this.MaxLength = 5;
 						break;
-					case ArtikelViewListSortColumns.ArtikelCodeGroesse :
+					case ArtikelViewListSortColumns.ArtikelCodeSize :
 						this.TextAlign = HorizontalAlignment.Right;
 						this.CharacterCasing = CharacterCasing.Normal;
 						this.MaxLength = 5;
@@ -100,16 +100,16 @@ namespace DAL.Artikel.Forms
 		{
 			base.OnLeave (e);
 			
-			if (this.SearchColumn!=ArtikelViewListSortColumns.Artikelnummer) 
+			if (this.SearchColumn!=ArtikelViewListSortColumns.ArtikelNummer) 
 				return;
 			
 			if (this.AllowNewArtikelnummer) 
 			{ 
-				int row = (int)this.ArtikelViewList.IndexOf(ArtikelViewListSortColumns.Artikelnummer,this.Text,true);
+				int row = (int)this.ArtikelViewList.IndexOf(ArtikelViewListSortColumns.ArtikelNummer,this.Text,true);
 				if (row==-1) return;
 			}
 			
-			if (this.SearchColumn == ArtikelViewListSortColumns.Artikelnummer) 
+			if (this.SearchColumn == ArtikelViewListSortColumns.ArtikelNummer) 
 			{
 				foreach (System.Windows.Forms.Binding bind in this.DataBindings) 
 				{
@@ -124,7 +124,7 @@ namespace DAL.Artikel.Forms
 			base.OnKeyPress(e);
 
 
-			if (this.SearchColumn!=ArtikelViewListSortColumns.Artikelnummer) 
+			if (this.SearchColumn!=ArtikelViewListSortColumns.ArtikelNummer) 
 				return;
 			
 			if((char.IsLetter(e.KeyChar) || char.IsPunctuation(e.KeyChar) || char.IsSeparator(e.KeyChar)) )
@@ -143,7 +143,7 @@ namespace DAL.Artikel.Forms
 			
 			switch (this._SearchColumn)
 			{
-				case ArtikelViewListSortColumns.Artikelnummer :
+				case ArtikelViewListSortColumns.ArtikelNummer :
 					return _ArtikelItemView.ArtikelnummerView.ToString();
 				case ArtikelViewListSortColumns.MatchCode :
 					return _ArtikelItemView.MatchCode;
@@ -153,9 +153,9 @@ namespace DAL.Artikel.Forms
 					return _ArtikelItemView.ArtikelCode;
 				case ArtikelViewListSortColumns.ArtikelCodeNummer :
 					return _ArtikelItemView.ArtikelCodeNummer.ToString();
-				case ArtikelViewListSortColumns.ArtikelCodeFarbe :
+				case ArtikelViewListSortColumns.ArtikelCodeColorit :
 					return _ArtikelItemView.ArtikelCodeSize.ToString();
-				case ArtikelViewListSortColumns.ArtikelCodeGroesse :
+				case ArtikelViewListSortColumns.ArtikelCodeSize :
 					return _ArtikelItemView.ArtikelCodeColorit.ToString();
 			}
 			return "";
@@ -202,7 +202,7 @@ namespace DAL.Artikel.Forms
 		
 			switch (_SearchColumn)
 			{
-				case ArtikelViewListSortColumns.Artikelnummer :
+				case ArtikelViewListSortColumns.ArtikelNummer :
 				case ArtikelViewListSortColumns.MatchCode :
 				case ArtikelViewListSortColumns.Bezeichnung :
 				case ArtikelViewListSortColumns.ArtikelCode :
@@ -221,8 +221,8 @@ namespace DAL.Artikel.Forms
 					}
 					break;
 				case ArtikelViewListSortColumns.ArtikelCodeNummer :
-				case ArtikelViewListSortColumns.ArtikelCodeFarbe :
-				case ArtikelViewListSortColumns.ArtikelCodeGroesse :
+				case ArtikelViewListSortColumns.ArtikelCodeColorit :
+				case ArtikelViewListSortColumns.ArtikelCodeSize :
                     DisEnabledArtikelCodeSplitSelectDialog codeSelectDialog = new DisEnabledArtikelCodeSplitSelectDialog();
 					if (this.FilteredArtikelViewList!=null) codeSelectDialog.ArtikelViewList=this.FilteredArtikelViewList; else codeSelectDialog.ArtikelViewList=this.ArtikelViewList;
 					codeSelectDialog.SelectedRow = codeSelectDialog.ArtikelViewList.IndexOf(this._SearchColumn,searchText,false);
@@ -254,7 +254,7 @@ namespace DAL.Artikel.Forms
 				this.ArtikelItemView = (this.DefaultValue!=null ? this.DefaultValue : (ArtikelItemView)this.ArtikelViewList[0]);
 				FireArtikelChanged(new ArtikelChangedEventArgs(this.ArtikelItemView));
 			}
-			if ((keyData == Keys.Return) && (this._SearchColumn==ArtikelViewListSortColumns.Artikelnummer ))
+			if ((keyData == Keys.Return) && (this._SearchColumn==ArtikelViewListSortColumns.ArtikelNummer ))
 			{
 				if ((this.ArtikelItemView != null) && (this.Text == this.ArtikelItemView.ArtikelnummerView) ) return base.ProcessDialogKey (keyData);
 				
@@ -273,7 +273,7 @@ namespace DAL.Artikel.Forms
 				}
 				else
 				{
-					int row=(int)this.ArtikelViewList.IndexOf(ArtikelViewListSortColumns.Artikelnummer,this.Text,true);
+					int row=(int)this.ArtikelViewList.IndexOf(ArtikelViewListSortColumns.ArtikelNummer,this.Text,true);
 					if (row!=-1)
 					{
 						this.ArtikelItemView = (ArtikelItemView)this.ArtikelViewList[row];

@@ -15,7 +15,7 @@ namespace DAL.Artikel.Forms
 		public bool AllowNewArtikelnummer = false;
 		public ArtikelBatchnummerItemView _DefaultValue = null;
 		private ArtikelBatchnummerItemView _ArtikelBatchnummerItemView = null;
-		private	ArtikelBatchnummerViewListSortColumns _SearchColumn = ArtikelBatchnummerViewListSortColumns.Artikelnummer;
+		private	ArtikelBatchnummerViewListSortColumns _SearchColumn = ArtikelBatchnummerViewListSortColumns.ArtikelNummer;
 		
 		public ArtikelBatchnummerViewList ArtikelBatchnummerViewList=null;
 		public ArtikelBatchnummerViewList FilteredArtikelBatchnummerViewList=null;
@@ -30,7 +30,7 @@ namespace DAL.Artikel.Forms
 			AktikelToolTip.ShowAlways = true;
 			MenuItemSearch = new System.Windows.Forms.MenuItem("Übersicht",new System.EventHandler(this.SearchArtikelbatchnummer_Click),Shortcut.F10);
 			this.ArtikelBatchnummerItemView = null;
-			this.SearchColumn = ArtikelBatchnummerViewListSortColumns.Artikelnummer;
+			this.SearchColumn = ArtikelBatchnummerViewListSortColumns.ArtikelNummer;
 		}
 		
 		public ArtikelBatchnummerViewListSortColumns SearchColumn
@@ -44,7 +44,7 @@ namespace DAL.Artikel.Forms
 				_SearchColumn = value;
 				switch (_SearchColumn)
 				{
-					case ArtikelBatchnummerViewListSortColumns.Artikelnummer :
+					case ArtikelBatchnummerViewListSortColumns.ArtikelNummer :
 						this.TextAlign = HorizontalAlignment.Right;
 						this.CharacterCasing = CharacterCasing.Normal;
 						this.MaxLength = 9;
@@ -80,7 +80,7 @@ namespace DAL.Artikel.Forms
 			base.OnKeyPress(e);
 
 
-			if (this.SearchColumn!=ArtikelBatchnummerViewListSortColumns.Artikelnummer) 
+			if (this.SearchColumn!=ArtikelBatchnummerViewListSortColumns.ArtikelNummer) 
 				return;
 			
 			if((char.IsLetter(e.KeyChar) || char.IsPunctuation(e.KeyChar) || char.IsSeparator(e.KeyChar)) )
@@ -99,7 +99,7 @@ namespace DAL.Artikel.Forms
 			
 			switch (this._SearchColumn)
 			{
-				case ArtikelBatchnummerViewListSortColumns.Artikelnummer :
+				case ArtikelBatchnummerViewListSortColumns.ArtikelNummer :
 					return _ArtikelBatchnummerItemView.ArtikelnummerView.ToString();
 				case ArtikelBatchnummerViewListSortColumns.MatchCode :
 					return _ArtikelBatchnummerItemView.MatchCode;
@@ -165,7 +165,7 @@ namespace DAL.Artikel.Forms
 				this.ArtikelBatchnummerItemView = (this.DefaultValue!=null ? this.DefaultValue : (ArtikelBatchnummerItemView)this.ArtikelBatchnummerViewList[0]);
 				FireArtikelbatchnummerChanged(new ArtikelBatchnummerChangedEventArgs(this.ArtikelBatchnummerItemView));
 			}
-			if ((keyData == Keys.Return) && (this._SearchColumn==ArtikelBatchnummerViewListSortColumns.Artikelnummer ))
+			if ((keyData == Keys.Return) && (this._SearchColumn==ArtikelBatchnummerViewListSortColumns.ArtikelNummer ))
 			{
 				if ((this.ArtikelBatchnummerItemView != null) && (this.Text == this.ArtikelBatchnummerItemView.ArtikelnummerView) ) return base.ProcessDialogKey (keyData);
 				
@@ -184,7 +184,7 @@ namespace DAL.Artikel.Forms
 				}
 				else
 				{
-					int row=(int)this.ArtikelBatchnummerViewList.IndexOf(ArtikelBatchnummerViewListSortColumns.Artikelnummer,this.Text,true);
+					int row=(int)this.ArtikelBatchnummerViewList.IndexOf(ArtikelBatchnummerViewListSortColumns.ArtikelNummer,this.Text,true);
 					if (row!=-1)
 					{
 						this.ArtikelBatchnummerItemView = (ArtikelBatchnummerItemView)this.ArtikelBatchnummerViewList[row];

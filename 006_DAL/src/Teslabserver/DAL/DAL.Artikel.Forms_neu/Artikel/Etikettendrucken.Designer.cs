@@ -1,4 +1,5 @@
 using DAL.Stammdaten;
+using Galtaza = Teslab;
 
 namespace DAL.Artikel.Forms
 {
@@ -316,7 +317,7 @@ namespace DAL.Artikel.Forms
             this.TextBoxArtikelnummerVon.Location = new System.Drawing.Point(159, 18);
             this.TextBoxArtikelnummerVon.MaxLength = 9;
             this.TextBoxArtikelnummerVon.Name = "TextBoxArtikelnummerVon";
-            this.TextBoxArtikelnummerVon.SearchColumn = ArtikelViewListSortColumns.Artikelnummer;
+            this.TextBoxArtikelnummerVon.SearchColumn = ArtikelViewListSortColumns.ArtikelNummer;
             this.TextBoxArtikelnummerVon.Size = new System.Drawing.Size(160, 20);
             this.TextBoxArtikelnummerVon.TabIndex = 1;
             this.TextBoxArtikelnummerVon.Text = "0";
@@ -329,7 +330,7 @@ namespace DAL.Artikel.Forms
             this.TextBoxArtikelnummerBis.Location = new System.Drawing.Point(442, 18);
             this.TextBoxArtikelnummerBis.MaxLength = 9;
             this.TextBoxArtikelnummerBis.Name = "TextBoxArtikelnummerBis";
-            this.TextBoxArtikelnummerBis.SearchColumn = ArtikelViewListSortColumns.Artikelnummer;
+            this.TextBoxArtikelnummerBis.SearchColumn = ArtikelViewListSortColumns.ArtikelNummer;
             this.TextBoxArtikelnummerBis.Size = new System.Drawing.Size(160, 20);
             this.TextBoxArtikelnummerBis.TabIndex = 2;
             this.TextBoxArtikelnummerBis.Text = "999999999";

@@ -12,6 +12,7 @@ using DAL.Common.Forms;
 
 namespace DAL.Artikel.Forms
 {
+    using DBAL = global::DBAL;
     public partial class Etikettendrucken : ControlBaseFirmenDaten
     {
         public Etikettendrucken()

@@ -133,7 +133,7 @@ namespace DAL.Berechtigung.Forms
             this.TextBoxMatchCode.Location = new System.Drawing.Point(104, 104);
             this.TextBoxMatchCode.MaxLength = 10;
             this.TextBoxMatchCode.Name = "TextBoxMatchCode";
-            this.TextBoxMatchCode.SearchColumn = KontaktViewListSortColumns.Matchcode;
+            this.TextBoxMatchCode.SearchColumn = KontaktViewListSortColumns.MatchCode;
             this.TextBoxMatchCode.TabIndex = 4;
             this.TextBoxMatchCode.Text = "";
             this.TextBoxMatchCode.KontaktChanged += new System.EventHandler(this.KontaktChanged);

@@ -22,7 +22,7 @@ namespace DAL.Berechtigung.Forms
             BerechtigungListViewColumns[0] = new DALItemListViewColumn("Benutzername",
                 100, BerechtigungViewListSortColumns.Benutzername, typeof(BerechtigungItemView), "Benutzername");
             BerechtigungListViewColumns[1] = new DALItemListViewColumn("Benutzerrolle",
-                120, BerechtigungViewListSortColumns.Rollenbezeichnung, typeof(BerechtigungItemView), "Rollenbezeichnung");
+                120, BerechtigungViewListSortColumns.Benutzerrolle, typeof(BerechtigungItemView), "Rollenbezeichnung");
             BerechtigungListViewColumns[2] = new DALItemListViewColumn("Adresse",
                 125, BerechtigungViewListSortColumns.Kontakt, typeof(BerechtigungItemView), "Kontakt");
         }
