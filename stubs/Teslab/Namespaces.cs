@@ -2,5 +2,6 @@
 // die nur importiert werden; sie enthalten keine Typen.
 namespace Teslab.Controls { }
 namespace Teslab.Controls.Forms { }
+namespace Teslab.Controls.Reporting { }
 namespace Teslab.Globalisierung { }
 namespace Reports { }

@@ -43,9 +43,12 @@ namespace Teslab.OwnerDataListView
 			set
 			{
 				if (value < -1 || value >= VirtualListSize || value == SelectedItem) return;
-				SelectedIndices.Clear();
-				if (value == -1) return;
-				SelectedIndices.Add(value);
+				if (value == -1)
+				{
+					SelectedIndices.Clear();
+					return;
+				}
+				Items[value].Selected = true;
 				FocusedItem = Items[value];
 				EnsureVisible(value);
 			}

@@ -132,28 +132,34 @@ namespace DAL.Common.Forms
 			}
 		}
 
+		/// <summary>
+		/// Verwirft die Eingaben: die Felder zeigen wieder die Werte der gebundenen Objekte.
+		/// </summary>
 		protected void CancelCurrentEdit()
 		{
-			foreach (BindingManagerBase bm in BindingManagers(this, new ArrayList()))
-				bm.CancelCurrentEdit();
-		}
-
-		protected void EndCurrentEdit()
-		{
-			foreach (BindingManagerBase bm in BindingManagers(this, new ArrayList()))
-				bm.EndCurrentEdit();
+			foreach (Binding b in Bindings(this, new ArrayList()))
+			{
+				b.BindingManagerBase.CancelCurrentEdit();
+				b.ReadValue();
+			}
 		}
 
 		/// <summary>
-		/// Die BindingManager der gebundenen Objekte aller Felder.
+		/// Schreibt die Eingaben in die gebundenen Objekte.
 		/// </summary>
-		private static ArrayList BindingManagers(Control Parent, ArrayList List)
+		protected void EndCurrentEdit()
+		{
+			foreach (Binding b in Bindings(this, new ArrayList()))
+				b.BindingManagerBase.EndCurrentEdit();
+		}
+
+		private static ArrayList Bindings(Control Parent, ArrayList List)
 		{
 			foreach (Control c in Parent.Controls)
 			{
 				foreach (Binding b in c.DataBindings)
-					if (b.BindingManagerBase != null && !List.Contains(b.BindingManagerBase)) List.Add(b.BindingManagerBase);
-				BindingManagers(c, List);
+					if (b.BindingManagerBase != null) List.Add(b);
+				Bindings(c, List);
 			}
 			return List;
 		}
