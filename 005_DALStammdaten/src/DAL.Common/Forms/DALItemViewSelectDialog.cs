@@ -93,7 +93,7 @@ namespace DAL.Common.Forms
 		protected override void OnShown(EventArgs e)
 		{
 			base.OnShown(e);
-			if (_DALItemListView.DALItemViewList != null) Text = _DALItemListView.DALItemViewList.Description;
+			if (_DALItemListView.DALItemViewList != null && _DALItemListView.DALItemViewList.Description != "") Text = _DALItemListView.DALItemViewList.Description;
 			_DALItemListView.Focus();
 		}
 

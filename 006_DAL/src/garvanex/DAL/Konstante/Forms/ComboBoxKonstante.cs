@@ -77,10 +77,8 @@ namespace DAL.Konstante.Forms
 			get { return (SelectedKonstante == null) ? -1 : SelectedKonstante.Nummer; }
 			set
 			{
-				int index = IndexOf(null);
-				for (int i = 0; i < Items.Count; i++)
-					if (((KonstanteItemView)Items[i]).Nummer == value) index = i;
-				SelectedIndex = index;
+				int i = Find(delegate(KonstanteItemView k) { return k.Nummer == value; });
+				SelectedIndex = (i != -1) ? i : IndexOf(null);
 			}
 		}
 
@@ -89,10 +87,8 @@ namespace DAL.Konstante.Forms
 			get { return (SelectedKonstante == null) ? "" : SelectedKonstante.Wert; }
 			set
 			{
-				int index = IndexOf(null);
-				for (int i = 0; i < Items.Count; i++)
-					if (((KonstanteItemView)Items[i]).Wert == value) index = i;
-				SelectedIndex = index;
+				int i = Find(delegate(KonstanteItemView k) { return k.Wert == value; });
+				SelectedIndex = (i != -1) ? i : IndexOf(null);
 			}
 		}
 		#endregion
@@ -104,20 +100,26 @@ namespace DAL.Konstante.Forms
 			Items.Clear();
 			if (_Konstanten != null)
 				foreach (KonstanteItemView kiv in _Konstanten) Items.Add(kiv);
-			if (_DefaultValue is KonstanteItemView && IndexOf((KonstanteItemView)_DefaultValue) == -1)
+			if (_DefaultValue is KonstanteItemView && Find(delegate(KonstanteItemView k) { return k.ID == _DefaultValue.ID; }) == -1)
 				Items.Insert(0, _DefaultValue);
 			SelectedKonstante = selected;
 		}
 
+		private int Find(Predicate<KonstanteItemView> Passt)
+		{
+			for (int i = 0; i < Items.Count; i++)
+				if (Passt((KonstanteItemView)Items[i])) return i;
+			return -1;
+		}
+
 		/// <summary>
-		/// Position der Konstante mit der ID (sonst des DefaultValue); -1, wenn keine passt.
+		/// Position der Konstante mit der ID, sonst des DefaultValue; -1, wenn keine passt.
 		/// </summary>
 		private int IndexOf(KonstanteItemView Konstante)
 		{
-			for (int i = 0; i < Items.Count; i++)
-				if (Konstante != null && ((KonstanteItemView)Items[i]).ID == Konstante.ID) return i;
-			if (_DefaultValue == null || Konstante == _DefaultValue) return -1;
-			return IndexOf((KonstanteItemView)_DefaultValue);
+			int i = (Konstante == null) ? -1 : Find(delegate(KonstanteItemView k) { return k.ID == Konstante.ID; });
+			if (i == -1 && _DefaultValue != null) i = Find(delegate(KonstanteItemView k) { return k.ID == _DefaultValue.ID; });
+			return i;
 		}
 
 		protected override void OnFormat(ListControlConvertEventArgs e)
