@@ -43,3 +43,6 @@ namespace DAL.Aktivität.Reports
 		}
 	}
 }
+
+// Von den Masken importiert, ohne dass sie einen Typ daraus nutzen.
+namespace DAL.Stammdaten.Reports { }
