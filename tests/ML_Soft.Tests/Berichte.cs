@@ -12,7 +12,11 @@ using DAL.Kontakt;
 using DAL.Masterdaten;
 using Xunit;
 
-// Die Berichte der Aktivitäten- und der Konstantenmaske, ohne Drucker gezeichnet; mitgeschrieben wird jeder gezeichnete Text.
+namespace ML_Soft.Tests
+{
+/// <summary>
+/// Die Berichte der Aktivitäten- und der Konstantenmaske, ohne Drucker gezeichnet; mitgeschrieben wird jeder gezeichnete Text.
+/// </summary>
 public class Berichte
 {
 	class Aktivitäten : AktivitätenReport
@@ -52,7 +56,8 @@ public class Berichte
 	[Fact]
 	public void Konstantenliste_drei_Seiten_mit_Wasserzeichen_der_nicht_lizenzierten_Firma()
 	{
-		MLReport.Lizensiert = new Lizenz("Lizenznehmer: Muster\nFirma: Muster GmbH").Lizensiert;
+		MLReport.Firmenbezeichnung = "Testfirma";	// wie MainWindow.ChangeFirma aus der Lizenz der Firma
+		MLReport.Lizensiert = new Lizenz("Lizenznehmer: Muster\nFirma: Testfirma").Lizensiert;
 		KonstanteViewList l = KonstanteViewList.Empty;
 		l.Description = "\nKennung von: A bis: Z\nNummer von:  1 bis: 9999";
 		for (int i = 0; i < 130; i++) l.DALItemViewTable.Rows.Add(Guid.NewGuid(), "WARENGRP", "Gruppe " + i, "W" + i, i, false);
@@ -64,5 +69,7 @@ public class Berichte
 		Assert.Equal(new[] { "WARENGRP", "7", "Gruppe 7", "W7" }, r.Texte.GetRange(r.Texte.IndexOf("Gruppe 7") - 2, 4));
 		Assert.Equal(3, r.Texte.Count(s => s == l.Description));
 		Assert.Equal(3, r.Texte.Count(s => s == "Nicht lizenziert"));
+		Assert.Equal(3, r.Texte.Count(s => s == "Testfirma"));
 	}
+}
 }

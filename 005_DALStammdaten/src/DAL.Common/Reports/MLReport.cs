@@ -142,7 +142,8 @@ namespace DAL.Common.Reports
 		}
 
 		/// <summary>
-		/// Druckt den Bericht auf dem Standarddrucker; ohne Drucker nur ein Hinweis.
+		/// Druckt den Bericht auf dem für die Firma gewählten Drucker (PrinterSelectDialog),
+		/// sonst auf dem Standarddrucker; ohne Drucker nur ein Hinweis.
 		/// </summary>
 		public void PrintToPrinter(int Kopien)
 		{
@@ -151,6 +152,8 @@ namespace DAL.Common.Reports
 				MessageBox.Show("Es ist kein Drucker installiert.", "Drucken", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
+			string Gewählt = ApplicationBase.LokaleEinstellungen.Lesen("Drucker." + Firmenbezeichnung);
+			if (Gewählt != "") PrinterSettings.PrinterName = Gewählt;
 			PrinterSettings.Copies = (short)Kopien;
 			Print();
 		}
