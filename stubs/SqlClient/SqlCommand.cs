@@ -224,7 +224,7 @@ namespace System.Data.SqlClient
 		static T Try<T>(string Sql, Func<T> f)
 		{
 			try { return f(); }
-			catch (SqliteException e) { throw new SqlException(e.Message.Replace("SQLite error\n", "") + "\n" + Sql, 0, e); }
+			catch (SqliteException e) { throw new SqlException(e.Message.Replace("SQLite error", "").Trim() + "\n" + Sql, 0, e); }
 		}
 
 		#endregion

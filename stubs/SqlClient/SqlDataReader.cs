@@ -57,13 +57,13 @@ namespace System.Data.SqlClient
 				for (int i = 0; i < n; i++) v[i] = Convert(v[i], dt.Columns[i].DataType);
 				dt.Rows.Add(v);
 			}
-			if (schema != null) Keys(dt, schema, n);
+			if (schema != null) Keys(dt, schema, n, TSql.SingleTable(Sql));
 			dt.AcceptChanges();
 			return dt;
 		}
 
-		// Primärschlüssel und NOT NULL wie FillSchema bei SQL Server: nur wenn alle Schlüsselspalten einer Tabelle sichtbar sind
-		static void Keys(DataTable dt, DataTable Schema, int n)
+		// NOT NULL und Primärschlüssel wie FillSchema bei SQL Server: der Schlüssel nur bei Abfragen einer Tabelle, die alle Schlüsselspalten zeigen
+		static void Keys(DataTable dt, DataTable Schema, int n, bool SingleTable)
 		{
 			List<DataColumn> pk = new List<DataColumn>();
 			string table = null;
@@ -79,8 +79,8 @@ namespace System.Data.SqlClient
 				table = bt;
 				if (o < n) pk.Add(dt.Columns[o]);
 			}
-			if (ok && pk.Count > 0)
-				try { dt.PrimaryKey = pk.ToArray(); } catch (DataException) { }
+			if (ok && SingleTable && pk.Count > 0)
+				try { dt.PrimaryKey = pk.ToArray(); } catch (ArgumentException) { }	// doppelte Werte: ohne Schlüssel
 		}
 
 		// Typ aus dem deklarierten Spaltentyp
