@@ -1,5 +1,5 @@
 // Stand-in for SQL Server's client (System.Data.SqlClient.SqlCommand): runs a T-SQL batch statement by
-// statement on SQLite. DECLARE, SET @v, IF … BEGIN … END, USE, CREATE DATABASE, BACKUP and RESTORE are
+// statement on SQLite. DECLARE, SET @v, IF … BEGIN … END, USE, CREATE DATABASE/TRIGGER, BACKUP and RESTORE are
 // done here; every other statement is rewritten (TSql) and run with its @parameters and variables.
 using System;
 using System.Collections.Generic;
@@ -137,6 +137,7 @@ namespace System.Data.SqlClient
 					return;
 				case "CREATE":
 					if (t[b].Is("DATABASE")) { _Connection.CreateDatabase(TSql.Unquote(t[c].T)); return; }
+					if (t[b].Is("TRIGGER")) { Trigger(t, c); return; }
 					break;
 				case "SELECT":
 					if (b < t.Count && t[b].T.StartsWith("@") && c < t.Count && t[c].T == "=") SelectAssign(t);
@@ -153,6 +154,19 @@ namespace System.Data.SqlClient
 				if (dml) _RecordsAffected = Math.Max(_RecordsAffected, 0) + n;
 				else _Connection.TextColumns = null;
 			}
+		}
+
+		// CREATE TRIGGER n ON t {AFTER|FOR} INSERT, UPDATE, DELETE AS Anweisung: ein SQLite-Trigger je Ereignis
+		void Trigger(List<Token> t, int Name)
+		{
+			int on = TSql.Next(t, Name), table = TSql.Next(t, on), a = t.FindIndex(k => k.Is("AS"));
+			List<string> names = new List<string>();
+			string body = TSql.Rewrite(t.GetRange(a + 1, t.Count - a - 1), IsText, names);
+			foreach (Token e in t.GetRange(table + 1, a - table - 1))
+				if (e.In(" INSERT UPDATE DELETE "))
+					using (SqliteCommand cmd = Lite("CREATE TRIGGER \"" + TSql.Unquote(t[Name].T) + "_" + e.T + "\" AFTER " + e.T + " ON \"" + TSql.Unquote(t[table].T) + "\" BEGIN " + body + "; END", names))
+						Try(cmd.CommandText, () => cmd.ExecuteNonQuery());
+			_Connection.TextColumns = null;
 		}
 
 		// SELECT @a = Ausdruck, @b = … FROM …: die letzte Zeile setzt die Variablen
