@@ -9,7 +9,7 @@ namespace DAL.Konstante.Reports
 	public class Konstantenliste : MLReport
 	{
 		private static readonly string[] Spalten = { "Kennung", "Nummer", "Bezeichnung", "Wert" };
-		private static readonly float[] Breiten = { 30f, 18f, 66f, 66f };
+		private static readonly float[] Breiten = { 38f, 16f, 63f, 63f };
 
 		private readonly KonstanteViewList _Konstanten;
 		private int _Zeile;
