@@ -152,8 +152,8 @@ namespace DAL.Common.Reports
 				MessageBox.Show("Es ist kein Drucker installiert.", "Drucken", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
-			string Gewählt = ApplicationBase.LokaleEinstellungen.Lesen("Drucker." + Firmenbezeichnung);
-			if (Gewählt != "") PrinterSettings.PrinterName = Gewählt;
+			string Gewählt = System.Configuration.ConfigurationManager.AppSettings["Drucker." + Firmenbezeichnung];
+			if (!string.IsNullOrEmpty(Gewählt)) PrinterSettings.PrinterName = Gewählt;
 			PrinterSettings.Copies = (short)Kopien;
 			Print();
 		}
