@@ -21,7 +21,7 @@ namespace System.Data.SqlClient
 
 		static SqlConnection()
 		{
-			foreach (Type t in new Type[] { typeof(StrFunction), typeof(LenFunction), typeof(CharindexFunction), typeof(NewidFunction), typeof(Latin1Collation) })
+			foreach (Type t in new Type[] { typeof(StrFunction), typeof(LenFunction), typeof(CharindexFunction), typeof(NewidFunction), typeof(YearFunction), typeof(MonthFunction), typeof(Latin1Collation) })
 				SqliteFunction.RegisterFunction(t);
 		}
 

@@ -126,6 +126,8 @@ GO
 CREATE TABLE $KUNDENINFO$ (
 	ID uniqueidentifier NOT NULL PRIMARY KEY,
 	KundenID uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}',
+	Rechnungsempfänger uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}',
+	PLZ nvarchar(8) DEFAULT '',
 	Rechnungsdatum datetime,
 	Rechnungsnummer int DEFAULT 0,
 	Lieferscheinnummer int DEFAULT 0,

@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DAL.Artikel;
+using DAL.Common.Forms;
+using DAL.Firmendaten;
+using DAL.Kontakt;
+using DAL.Statistik.Forms;
+using Xunit;
+
+namespace ML_Soft.Tests
+{
+	/// <summary>
+	/// Coca-Cola-Statistik, Serienbriefexport und CS1504-Scannerdatei über ihre Masken auf einer frischen Firma.
+	/// </summary>
+	public class StatistikExportTests
+	{
+		private readonly FirmenDaten fd = new TestDatenbank().NeueFirma();
+		private readonly string Datei = Path.GetTempFileName();
+
+		#region Hilfsmethoden
+		private static T Feld<T>(Control Maske, string Name) where T : Control
+		{
+			return (T)Maske.Controls.Find(Name, true)[0];
+		}
+
+		private static void Klick(ControlBase Maske, string Menüpunkt)
+		{
+			foreach (MenuItem m in Maske.MenuItems)
+				if (m.Text == Menüpunkt) m.PerformClick();
+		}
+
+		private Kontakt Adresse(string Zuname, string Art, string WerbeCodes = "")
+		{
+			Kontakt k = new Kontakt(fd);
+			k.New();
+			((KontaktItem)k).Zuname = Zuname;
+			((KontaktItem)k).Adressart = Art;
+			((KontaktItem)k).WerbeCodes = WerbeCodes;
+			k.Kundenzusatzdaten.UID_NR = "ATU1";
+			k.Update();
+			return k;
+		}
+
+		private Artikel NeuerArtikel(string Nummer, string Bezeichnung, string EAN)
+		{
+			Artikel a = new Artikel(fd);
+			a.New(Nummer, fd.Standardwerte);
+			((ArtikelItem)a).Bezeichnung = Bezeichnung;
+			a.Artikelzusatzdaten.EAN_Nummer = EAN;
+			a.Update();
+			return a;
+		}
+
+		/// <summary>
+		/// Eine Rechnungszeile des Kunden; Datum als "jjjj.mm.tt".
+		/// </summary>
+		private void Rechnungszeile(Kontakt Kunde, string Datum, string Artikelnummer, double Menge, string Auftragsart = "{00000000-0000-0000-0000-000000000000}")
+		{
+			fd.Database.ExecuteSQLQuery(fd.Tabellennamen.ReplaceTablenames(string.Format(System.Globalization.CultureInfo.InvariantCulture,
+				"INSERT INTO $KUNDENINFO$ (ID, KundenID, Rechnungsdatum, Artikelnummer, Menge, Auftragsart) VALUES ('{0}', '{1}', CONVERT(datetime, '{2}', 102), '{3}', {4}, '{5}')",
+				Guid.NewGuid(), Kunde.ID, Datum, ArtikelnummerConverter.ToDBValue(Artikelnummer), Menge, Auftragsart)));
+		}
+		#endregion
+
+		[Fact]
+		public void Statistik_gibt_Monat_Jahr_und_Vorjahr_je_Artikel_und_Kunde()
+		{
+			Kontakt huber = Adresse("Huber", "K"), maier = Adresse("Maier", "K");
+			NeuerArtikel("4711", "Cola", "9001234567890");
+			NeuerArtikel("4712", "Fanta", "");
+			string gutschrift = Guid.NewGuid().ToString();
+			fd.Database.ExecuteSQLQuery(fd.Tabellennamen.ReplaceTablenames("INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert) VALUES ('" + gutschrift + "', 'AUFTRAGART', 11, 'Gutschrift', 'Gutschrift')"));
+			Rechnungszeile(huber, "2023.03.10", "4711", 5);		// Vorjahr bis Juni
+			Rechnungszeile(huber, "2023.09.01", "4711", 100);	// nach dem Vergleichszeitraum
+			Rechnungszeile(huber, "2024.02.01", "4711", 3);
+			Rechnungszeile(huber, "2024.06.15", "4711", 2);
+			Rechnungszeile(huber, "2024.06.20", "4711", 1, gutschrift);
+			Rechnungszeile(huber, "2023.09.01", "4712", 7);		// nur außerhalb: keine Zeile
+			Rechnungszeile(maier, "2024.06.01", "4711", 4);
+			Rechnungszeile(maier, "2023.02.01", "4712", 6);
+			Rechnungszeile(maier, "2024.07.01", "4712", 9);		// nach dem Bis-Datum
+
+			CocaColaStatistik m = new CocaColaStatistik(fd);
+			m.CreateControl();
+			Feld<DateTimePicker>(m, "DateTimePickerDatumVon").Value = new DateTime(2024, 1, 1);
+			Feld<DateTimePicker>(m, "DateTimePickerDatumBis").Value = new DateTime(2024, 6, 30);
+			Feld<TextBox>(m, "TextBoxDatei").Text = Datei;
+			Klick(m, "Statistik exportieren");
+
+			string[] z = File.ReadAllLines(Datei).Skip(1).Select(l => { string[] f = l.Split(';'); return f[1] + ";" + f[11] + ";" + f[13] + ";" + f[16] + ";" + f[17] + ";" + f[18]; }).ToArray();
+			Assert.Equal(new[] { "Huber;4711;9001234567890;1;4;5", "Maier;4711;9001234567890;4;4;0", "Maier;4712;;0;0;6" }, z);
+		}
+	}
+}
