@@ -3,8 +3,11 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DAL.Artikel;
+using DAL.Artikel.Forms;
 using DAL.Common.Forms;
 using DAL.Firmendaten;
+using DAL.ImportExport.Forms;
+using DAL.Konstante.Forms;
 using DAL.Kontakt;
 using DAL.Statistik.Forms;
 using Xunit;
@@ -91,6 +94,44 @@ namespace ML_Soft.Tests
 
 			string[] z = File.ReadAllLines(Datei).Skip(1).Select(l => { string[] f = l.Split(';'); return f[1] + ";" + f[11] + ";" + f[13] + ";" + f[16] + ";" + f[17] + ";" + f[18]; }).ToArray();
 			Assert.Equal(new[] { "Huber;4711;9001234567890;1;4;5", "Maier;4711;9001234567890;4;4;0", "Maier;4712;;0;0;6" }, z);
+		}
+
+		[Fact]
+		public void Serienbriefdatei_enthält_genau_die_gewählten_Adressen()
+		{
+			Adresse("Huber", "K", "1 ");
+			Adresse("Maier", "K");
+			Adresse("Holz AG", "L", "1 ");
+
+			ExportSerienbriefControl m = new ExportSerienbriefControl(fd);
+			m.CreateControl();
+			Feld<ComboBoxKonstante>(m, "ComboBoxAdressartBis").SelectedIndex = 0;	// nur Kunden
+			Feld<KonstantenSelectControl>(m, "ListViewWerbeCodes").Items[0].Checked = true;
+			Feld<TextBox>(m, "TextBoxDatei").Text = Datei;
+			Klick(m, "Serienbriefdatei exportieren");
+
+			string[] z = File.ReadAllLines(Datei);
+			Assert.Equal("Nummer;Anrede;Titel;Vorname;Zuname;Name2;Name3;Strasse;Land;PLZ;Ort;PersönlicheAnrede;Telefon;FAX;eMail", z[0]);
+			Assert.Equal(new[] { "Huber" }, z.Skip(1).Select(l => l.Split(';')[4]));
+		}
+
+		[Fact]
+		public void CS1504_Datei_mit_bekannter_und_unbekannter_EAN_gibt_ihr_Protokoll()
+		{
+			NeuerArtikel("4711", "Cola", "9001234567890");
+			string ordner = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+			string scanner = Path.Combine(ordner, "scan.txt");
+			File.WriteAllLines(scanner, new[] { "1\tCS1504", "3\t9001234567890", "1\t4000000000000" });
+
+			BarcodeCS1504Einlesen m = new BarcodeCS1504Einlesen(fd);
+			m.CreateControl();
+			Feld<TextBox>(m, "TextBoxDatei").Text = scanner;
+			Klick(m, "Scannerdatei einlesen");
+
+			string[] protokoll = { "OK", "3\t9001234567890\tOK", "1\t4000000000000\tArtikel nicht gefunden" };
+			Assert.Equal(protokoll, Feld<TextBox>(m, "TextBoxProtokoll").Lines.Take(3));
+			Assert.Equal(protokoll, File.ReadAllLines(Directory.GetFiles(ordner, "CS1504_*.log").Single()));
+			Assert.False(File.Exists(scanner));	// eingelesen: umbenannt
 		}
 	}
 }
