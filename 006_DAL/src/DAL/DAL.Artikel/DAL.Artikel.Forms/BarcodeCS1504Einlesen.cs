@@ -36,27 +36,25 @@ namespace DAL.Artikel.Forms
 			this.SuspendLayout();
 			this.LabelDatei.Location = new System.Drawing.Point(8, 8);
 			this.LabelDatei.Name = "LabelDatei";
-			this.LabelDatei.Size = new System.Drawing.Size(128, 20);
+			this.LabelDatei.Size = new System.Drawing.Size(144, 20);
 			this.LabelDatei.TabIndex = 0;
 			this.LabelDatei.Text = "Scannerdatei";
-			this.TextBoxDatei.Location = new System.Drawing.Point(136, 8);
+			this.TextBoxDatei.Location = new System.Drawing.Point(152, 8);
 			this.TextBoxDatei.Name = "TextBoxDatei";
-			this.TextBoxDatei.Size = new System.Drawing.Size(292, 20);
+			this.TextBoxDatei.Size = new System.Drawing.Size(288, 20);
 			this.TextBoxDatei.TabIndex = 1;
-			this.ButtonDurchsuchen.Location = new System.Drawing.Point(436, 8);
+			this.ButtonDurchsuchen.Location = new System.Drawing.Point(448, 8);
 			this.ButtonDurchsuchen.Name = "ButtonDurchsuchen";
-			this.ButtonDurchsuchen.Size = new System.Drawing.Size(100, 20);
+			this.ButtonDurchsuchen.Size = new System.Drawing.Size(100, 23);
 			this.ButtonDurchsuchen.TabIndex = 2;
 			this.ButtonDurchsuchen.Text = "Durchsuchen";
 			this.ButtonDurchsuchen.Click += new System.EventHandler(this.Durchsuchen);
-			this.TextBoxProtokoll.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-				| System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.TextBoxProtokoll.Location = new System.Drawing.Point(8, 40);
 			this.TextBoxProtokoll.Multiline = true;
 			this.TextBoxProtokoll.Name = "TextBoxProtokoll";
 			this.TextBoxProtokoll.ReadOnly = true;
 			this.TextBoxProtokoll.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-			this.TextBoxProtokoll.Size = new System.Drawing.Size(528, 248);
+			this.TextBoxProtokoll.Size = new System.Drawing.Size(540, 248);
 			this.TextBoxProtokoll.TabIndex = 3;
 			this.TextBoxProtokoll.WordWrap = false;
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
@@ -66,7 +64,7 @@ namespace DAL.Artikel.Forms
 			this.TextBoxProtokoll});
 			this.HeaderText = "Barcodescanner CS1504 einlesen";
 			this.Name = "BarcodeCS1504Einlesen";
-			this.Size = new System.Drawing.Size(544, 296);
+			this.Size = new System.Drawing.Size(556, 296);
 			this.ResumeLayout(false);
 		}
 		#endregion
