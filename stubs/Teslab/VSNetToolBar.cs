@@ -51,7 +51,9 @@ namespace Teslab.VSNetToolBar
 					ToolBarButton b = new ToolBarButton();
 					b.Tag = mi;
 					b.ToolTipText = mi.Text.Replace("&", "");
-					Image image = (Icons == null) ? null : Icons.GetObject(e.GetAttribute("Icon")) as Image;
+					Image image = null;
+					try { image = Icons.GetObject(e.GetAttribute("Icon")) as Image; }
+					catch (Exception) { }	// ohne Symbole (z.B. in einem anderen Programm) zeigt der Knopf seinen Text
 					if (image != null)
 					{
 						ImageList.Images.Add(image);

@@ -1,3 +1,4 @@
+using ApplicationBase;
 namespace GalleLin
 {
 	using System;
@@ -6,13 +7,13 @@ namespace GalleLin
 	using System.Resources;
 	using System.Windows.Forms;
 
-	using ApplicationBase;
 	using DAL.Common;
 	using DAL.Common.Forms;
 	using DAL.Common.Reports;
 	using DAL.Auftragsbearbeitung;
 	using DAL.Auftragsbearbeitung.Reports;
 	using DAL.Bestellwesen;
+	using DAL.Bestellwesen.Forms;
 	using DAL.Bestellwesen.Reports;
 	using DAL.Stammdaten;
 	using DAL.Kontakt;
@@ -125,7 +126,6 @@ namespace GalleLin
 			fc[FirmaControl.Kontakte] = new KontakteControl(fc.FirmenDaten);
 			fc[FirmaControl.Konstanten] = new KonstanteControl(fc.FirmenDaten);
 			fc[FirmaControl.Konstantenliste] = new KonstanteDruckControl(fc.FirmenDaten);
-			fc[FirmaControl.ArtikelVerkaufspreisliste] = new Verkaufspreisliste(fc.FirmenDaten);
 			fc[FirmaControl.ArtikelEtiketten] = new Etikettendrucken(fc.FirmenDaten);
 			fc[FirmaControl.Berechtigungen] = new BerechtigungenControl(fc.FirmenDaten);
 			fc[FirmaControl.Textbausteine] = new TextbausteinControl(fc.FirmenDaten);
@@ -135,81 +135,31 @@ namespace GalleLin
 			fc[FirmaControl.Verkaufskonditionen] = new VerkaufskonditionControl(fc.FirmenDaten);
 			fc[FirmaControl.Vertreterprovisionen] = new VertreterprovisionControl(fc.FirmenDaten);
 			fc[FirmaControl.Rechnungsanschriften] = new RechnungsanschriftControl(fc.FirmenDaten);
-			fc[FirmaControl.Angebotsbearbeitung] = new AuftragControl(fc.FirmenDaten, Kopfzeilenart.Angebot);
-			fc[FirmaControl.RESchnellerfassung] = new RESchnellerfassungControl(fc.FirmenDaten);
-			fc[FirmaControl.Angebot_Schnellerfassung] = new AngebotSchnellerfassungControl(fc.FirmenDaten);
-			fc[FirmaControl.Angebotkopieren] = new DAL.Auftrag.Forms.KopfzeileKopierenControl(fc.FirmenDaten, Kopfzeilenart.Angebot);	
-			fc[FirmaControl.AngebotArchivieren] = new DAL.Auftrag.Forms.KopfzeileArchivierenControl(fc.FirmenDaten, Kopfzeilenart.Angebot);	
-			fc[FirmaControl.Angebotslisten] = new AngebotsListenControl(fc.FirmenDaten);
-			fc[FirmaControl.Auftragserstellung] = new AngebotAuftragserstellungControl(fc.FirmenDaten);
-			fc[FirmaControl.Auftragsbearbeitung] = new AuftragControl(fc.FirmenDaten, Kopfzeilenart.Auftrag);
-			fc[FirmaControl.Auftragkopieren] = new DAL.Auftrag.Forms.KopfzeileKopierenControl(fc.FirmenDaten, Kopfzeilenart.Auftrag);	
-			fc[FirmaControl.AuftragArchivieren] = new DAL.Auftrag.Forms.KopfzeileArchivierenControl(fc.FirmenDaten, Kopfzeilenart.Auftrag);	
-			fc[FirmaControl.Fakturierungsfreigabe] = new FakturierungsfreigabeControl(fc.FirmenDaten);
-			fc[FirmaControl.Materialerfassung_Bearbeiten] = new AuftragControl(fc.FirmenDaten, DAL.Common.Kopfzeilenart.Materialschein);
-			fc[FirmaControl.Materialerfassung_PreiseAktualisieren] = new MaterialPreiseAktualisierenControl(fc.FirmenDaten);
-			fc[FirmaControl.Materialerfassung_Auftragserstellung] = new MaterialscheinAuftragserstellungControl(fc.FirmenDaten);
-			fc[FirmaControl.Materialerfassung_Drucken] = new MaterialListenControl(fc.FirmenDaten);
-			fc[FirmaControl.Bestellinformationen] = new ArtikelinfoControl(fc.FirmenDaten);
 			fc[FirmaControl.Bestelllisten] = new BestellListenControl(fc.FirmenDaten);
 			fc[FirmaControl.Bestellvorschlag] = new BestellvorschlagControl(fc.FirmenDaten);
-			fc[FirmaControl.Bestellbearbeitung] = new AuftragControl(fc.FirmenDaten, Kopfzeilenart.Bestellung);
-			fc[FirmaControl.Rechnungsjournal] = new RechnungsjournalControl(fc.FirmenDaten);
-			fc[FirmaControl.OffenePosten] = new OffenePostenControl(fc.FirmenDaten);
-			fc[FirmaControl.Mahnungsdruck] = new MahnungDruckControl(fc.FirmenDaten);
-			fc[FirmaControl.Auftragslisten] = new AuftragsListenControl(fc.FirmenDaten);
-			fc[FirmaControl.Tagesabschluss] = new DAL.Auftrag.Forms.TagesabschlussControl(fc.FirmenDaten);
-			fc[FirmaControl.Fibu] = new FibuControl(fc.FirmenDaten);
 
-			fc[FirmaControl.Export] = new ExportControl(fc.FirmenDaten);
 			fc[FirmaControl.ExportSerienbriefdatei] = new ExportSerienbriefControl(fc.FirmenDaten);
-			fc[FirmaControl.ExportAdressendatei] = new ExportAdressendateiControl(fc.FirmenDaten);
 			fc[FirmaControl.ExportScannerArtikeldatei] = new ExportScannerArtikelstammControl(fc.FirmenDaten);
-			fc[FirmaControl.Import] = new ImportControl(fc.FirmenDaten);
 
 			fc[FirmaControl.Sicherung] = new DAL.Masterdaten.Forms.SicherungControl(fc.FirmenDaten.Database, fc.FirmenDaten.MasterDaten);
 
-			fc[FirmaControl.Wiederholungsdruck] = new WiederholungsdruckControl(fc.FirmenDaten);
-			fc[FirmaControl.Stapeldruck] = new StapeldruckControl(fc.FirmenDaten);
-			fc[FirmaControl.ZusammenfassendeRechnungDrucken] = new DAL.Auftragsbearbeitung.ZusammenfassendeRechnungDruckControl(fc.FirmenDaten);
 
-			fc[FirmaControl.Lagerbewegungen] = new LagerbewegungsControl(fc.FirmenDaten); 
-			fc[FirmaControl.Stücklängen] = new DAL.Lagerbuchhaltung.Forms.StücklängenControl(fc.FirmenDaten); 
 
 			fc[FirmaControl.Inventur_Artikelbestand] = new ArtikelbestandControl(fc.FirmenDaten); 
 			fc[FirmaControl.Inventur_Erfassung] = new InventurControl(fc.FirmenDaten); 
 			fc[FirmaControl.Inventur_NegativBestandNull] = new NegativBestandNullControl(fc.FirmenDaten); 
-			fc[FirmaControl.Inventur_Artikelbestandliste] = new ArtikelbestandlisteControl(fc.FirmenDaten); 
-			fc[FirmaControl.Inventur_Inventurliste] = new InventurlisteControl(fc.FirmenDaten);
 			fc[FirmaControl.Inventur_Abwertung] = new InventurAbwertungControl(fc.FirmenDaten);
 			fc[FirmaControl.Inventur_Löschen] = new InventurLöschenControl(fc.FirmenDaten);
 
 			fc[FirmaControl.BelegnummernEinstellungen] = new DAL.Konfiguration.Forms.Belegnummern(fc.FirmenDaten);
 			fc[FirmaControl.BelegdruckEinstellungen] = new DAL.Konfiguration.Forms.Belegdruck(fc.FirmenDaten);
 			fc[FirmaControl.AuftragsbearbeitungEinstellungen] = new DAL.Konfiguration.Forms.Auftragsbearbeitung(fc.FirmenDaten);
-			fc[FirmaControl.FormulartexteEinstellungen] = new DAL.Konfiguration.Forms.FormulartexteControl(fc.FirmenDaten);
 			fc[FirmaControl.FremdsprachenFormulartexteEinstellungen] = new DAL.Konfiguration.Forms.FremdSprachenFormularTexteControl(fc.FirmenDaten);
-			fc[FirmaControl.TagesabschlussEinstellungen] = new DAL.Konfiguration.Forms.TagesabschlussControl(fc.FirmenDaten);
 
-			fc[FirmaControl.ÜbersichtRechnungsjournal] = new RechnungsjournalÜbersichtControl(fc.FirmenDaten);
-			fc[FirmaControl.ÜbersichtKundenkonten] = new KundenkontenÜbersichtControl(fc.FirmenDaten);
-			fc[FirmaControl.ÜbersichtOffenePosten] = new OffenePostenÜbersichtControl(fc.FirmenDaten);
-			fc[FirmaControl.ÜbersichtProvisionen] = new ProvisionenÜbersichtControl(fc.FirmenDaten);
-			fc[FirmaControl.ÜbersichtLagerbewegungen] = new LagerbewegungenÜbersichtControl(fc.FirmenDaten);
-			fc[FirmaControl.ÜbersichtInventur] = new InventurÜbersichtControl(fc.FirmenDaten);
 
-			fc[FirmaControl.Provisionsabrechnung] = new ProvisionsabrechnungControl(fc.FirmenDaten);
 
-			fc[FirmaControl.Verwaltung_CheckDatabase] = new CheckDatabaseControl(fc.FirmenDaten);
 
-			fc[FirmaControl.Statistik_Export] = new CSVExportControl(fc.FirmenDaten);
-			fc[FirmaControl.Kundenstatistik] = new Kundenstatistik(fc.FirmenDaten);
-			fc[FirmaControl.Artikelstatistik] = new Artikelstatistik(fc.FirmenDaten);
-			fc[FirmaControl.Lagerliste] = new LagerlisteControl(fc.FirmenDaten);
-			fc[FirmaControl.Lagerbewegungsliste] = new Lagerbewegungsliste(fc.FirmenDaten);
 
-			fc[FirmaControl.Datenservice_PreisListenAenderung]     = new PreisListenAenderung(fc.FirmenDaten);
-			fc[FirmaControl.Datenservice_MoosburgerExcelVerarbeitung] = new MoosburgerExcelVerarbeitung(fc.FirmenDaten);
 			fc[FirmaControl.Datenservice_BarcodeCS1504lesen]      = new BarcodeCS1504Einlesen(fc.FirmenDaten);
 
 			fc[FirmaControl.CocaColaStatistik] = new CocaColaStatistik(fc.FirmenDaten);
@@ -331,10 +281,6 @@ namespace GalleLin
 					break;
 
 
-				case "Stammdaten.Druck.Verkaufspreisliste" :
-				this.SwitchTo(_AktuelleControls, FirmaControl.ArtikelVerkaufspreisliste, e);
-					break;
-
 				case "Stammdaten.Druck.ArtikelEtiketten" :
  							this.SwitchTo(_AktuelleControls, FirmaControl.ArtikelEtiketten, e);
 					break;
@@ -352,16 +298,8 @@ namespace GalleLin
 					this.SwitchTo(_AktuelleControls, FirmaControl.BelegnummernEinstellungen, e);
 					break;
 
-				case "Stammdaten.Konfiguration.Programmeinstellungen.Formulartexte" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.FormulartexteEinstellungen, e);
-					break;
-
 				case "Stammdaten.Konfiguration.Programmeinstellungen.FremdSprachenFormulartexte" :
 					this.SwitchTo(_AktuelleControls, FirmaControl.FremdsprachenFormulartexteEinstellungen, e);
-					break;
-
-				case "Stammdaten.Konfiguration.Programmeinstellungen.Tagesabschluss" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.TagesabschlussEinstellungen, e);
 					break;
 
 				case "Stammdaten.Adressen" :
@@ -398,152 +336,12 @@ namespace GalleLin
 					break;
 
 
-				// Angebote
-
-				case "Angebote"	 : 
-					this.SwitchTo(_AktuelleControls, FirmaControl.Angebotsbearbeitung, e); 
-					break;
-
-
-				case "Angebote.Bearbeitung"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Angebotsbearbeitung, e); 
-					break;
-
-				case "Angebote.Schnellerfassung"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Angebot_Schnellerfassung, e); 
-					break;
-
-				case "Angebote.Kopieren"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Angebotkopieren, e); 
-					break;
-
-				case "Angebote.Archivieren"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.AngebotArchivieren, e); 
-					break;
-
-
-				case "Angebote.Auftragserstellung"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Auftragserstellung, e); 
-					break;
-
-				case "Angebote.Listendruck"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Angebotslisten, e); 
-					break;
-
-				case "Angebote.Stapeldruck"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Stapeldruck, e); 
-					break;
-
-				case "Angebote.Wiederholungsdruck"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Wiederholungsdruck, new WiederholungsdruckEventArg(Belegart.Angebot)); 
-					break;
-
-				// Aufträge
-
-				case "Aufträge"	 : 
-					this.SwitchTo(_AktuelleControls, FirmaControl.Auftragsbearbeitung, e); 
-					break;
-
-				case "Aufträge.Bearbeitung"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Auftragsbearbeitung, e); 
-					break;
-
-				case "Aufträge.Schnellerfassung.Rechnung"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.RESchnellerfassung, e); 
-					break;
-
-				case "Aufträge.Kopieren"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Auftragkopieren, e); 
-					break;
-
-				case "Aufträge.Archivieren"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.AuftragArchivieren, e); 
-					break;
-
-				case "Aufträge.Rechnungsjournal"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Rechnungsjournal, e); 
-					break;
-
-				case "Aufträge.OffenePosten"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.OffenePosten, e); 
-					break;
-
-				case "Aufträge.Mahnungsdruck"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Mahnungsdruck, e); 
-					break;
-
-				case "Aufträge.Listendruck"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Auftragslisten, e); 
-					break;
-
-				case "Aufträge.Tagesabschluss"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Tagesabschluss, e); 
-					break;
-
-				case "Aufträge.Fibu"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Fibu, e); 
-					break;
-
-				case "Aufträge.Stapeldruck"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Stapeldruck, e); 
-					break;
-
-				case "Aufträge.Wiederholungsdruck"	 :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Wiederholungsdruck, new WiederholungsdruckEventArg(Belegart.Rechnung)); 
-					break;
-
-				case "Aufträge.Fakturierungsfreigabe" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Fakturierungsfreigabe, e); 
-					break;
-
-				case "Aufträge.ZusammenfassendeRechnungdruck" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.ZusammenfassendeRechnungDrucken, e); 
-					break;
-
-				// Materialerfassung
-
-				case "Materialerfassung.Bearbeitung"	 : 
-					this.SwitchTo(_AktuelleControls, FirmaControl.Materialerfassung_Bearbeiten, e); 
-					break;
-
-				case "Materialerfassung.PreiseAktualisieren"	 : 
-					this.SwitchTo(_AktuelleControls, FirmaControl.Materialerfassung_PreiseAktualisieren, e); 
-					break;
-
-					case "Materialerfassung.Auftragserstellung"	 : 
-					this.SwitchTo(_AktuelleControls, FirmaControl.Materialerfassung_Auftragserstellung, e); 
-					break;
-
-					case "Materialerfassung.Listendruck"	 : 
-					this.SwitchTo(_AktuelleControls, FirmaControl.Materialerfassung_Drucken, e); 
-					break;
-
-				case "Bestellwesen.Artikelinfo" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Bestellinformationen, e); 
-					break;
-
 				case "Bestellwesen.Bestellvorschlag" :
 					this.SwitchTo(_AktuelleControls, FirmaControl.Bestellvorschlag, e); 
 					break;
 					
-				case "Bestellwesen.Bearbeitung" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Bestellbearbeitung, e); 
-					break;
-
 				case "Bestellwesen.Listendruck" :
 					this.SwitchTo(_AktuelleControls, FirmaControl.Bestelllisten, e); 
-					break;
-
-				case "Bestellwesen.Wiederholungsdruck" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Wiederholungsdruck, new WiederholungsdruckEventArg(Belegart.Lieferschein)); 
-					break;
-
-				case "Lagerbuchhaltung.Erfassen" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Lagerbewegungen, e); 
-					break;
-
-				case "Stücklängen.Bearbeitung" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Stücklängen, e); 
 					break;
 
 				case "Inventur.Artikelbestand" :
@@ -566,48 +364,8 @@ namespace GalleLin
 					this.SwitchTo(_AktuelleControls, FirmaControl.Inventur_Löschen, e); 
 					break;
 
-				case "Inventur.Druck.Artikelbestand" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Inventur_Artikelbestandliste, e); 
-					break;
-
-				case "Inventur.Druck.Inventurliste" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Inventur_Inventurliste, e); 
-					break;
-
-				case "Statistik.Provisionsabrechnung" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Provisionsabrechnung, e); 
-					break;
-
-				case "Statistik.KundenStatistik" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Kundenstatistik, e); 
-					break;
-
-				case "Statistik.ArtikelStatistik" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Artikelstatistik, e); 
-					break;
-
-				case "Statistik.Lagerliste" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Lagerliste, e); 
-					break;
-
-				case "Statistik.Lagerbewegungsliste" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Lagerbewegungsliste, e); 
-					break;
-
-				case "Statistik.Export" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Statistik_Export, e); 
-					break;
-
-				case "Daten.Export" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Export, e); 
-					break;
-
 				case "Daten.ExportSerienbriefdatei" :
 					this.SwitchTo(_AktuelleControls, FirmaControl.ExportSerienbriefdatei, e); 
-					break;
-
-				case "Daten.ExportAdressendatei" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.ExportAdressendatei, e); 
 					break;
 
 				case "Daten.ExportScannerArtikeldatei" :
@@ -618,48 +376,8 @@ namespace GalleLin
 					this.SwitchTo(_AktuelleControls, FirmaControl.CocaColaStatistik, e); 
 					break;
 
-				case "Daten.Import" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Import, e); 
-					break;
-
 				case "Daten.Sicherung" :
 					this.SwitchTo(_AktuelleControls, FirmaControl.Sicherung, e); 
-					break;
-
-				case "Übersicht.Rechnungsjournal" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.ÜbersichtRechnungsjournal, e); 
-					break;
-
-				case "Übersicht.Kundenkonten" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.ÜbersichtKundenkonten, e); 
-					break;
-
-				case "Übersicht.OffenePosten" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.ÜbersichtOffenePosten, e); 
-					break;
-
-				case "Übersicht.Provisionen" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.ÜbersichtProvisionen, e); 
-					break;
-
-				case "Übersicht.Lagerbewegungen" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.ÜbersichtLagerbewegungen, e); 
-					break;
-
-				case "Übersicht.Inventur" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.ÜbersichtInventur, e); 
-					break;
-
-				case "Verwaltung.CheckDatabase" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Verwaltung_CheckDatabase, e); 
-					break;
-
-				case "Datenservice.PreisListenAenderung" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Datenservice_PreisListenAenderung, e); 
-					break;
-
-				case "Datenservice.MoosburgerExcelVerarbeitung" :
-					this.SwitchTo(_AktuelleControls, FirmaControl.Datenservice_MoosburgerExcelVerarbeitung, e); 
 					break;
 
 				case "Datenservice.BarcodeCS1504Einlesen" :
