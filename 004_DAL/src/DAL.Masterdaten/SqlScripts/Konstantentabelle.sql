@@ -30,7 +30,7 @@ INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstant
 INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{3C879F12-E94F-549B-BD28-B853A885FEF2}', 'BROLLE', 3, 'Verkauf', 'V', 0)
 INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{36A35D3E-2667-51E6-975A-05EE4651AA4F}', 'ERLKTO', 1, 'Erlöse', '4000', 0)
 INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{4813DB30-6888-51F9-B0FC-7193718DBC61}', 'ERLOESGRP', 1, 'Inland', 'Inland', 0)
-INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{9CC4134C-1576-50F8-9D02-82A97E0322FC}', 'ETIKETTNR', 1, 'Etiketten', 'etikett.dbf', 0)
+INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{9CC4134C-1576-50F8-9D02-82A97E0322FC}', 'ETIKETTNR', 1, 'Etiketten', '.\etikett.dbf', 0)
 INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{8EDD1F32-06EB-5739-9233-6A3D035910AF}', 'KUNDENGRP', 1, 'Allgemein', 'Allgemein', 0)
 INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{78B68F40-26F1-5AF9-8FFD-4D2AF1CA9981}', 'LAGERBEW', 40, 'Warenzugang', 'Zugang', 0)
 INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{500258EC-22DD-5B33-B4CE-44EA03D37B8A}', 'LAGERBEW', 41, 'Warenabgang', 'Abgang', 0)
