@@ -88,6 +88,7 @@ namespace DAL.Inventur.Forms
 			this.TextBoxAbwertung.Name = "TextBoxAbwertung";
 			this.TextBoxAbwertung.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxAbwertung.TabIndex = 100;
+			this.TextBoxAbwertung.Text = "0";
 			this.TextBoxAbwertung.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			// 
 			// LabelBemerkung
