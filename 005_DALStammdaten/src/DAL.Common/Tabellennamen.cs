@@ -43,7 +43,7 @@ namespace DAL.Common
 			"ARTIKELZUSATZDATEN", "Artikelzusatzdaten", "ARTIKELBATCHNUMMER", "Artikelbatchnummer",
 			"ARTIKELSTAFFELPREIS", "Artikelstaffelpreis", "ARTIKELFREMDSPRACHE", "Artikelfremdsprache",
 			"EINKAUFSPREISE", "Einkaufspreise", "PREISLISTEN", "Preislisten", "LAGERMENGEN", "Lagermengen",
-			"KOPFZEILEN", "Kopfzeilen", "POSITIONEN", "Positionen"
+			"KOPFZEILEN", "Kopfzeilen", "POSITIONEN", "Positionen", "BESTELLVORSCHLÄGE", "Bestellvorschläge"
 		};
 
 		private readonly Hashtable _Namen = new Hashtable();

@@ -348,6 +348,37 @@ CREATE TABLE $INVENTUR$ (
 	ProduktionsID nvarchar(30) DEFAULT ''
 )
 GO
+CREATE TABLE $KOPFZEILEN$ (
+	ID uniqueidentifier NOT NULL PRIMARY KEY,
+	Kopfzeilenart int DEFAULT 0,
+	Verwaltungsnummer int DEFAULT 0,
+	Datum datetime,
+	Lieferdatum datetime,
+	AdresseID uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}'
+)
+GO
+CREATE TABLE $POSITIONEN$ (
+	ID uniqueidentifier NOT NULL PRIMARY KEY,
+	KopfzeileID uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}',
+	Positionsnummer int DEFAULT 0,
+	ArtikelID uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}',
+	Bestellmenge float DEFAULT 0,
+	Liefermenge float DEFAULT 0,
+	Preis float DEFAULT 0,
+	Währung uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}'
+)
+GO
+CREATE TABLE $BESTELLVORSCHLÄGE$ (
+	ID uniqueidentifier NOT NULL PRIMARY KEY,
+	Nummer int DEFAULT 0,
+	Datum datetime,
+	ArtikelID uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}',
+	LieferantID uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}',
+	Vorschlagsmenge float DEFAULT 0,
+	Einkaufspreis float DEFAULT 0,
+	Währung uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}'
+)
+GO
 INSERT INTO TabellenVersion (Tabellenname, Version) VALUES ('$BERECHTIGUNGEN$', 1)
 GO
 CREATE TRIGGER $BERECHTIGUNGEN$_Version ON $BERECHTIGUNGEN$ AFTER INSERT, UPDATE, DELETE AS

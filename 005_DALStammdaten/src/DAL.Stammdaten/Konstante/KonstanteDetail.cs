@@ -57,7 +57,8 @@ namespace DAL.Konstante
         ArtikelOberflaeche,
         ArtikelAbriebGruppe,
         Scanner,
-        Statistik
+        Statistik,
+        WarengruppenNormal
     }
 
     /// <summary>

@@ -46,6 +46,12 @@ namespace DAL.Firmendaten
 		}
 
 		/////////////////////////////////////////////////////////////
+		public DAL.Auftrag.KopfzeileViewList KopfzeileViewList(Kopfzeilenart Kopfzeilenart)
+		{
+			return new DAL.Auftrag.KopfzeileViewList(new DAL.Auftrag.DBAL.KopfzeileViewDataAdapter(Database.ServerConnection, Tabellennamen, Kopfzeilenart));
+		}
+
+		/////////////////////////////////////////////////////////////
 		public KundeninfoViewList Kundeninformationen(KontaktItemView Kunde)
 		{
 			return new KundeninfoViewList(new DAL.Kontakt.DBAL.KundeninfoViewDataAdapter(Database.ServerConnection, Tabellennamen, Kunde.ID));
