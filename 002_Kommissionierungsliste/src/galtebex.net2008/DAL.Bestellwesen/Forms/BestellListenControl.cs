@@ -230,7 +230,7 @@ namespace DAL.Bestellwesen.Forms
             this.TextBoxLieferantBis.Location = new System.Drawing.Point(416, 8);
             this.TextBoxLieferantBis.MaxLength = 6;
             this.TextBoxLieferantBis.Name = "TextBoxLieferantBis";
-            this.TextBoxLieferantBis.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.Kontaktnummer;
+            this.TextBoxLieferantBis.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.KontaktNummer;
             this.TextBoxLieferantBis.Size = new System.Drawing.Size(184, 20);
             this.TextBoxLieferantBis.TabIndex = 42;
             this.TextBoxLieferantBis.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -242,7 +242,7 @@ namespace DAL.Bestellwesen.Forms
             this.TextBoxLieferantVon.Location = new System.Drawing.Point(150, 8);
             this.TextBoxLieferantVon.MaxLength = 6;
             this.TextBoxLieferantVon.Name = "TextBoxLieferantVon";
-            this.TextBoxLieferantVon.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.Kontaktnummer;
+            this.TextBoxLieferantVon.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.KontaktNummer;
             this.TextBoxLieferantVon.Size = new System.Drawing.Size(184, 20);
             this.TextBoxLieferantVon.TabIndex = 41;
             this.TextBoxLieferantVon.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
