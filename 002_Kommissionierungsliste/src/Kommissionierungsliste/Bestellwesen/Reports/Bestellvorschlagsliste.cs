@@ -10,7 +10,7 @@ namespace DAL.Bestellwesen.Reports
 	public class Bestellvorschlagsliste : MLReport
 	{
 		private static readonly string[] Spalten = { "Lfd.Nr.", "Artikelnummer", "Lieferant", "Bezeichnung", "Menge", "Einkaufspreis" };
-		private static readonly float[] Breiten = { 14f, 24f, 40f, 56f, 23f, 23f };
+		private static readonly float[] Breiten = { 14f, 27f, 38f, 52f, 24f, 25f };
 
 		private readonly BestellvorschlagViewList _Bestellvorschläge;
 		private int _Zeile;

@@ -9,8 +9,8 @@ namespace DAL.Bestellwesen.Reports
 	/// </summary>
 	public class OffeneLieferungenReport : MLReport
 	{
-		private static readonly string[] Spalten = { "Lief.-Nr.", "Lieferant", "Bestellung", "Lieferdatum", "Pos.", "Artikelnummer", "Bezeichnung", "Bestellt", "Offen" };
-		private static readonly float[] Breiten = { 14f, 32f, 18f, 20f, 10f, 22f, 28f, 18f, 18f };
+		private static readonly string[] Spalten = { "Lief.-Nr.", "Lieferant", "Best.-Nr.", "Lieferdatum", "Pos.", "Artikel-Nr.", "Bezeichnung", "Bestellt", "Offen" };
+		private static readonly float[] Breiten = { 15f, 30f, 17f, 21f, 10f, 20f, 31f, 18f, 18f };
 
 		private readonly OffeneLieferungen _Lieferungen;
 		private readonly string _Auswahl;
