@@ -385,7 +385,7 @@ namespace DAL.Artikel
 		public EinkaufspreisItem	Einkaufspreis(KontaktItemView Lieferant)
 		{
 			foreach (EinkaufspreisItem e in Einkaufspreise)
-				if (e.Lieferant == Lieferant)
+				if (e.Lieferant.ID == Lieferant.ID)
 					return e;
 
 			EinkaufspreisItem	eP	= new EinkaufspreisItem(ds.Tables["Einkaufspreise"].NewRow(), (ArtikelItem)this, Lieferant, FirmenStammdaten.Standardwerte[KonstanteKennung.Währung]);
@@ -403,7 +403,7 @@ namespace DAL.Artikel
 				return null;
 
 			foreach (PreislisteItem p in Preislisten)
-				if (p.Preisliste == Preisliste)
+				if (p.Preisliste.ID == Preisliste.ID)
 					return p;
 			PreislisteItem	pL	= null;
 			if (NeuenSatzAnlegen)
@@ -424,7 +424,7 @@ namespace DAL.Artikel
 				return null;
 
 			foreach (FremdSpracheItem f in FremdSprachen)
-				if (f.Sprache == FremdSprache)
+				if (f.Sprache.ID == FremdSprache.ID)
 					return f;
 
 			FremdSpracheItem	fS	= new FremdSpracheItem(ds.Tables["FremdSprachen"].NewRow(), (ArtikelItem)this, FremdSprache);
