@@ -81,7 +81,7 @@ namespace ML_Soft.Tests
 		private BestellvorschlagViewList Vorschlag(double Toleranz, bool MitMinusbestand, bool OhneLagerplatz)
 		{
 			new CreateBestellvorschlagCommand(fd.Database.ServerConnection, fd.Tabellennamen).CreateBestellvorschlag(DateTime.Today,
-				fd.Standardwerte[KonstanteKennung.WarengruppenNormal].ID, ArtikelnummerConverter.ToDBValue("0"), ArtikelnummerConverter.ToDBValue("999999999"),
+				fd.Standardwerte[KonstanteKennung.Warengruppen].ID, ArtikelnummerConverter.ToDBValue("0"), ArtikelnummerConverter.ToDBValue("999999999"),
 				100, 100, Toleranz, MitMinusbestand, OhneLagerplatz, true);
 			DataSet ds = new DataSet();
 			new BestellvorschlagViewDataAdapter(fd.Database.ServerConnection, fd.Tabellennamen).Fill(ds);

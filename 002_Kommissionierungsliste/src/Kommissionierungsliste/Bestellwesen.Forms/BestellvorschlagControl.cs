@@ -423,7 +423,7 @@ namespace DAL.Bestellwesen.Forms
 
 				command.CreateBestellvorschlag(
 					DateTime.Today,
-					((DALItemBase)((FirmenStammdaten)_FirmenDaten).Standardwerte[KonstanteKennung.WarengruppenNormal]).ID,
+					((DALItemBase)((FirmenStammdaten)_FirmenDaten).Standardwerte[KonstanteKennung.Warengruppen]).ID,
 					ArtikelnummerConverter.ToDBValue(TextBoxVonArtikelnummer.Text),
 					ArtikelnummerConverter.ToDBValue(TextBoxBisArtikelnummer.Text),
 					ComboBoxVonWarengruppe.SelectedKonstante.Nummer,

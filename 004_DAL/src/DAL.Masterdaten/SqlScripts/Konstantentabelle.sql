@@ -56,7 +56,6 @@ INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstant
 INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{5DA0CA8E-7EEC-52FE-8AA0-1189ABF4FA1E}', 'WARENEINK', 1, 'Wareneinkauf', '5000', 0)
 INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{CDEC57B3-816F-51C0-9065-9EA5E19ADF96}', 'WEKONTOGRP', 1, 'Inland', 'Inland', 0)
 INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{6A9BE2FF-27B3-57C9-87FC-CA5E3F1AFBDD}', 'WARENGRP', 100, 'Allgemein', 'Allgemein', 0)
-INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{D4E738A8-2E85-5F20-A98C-7957074C8A10}', 'WARENGRPNORM', 100, 'Artikel ohne Warengruppe', 'Allgemein', 0)
 INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{9F27D03A-A6A3-553B-9780-37A248C4896A}', 'WERBECODE', 1, 'Allgemein', 'Allgemein', 0)
 INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{01DEDAF2-95C9-5449-AE79-FDDD9E6548F8}', 'ZAHLUNGSBED', 1, 'sofort', '0', 0)
 INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert, Steuerkonstante) VALUES ('{45602AE2-9FC5-53C7-82A1-199E05F18302}', 'MATERIALART', 1, 'Allgemein', 'Allgemein', 0)

@@ -57,8 +57,7 @@ namespace DAL.Konstante
         ArtikelOberflaeche,
         ArtikelAbriebGruppe,
         Scanner,
-        Statistik,
-        WarengruppenNormal
+        Statistik
     }
 
     /// <summary>

@@ -64,7 +64,6 @@ namespace DAL.Konstante
 			Kennung.Add(KonstanteKennung.ArtikelAbriebGruppe, "ARTABRIEBGRUPPE");
             Kennung.Add(KonstanteKennung.Scanner, "SCANNER");
             Kennung.Add(KonstanteKennung.Statistik, "STATISTIK");
-			Kennung.Add(KonstanteKennung.WarengruppenNormal, "WARENGRPNORM");
 		}
 
 		public Konstante(IDbConnection DbConnection, Tabellennamen Tabellennamen): 
