@@ -11,7 +11,11 @@ SELECT * FROM $PREISLISTEN$ WHERE ArtikelID = @ArtikelID ORDER BY GültikkeitAb
 SELECT * FROM $ARTIKELFREMDSPRACHE$ WHERE ArtikelID = @ArtikelID
 SELECT * FROM $ARTIKELBATCHNUMMER$ WHERE ArtikelID = @ArtikelID ORDER BY Batchnummer
 SELECT * FROM $ARTIKELSTAFFELPREIS$ WHERE ArtikelID = @ArtikelID
--- Mengen: eine Zeile. Der Bestand aus den Lagermengen; Rückstand, bestellte, gelieferte und Bestellmengen kommen aus
--- den Positionen der Aufträge und Bestellungen (mit @LagerabbuchungBeiLSDruck ist Geliefertes schon abgebucht), bis dahin 0.
+-- Mengen: eine Zeile. Der Bestand aus den Lagermengen; aus den Positionen der Bestellungen (Kopfzeilenart 2) die offen
+-- bestellte und die bestellte Menge, aus denen der Aufträge (Kopfzeilenart 1) der Rückstand und, wenn erst die Rechnung
+-- vom Lager abbucht (@LagerabbuchungBeiLSDruck = 0), die gelieferte Menge.
 SELECT CAST(ISNULL((SELECT SUM(lm.Bestand) FROM $LAGERMENGEN$ lm WHERE lm.ArtikelID = @ArtikelID), 0) AS FLOAT) AS Bestand,
-	CAST(0 AS FLOAT) AS Rückstandsmenge_Menge, CAST(0 AS FLOAT) AS InBest_Menge, CAST(0 AS FLOAT) AS Gelieferte_Menge, CAST(0 AS FLOAT) AS Bestellmenge
+	CAST(ISNULL((SELECT SUM(p.Bestellmenge - p.Liefermenge) FROM $POSITIONEN$ p, $KOPFZEILEN$ k WHERE p.ArtikelID = @ArtikelID AND k.ID = p.KopfzeileID AND k.Kopfzeilenart = 1), 0) AS FLOAT) AS Rückstandsmenge_Menge,
+	CAST(ISNULL((SELECT SUM(p.Bestellmenge - p.Liefermenge) FROM $POSITIONEN$ p, $KOPFZEILEN$ k WHERE p.ArtikelID = @ArtikelID AND k.ID = p.KopfzeileID AND k.Kopfzeilenart = 2), 0) AS FLOAT) AS InBest_Menge,
+	CAST(ISNULL((SELECT SUM(p.Liefermenge) FROM $POSITIONEN$ p, $KOPFZEILEN$ k WHERE p.ArtikelID = @ArtikelID AND k.ID = p.KopfzeileID AND k.Kopfzeilenart = 1 AND @LagerabbuchungBeiLSDruck = 0), 0) AS FLOAT) AS Gelieferte_Menge,
+	CAST(ISNULL((SELECT SUM(p.Bestellmenge) FROM $POSITIONEN$ p, $KOPFZEILEN$ k WHERE p.ArtikelID = @ArtikelID AND k.ID = p.KopfzeileID AND k.Kopfzeilenart = 2), 0) AS FLOAT) AS Bestellmenge
