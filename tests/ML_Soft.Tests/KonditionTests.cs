@@ -1,0 +1,98 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using DAL.Artikel;
+using DAL.Common.Forms;
+using DAL.Einkaufskondition.Forms;
+using DAL.Firmendaten;
+using DAL.Kontakt;
+using DAL.Verkaufskondition.Forms;
+using Teslab.DoubleTextBox;
+using Xunit;
+
+namespace ML_Soft.Tests
+{
+	/// <summary>
+	/// Die Masken der Einkaufs- und Verkaufskonditionen und der Rechnungsanschriften,
+	/// bedient über ihre Menüpunkte und Felder.
+	/// </summary>
+	public class KonditionTests
+	{
+		private readonly FirmenDaten fd = new TestDatenbank().NeueFirma();
+
+		#region Hilfsmethoden
+		private KontaktItem Adresse(string Zuname, string Art)
+		{
+			Kontakt k = new Kontakt(fd);
+			k.New();
+			((KontaktItem)k).Zuname = Zuname;
+			((KontaktItem)k).Adressart = Art;
+			k.Update();
+			return (KontaktItem)k;
+		}
+
+		private ControlBase Maske(ControlBase Maske)
+		{
+			Maske.CreateControl();
+			return Maske;
+		}
+
+		private static T Feld<T>(Control Maske, string Name) where T : Control
+		{
+			return (T)Maske.Controls.Find(Name, true)[0];
+		}
+
+		private static void Menü(ControlBase Maske, string Text)
+		{
+			foreach (MenuItem m in Maske.MenuItems)
+				if (m.Text == Text) m.PerformClick();
+		}
+
+		/// <summary>
+		/// Text eingeben und mit der Eingabetaste bestätigen.
+		/// </summary>
+		private static void Eingabe(TextBox Feld, string Text)
+		{
+			Feld.Text = Text;
+			typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Feld, new object[] { Keys.Return });
+		}
+		#endregion
+
+		[Theory]
+		[InlineData("L", "Einkaufs", "Lieferantennummer")]
+		[InlineData("K", "Verkaufs", "Kundennummer")]
+		public void KonditionAnlegenBlätternÄndernLöschen(string Adressart, string Art, string Nummernfeld)
+		{
+			KontaktItem adresse = Adresse("Holz AG", Adressart);
+			Artikel a = new Artikel(fd);
+			a.New("4711", fd.Standardwerte);
+			((ArtikelItem)a).Bezeichnung = "Schraube";
+			a.Update();
+			Func<ControlBase> neueMaske = () => Maske(Art == "Einkaufs" ? (ControlBase)new EinkaufskonditionControl(fd) : new VerkaufskonditionControl(fd));
+
+			ControlBase c = neueMaske();
+			Eingabe(Feld<TextBox>(c, "TextBox" + Nummernfeld), adresse.Kontaktnummer.ToString());
+			Menü(c, "Neue " + Art + "kondition");
+			Eingabe(Feld<TextBox>(c, "TextBoxArtikelnummer"), "4711");
+			Feld<DoubleTextBox>(c, "TextBoxRabatt1").Text = "3";
+			Feld<DoubleTextBox>(c, "TextBox" + Art + "preis2").Text = "1,25";
+			Menü(c, "Speichern");
+
+			// eine neue Maske blättert zum Lieferanten bzw. Kunden mit Kondition
+			c = neueMaske();
+			Menü(c, "Vorwärts");
+			Assert.Equal(adresse.Kontaktnummer.ToString(), Feld<TextBox>(c, "TextBox" + Nummernfeld).Text);
+			Assert.Equal(1, Feld<DALItemListView>(c, Art + "konditionenListView").ItemCount);
+			Assert.Equal("Schraube", Feld<Label>(c, "LabelArtikelbezeichnung").Text);
+			Assert.Equal(1.25, Feld<DoubleTextBox>(c, "TextBox" + Art + "preis2").Value);
+			Feld<DoubleTextBox>(c, "TextBoxRabatt1").Text = "4";
+			Menü(c, "Speichern");
+
+			c = neueMaske();
+			Assert.Equal(4, Feld<DoubleTextBox>(c, "TextBoxRabatt1").Value);
+			Menü(c, "Löschen");
+			Assert.Equal(0, Feld<DALItemListView>(c, Art + "konditionenListView").ItemCount);
+			Assert.Equal(0, Feld<DALItemListView>(neueMaske(), Art + "konditionenListView").ItemCount);
+		}
+	}
+}
