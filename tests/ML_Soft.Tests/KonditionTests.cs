@@ -6,6 +6,7 @@ using DAL.Common.Forms;
 using DAL.Einkaufskondition.Forms;
 using DAL.Firmendaten;
 using DAL.Kontakt;
+using DAL.Rechnungsanschrift.Forms;
 using DAL.Verkaufskondition.Forms;
 using Teslab.DoubleTextBox;
 using Xunit;
@@ -93,6 +94,46 @@ namespace ML_Soft.Tests
 			Menü(c, "Löschen");
 			Assert.Equal(0, Feld<DALItemListView>(c, Art + "konditionenListView").ItemCount);
 			Assert.Equal(0, Feld<DALItemListView>(neueMaske(), Art + "konditionenListView").ItemCount);
+		}
+
+		[Fact]
+		public void RechnungsanschriftMitUIDNummerAnlegenBlätternÄndernLöschen()
+		{
+			Kontakt huber = new Kontakt(fd);
+			huber.New();
+			((KontaktItem)huber).Zuname = "Huber";
+			((KontaktItem)huber).Adressart = "K";
+			huber.Kundenzusatzdaten.UID_NR = "ATU12345678";
+			huber.Update();
+			KontaktItem maier = Adresse("Maier", "L");
+
+			ControlBase c = Maske(new RechnungsanschriftControl(fd));
+			Menü(c, "Neue Rechnungsanschrift");
+			Assert.False(Feld<TextBox>(c, "TextBoxZuname").Enabled);
+			Eingabe(Feld<TextBox>(c, "TextBoxKundennummer"), ((KontaktItem)huber).Kontaktnummer.ToString());
+			Menü(c, "Neue Rechnungsanschrift");
+			Assert.Equal("Huber", Feld<TextBox>(c, "TextBoxZuname").Text);
+			Assert.Equal("ATU12345678", Feld<TextBox>(c, "TextBoxUIDNummer").Text);
+			Feld<TextBox>(c, "TextBoxOrt").Text = "Graz";
+			Menü(c, "Speichern");
+
+			// eine neue Maske zeigt die erste Rechnungsanschrift; am Ende bleibt sie stehen
+			c = Maske(new RechnungsanschriftControl(fd));
+			Menü(c, "Vorwärts");
+			Assert.Equal("Graz", Feld<TextBox>(c, "TextBoxOrt").Text);
+			Assert.Equal("ATU12345678", Feld<TextBox>(c, "TextBoxUIDNummer").Text);
+			// die Anschrift einer anderen Adresse übernehmen
+			Eingabe(Feld<TextBox>(c, "TextBoxAnschriftnummer"), maier.Kontaktnummer.ToString());
+			Feld<TextBox>(c, "TextBoxName2").Text = "Buchhaltung";
+			Menü(c, "Speichern");
+
+			c = Maske(new RechnungsanschriftControl(fd));
+			Assert.Equal("Maier", Feld<TextBox>(c, "TextBoxZuname").Text);
+			Assert.Equal("Buchhaltung", Feld<TextBox>(c, "TextBoxName2").Text);
+			Menü(c, "Löschen");
+			Assert.Equal("", Feld<TextBox>(c, "TextBoxName2").Text);
+			Menü(c, "Erste");
+			Assert.False(Feld<TextBox>(c, "TextBoxZuname").Enabled);
 		}
 	}
 }
