@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using DAL.Common;
 using DAL.Common.DBAL;
@@ -148,262 +149,247 @@ namespace DAL.Verkaufskondition.Forms
 			// 
 			// LabelKundennummer
 			// 
-			this.LabelKundennummer.Location = new System.Drawing.Point(8, 8);
+			this.LabelKundennummer.Location = new Point(8, 8);
 			this.LabelKundennummer.Name = "LabelKundennummer";
-			this.LabelKundennummer.Size = new System.Drawing.Size(112, 21);
+			this.LabelKundennummer.Size = new Size(112, 21);
 			this.LabelKundennummer.Text = "Kundennummer";
 			// 
 			// TextBoxKundennummer
 			// 
-			this.TextBoxKundennummer.Location = new System.Drawing.Point(128, 8);
+			this.TextBoxKundennummer.Location = new Point(128, 8);
 			this.TextBoxKundennummer.MaxLength = 6;
 			this.TextBoxKundennummer.Name = "TextBoxKundennummer";
 			this.TextBoxKundennummer.SearchColumn = KontaktViewListSortColumns.KontaktNummer;
-			this.TextBoxKundennummer.Size = new System.Drawing.Size(192, 20);
+			this.TextBoxKundennummer.Size = new Size(192, 20);
 			this.TextBoxKundennummer.TabIndex = 0;
 			// 
 			// LabelKundeMatchcode
 			// 
-			this.LabelKundeMatchcode.Location = new System.Drawing.Point(384, 8);
+			this.LabelKundeMatchcode.Location = new Point(384, 8);
 			this.LabelKundeMatchcode.Name = "LabelKundeMatchcode";
-			this.LabelKundeMatchcode.Size = new System.Drawing.Size(112, 21);
+			this.LabelKundeMatchcode.Size = new Size(112, 21);
 			this.LabelKundeMatchcode.Text = "MatchCode";
 			// 
 			// TextBoxKundeMatchcode
 			// 
 			this.TextBoxKundeMatchcode.CharacterCasing = CharacterCasing.Upper;
-			this.TextBoxKundeMatchcode.Location = new System.Drawing.Point(504, 8);
+			this.TextBoxKundeMatchcode.Location = new Point(504, 8);
 			this.TextBoxKundeMatchcode.MaxLength = 45;
 			this.TextBoxKundeMatchcode.Name = "TextBoxKundeMatchcode";
 			this.TextBoxKundeMatchcode.SearchColumn = KontaktViewListSortColumns.MatchCode;
-			this.TextBoxKundeMatchcode.Size = new System.Drawing.Size(152, 20);
+			this.TextBoxKundeMatchcode.Size = new Size(152, 20);
 			this.TextBoxKundeMatchcode.TabIndex = 1;
 			// 
 			// LabelPreisliste
 			// 
-			this.LabelPreisliste.Location = new System.Drawing.Point(8, 48);
+			this.LabelPreisliste.Location = new Point(8, 48);
 			this.LabelPreisliste.Name = "LabelPreisliste";
-			this.LabelPreisliste.Size = new System.Drawing.Size(112, 21);
+			this.LabelPreisliste.Size = new Size(112, 21);
 			this.LabelPreisliste.Text = "Preisliste";
 			// 
 			// ComboBoxPreisliste
 			// 
 			this.ComboBoxPreisliste.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.ComboBoxPreisliste.Location = new System.Drawing.Point(128, 48);
+			this.ComboBoxPreisliste.Location = new Point(128, 48);
 			this.ComboBoxPreisliste.Name = "ComboBoxPreisliste";
-			this.ComboBoxPreisliste.Size = new System.Drawing.Size(192, 21);
+			this.ComboBoxPreisliste.Size = new Size(192, 21);
 			this.ComboBoxPreisliste.TabIndex = 2;
 			// 
 			// LabelWarengruppe
 			// 
-			this.LabelWarengruppe.Location = new System.Drawing.Point(8, 72);
+			this.LabelWarengruppe.Location = new Point(8, 72);
 			this.LabelWarengruppe.Name = "LabelWarengruppe";
-			this.LabelWarengruppe.Size = new System.Drawing.Size(112, 21);
+			this.LabelWarengruppe.Size = new Size(112, 21);
 			this.LabelWarengruppe.Text = "Warengruppe";
 			// 
 			// WarengruppeControl
 			// 
-			this.WarengruppeControl.Location = new System.Drawing.Point(128, 72);
+			this.WarengruppeControl.Location = new Point(128, 72);
 			this.WarengruppeControl.Name = "WarengruppeControl";
-			this.WarengruppeControl.Size = new System.Drawing.Size(192, 48);
+			this.WarengruppeControl.Size = new Size(192, 48);
 			this.WarengruppeControl.TabIndex = 3;
 			// 
 			// LabelArtikelnummer
 			// 
-			this.LabelArtikelnummer.Location = new System.Drawing.Point(8, 120);
+			this.LabelArtikelnummer.Location = new Point(8, 120);
 			this.LabelArtikelnummer.Name = "LabelArtikelnummer";
-			this.LabelArtikelnummer.Size = new System.Drawing.Size(112, 21);
+			this.LabelArtikelnummer.Size = new Size(112, 21);
 			this.LabelArtikelnummer.Text = "Artikel-Nr.";
 			// 
 			// TextBoxArtikelnummer
 			// 
-			this.TextBoxArtikelnummer.Location = new System.Drawing.Point(128, 120);
+			this.TextBoxArtikelnummer.Location = new Point(128, 120);
 			this.TextBoxArtikelnummer.Name = "TextBoxArtikelnummer";
 			this.TextBoxArtikelnummer.SearchColumn = ArtikelViewListSortColumns.ArtikelNummer;
-			this.TextBoxArtikelnummer.Size = new System.Drawing.Size(192, 20);
+			this.TextBoxArtikelnummer.Size = new Size(192, 20);
 			this.TextBoxArtikelnummer.TabIndex = 4;
 			this.TextBoxArtikelnummer.ArtikelChanged += new EventHandler(this.TextBoxArtikelnummer_ArtikelChanged);
 			// 
 			// LabelArtikelbezeichnung
 			// 
-			this.LabelArtikelbezeichnung.Location = new System.Drawing.Point(384, 120);
+			this.LabelArtikelbezeichnung.Location = new Point(384, 120);
 			this.LabelArtikelbezeichnung.Name = "LabelArtikelbezeichnung";
-			this.LabelArtikelbezeichnung.Size = new System.Drawing.Size(312, 21);
+			this.LabelArtikelbezeichnung.Size = new Size(312, 21);
 			// 
 			// LabelGültigVon
 			// 
-			this.LabelGültigVon.Location = new System.Drawing.Point(8, 152);
+			this.LabelGültigVon.Location = new Point(8, 152);
 			this.LabelGültigVon.Name = "LabelGültigVon";
-			this.LabelGültigVon.Size = new System.Drawing.Size(112, 21);
+			this.LabelGültigVon.Size = new Size(112, 21);
 			this.LabelGültigVon.Text = "Gültig von";
 			// 
 			// DateTimePickerGültigVon
 			// 
 			this.DateTimePickerGültigVon.CustomFormat = "dddd dd.MM.yyyy";
 			this.DateTimePickerGültigVon.Format = DateTimePickerFormat.Custom;
-			this.DateTimePickerGültigVon.Location = new System.Drawing.Point(128, 152);
+			this.DateTimePickerGültigVon.Location = new Point(128, 152);
 			this.DateTimePickerGültigVon.Name = "DateTimePickerGültigVon";
-			this.DateTimePickerGültigVon.Size = new System.Drawing.Size(192, 20);
+			this.DateTimePickerGültigVon.Size = new Size(192, 20);
 			this.DateTimePickerGültigVon.TabIndex = 5;
 			// 
 			// LabelGültigBis
 			// 
-			this.LabelGültigBis.Location = new System.Drawing.Point(384, 152);
+			this.LabelGültigBis.Location = new Point(384, 152);
 			this.LabelGültigBis.Name = "LabelGültigBis";
-			this.LabelGültigBis.Size = new System.Drawing.Size(112, 21);
+			this.LabelGültigBis.Size = new Size(112, 21);
 			this.LabelGültigBis.Text = "Gültig bis";
 			// 
 			// DateTimePickerGültigBis
 			// 
 			this.DateTimePickerGültigBis.CustomFormat = "dddd dd.MM.yyyy";
 			this.DateTimePickerGültigBis.Format = DateTimePickerFormat.Custom;
-			this.DateTimePickerGültigBis.Location = new System.Drawing.Point(504, 152);
+			this.DateTimePickerGültigBis.Location = new Point(504, 152);
 			this.DateTimePickerGültigBis.Name = "DateTimePickerGültigBis";
-			this.DateTimePickerGültigBis.Size = new System.Drawing.Size(192, 20);
+			this.DateTimePickerGültigBis.Size = new Size(192, 20);
 			this.DateTimePickerGültigBis.TabIndex = 6;
 			// 
 			// LabelBisMenge
 			// 
-			this.LabelBisMenge.Location = new System.Drawing.Point(128, 184);
+			this.LabelBisMenge.Location = new Point(128, 184);
 			this.LabelBisMenge.Name = "LabelBisMenge";
-			this.LabelBisMenge.Size = new System.Drawing.Size(100, 21);
+			this.LabelBisMenge.Size = new Size(100, 21);
 			this.LabelBisMenge.Text = "Bis-Menge";
-			this.LabelBisMenge.TextAlign = System.Drawing.ContentAlignment.TopRight;
+			this.LabelBisMenge.TextAlign = ContentAlignment.TopRight;
 			// 
 			// LabelRabatt
 			// 
-			this.LabelRabatt.Location = new System.Drawing.Point(264, 184);
+			this.LabelRabatt.Location = new Point(264, 184);
 			this.LabelRabatt.Name = "LabelRabatt";
-			this.LabelRabatt.Size = new System.Drawing.Size(100, 21);
+			this.LabelRabatt.Size = new Size(100, 21);
 			this.LabelRabatt.Text = "Rabatt (%)";
-			this.LabelRabatt.TextAlign = System.Drawing.ContentAlignment.TopRight;
+			this.LabelRabatt.TextAlign = ContentAlignment.TopRight;
 			// 
 			// LabelVerkaufspreis
 			// 
-			this.LabelVerkaufspreis.Location = new System.Drawing.Point(400, 184);
+			this.LabelVerkaufspreis.Location = new Point(400, 184);
 			this.LabelVerkaufspreis.Name = "LabelVerkaufspreis";
-			this.LabelVerkaufspreis.Size = new System.Drawing.Size(100, 21);
+			this.LabelVerkaufspreis.Size = new Size(100, 21);
 			this.LabelVerkaufspreis.Text = "Verkaufspreis";
-			this.LabelVerkaufspreis.TextAlign = System.Drawing.ContentAlignment.TopRight;
+			this.LabelVerkaufspreis.TextAlign = ContentAlignment.TopRight;
 			// 
 			// TextBoxBisMenge1
 			// 
 			this.TextBoxBisMenge1.Decimal = 2;
-			this.TextBoxBisMenge1.Location = new System.Drawing.Point(128, 208);
+			this.TextBoxBisMenge1.Location = new Point(128, 208);
 			this.TextBoxBisMenge1.Name = "TextBoxBisMenge1";
-			this.TextBoxBisMenge1.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxBisMenge1.TabIndex = 7;
 			// 
 			// TextBoxRabatt1
 			// 
 			this.TextBoxRabatt1.Decimal = 2;
-			this.TextBoxRabatt1.Location = new System.Drawing.Point(264, 208);
+			this.TextBoxRabatt1.Location = new Point(264, 208);
 			this.TextBoxRabatt1.Name = "TextBoxRabatt1";
-			this.TextBoxRabatt1.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxRabatt1.TabIndex = 8;
 			// 
 			// TextBoxVerkaufspreis1
 			// 
 			this.TextBoxVerkaufspreis1.Decimal = 2;
-			this.TextBoxVerkaufspreis1.Location = new System.Drawing.Point(400, 208);
+			this.TextBoxVerkaufspreis1.Location = new Point(400, 208);
 			this.TextBoxVerkaufspreis1.Name = "TextBoxVerkaufspreis1";
-			this.TextBoxVerkaufspreis1.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxVerkaufspreis1.TabIndex = 9;
 			// 
 			// TextBoxBisMenge2
 			// 
 			this.TextBoxBisMenge2.Decimal = 2;
-			this.TextBoxBisMenge2.Location = new System.Drawing.Point(128, 232);
+			this.TextBoxBisMenge2.Location = new Point(128, 232);
 			this.TextBoxBisMenge2.Name = "TextBoxBisMenge2";
-			this.TextBoxBisMenge2.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxBisMenge2.TabIndex = 10;
 			// 
 			// TextBoxRabatt2
 			// 
 			this.TextBoxRabatt2.Decimal = 2;
-			this.TextBoxRabatt2.Location = new System.Drawing.Point(264, 232);
+			this.TextBoxRabatt2.Location = new Point(264, 232);
 			this.TextBoxRabatt2.Name = "TextBoxRabatt2";
-			this.TextBoxRabatt2.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxRabatt2.TabIndex = 11;
 			// 
 			// TextBoxVerkaufspreis2
 			// 
 			this.TextBoxVerkaufspreis2.Decimal = 2;
-			this.TextBoxVerkaufspreis2.Location = new System.Drawing.Point(400, 232);
+			this.TextBoxVerkaufspreis2.Location = new Point(400, 232);
 			this.TextBoxVerkaufspreis2.Name = "TextBoxVerkaufspreis2";
-			this.TextBoxVerkaufspreis2.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxVerkaufspreis2.TabIndex = 12;
 			// 
 			// TextBoxBisMenge3
 			// 
 			this.TextBoxBisMenge3.Decimal = 2;
-			this.TextBoxBisMenge3.Location = new System.Drawing.Point(128, 256);
+			this.TextBoxBisMenge3.Location = new Point(128, 256);
 			this.TextBoxBisMenge3.Name = "TextBoxBisMenge3";
-			this.TextBoxBisMenge3.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxBisMenge3.TabIndex = 13;
 			// 
 			// TextBoxRabatt3
 			// 
 			this.TextBoxRabatt3.Decimal = 2;
-			this.TextBoxRabatt3.Location = new System.Drawing.Point(264, 256);
+			this.TextBoxRabatt3.Location = new Point(264, 256);
 			this.TextBoxRabatt3.Name = "TextBoxRabatt3";
-			this.TextBoxRabatt3.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxRabatt3.TabIndex = 14;
 			// 
 			// TextBoxVerkaufspreis3
 			// 
 			this.TextBoxVerkaufspreis3.Decimal = 2;
-			this.TextBoxVerkaufspreis3.Location = new System.Drawing.Point(400, 256);
+			this.TextBoxVerkaufspreis3.Location = new Point(400, 256);
 			this.TextBoxVerkaufspreis3.Name = "TextBoxVerkaufspreis3";
-			this.TextBoxVerkaufspreis3.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxVerkaufspreis3.TabIndex = 15;
 			// 
 			// TextBoxBisMenge4
 			// 
 			this.TextBoxBisMenge4.Decimal = 2;
-			this.TextBoxBisMenge4.Location = new System.Drawing.Point(128, 280);
+			this.TextBoxBisMenge4.Location = new Point(128, 280);
 			this.TextBoxBisMenge4.Name = "TextBoxBisMenge4";
-			this.TextBoxBisMenge4.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxBisMenge4.TabIndex = 16;
 			// 
 			// TextBoxRabatt4
 			// 
 			this.TextBoxRabatt4.Decimal = 2;
-			this.TextBoxRabatt4.Location = new System.Drawing.Point(264, 280);
+			this.TextBoxRabatt4.Location = new Point(264, 280);
 			this.TextBoxRabatt4.Name = "TextBoxRabatt4";
-			this.TextBoxRabatt4.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxRabatt4.TabIndex = 17;
 			// 
 			// TextBoxVerkaufspreis4
 			// 
 			this.TextBoxVerkaufspreis4.Decimal = 2;
-			this.TextBoxVerkaufspreis4.Location = new System.Drawing.Point(400, 280);
+			this.TextBoxVerkaufspreis4.Location = new Point(400, 280);
 			this.TextBoxVerkaufspreis4.Name = "TextBoxVerkaufspreis4";
-			this.TextBoxVerkaufspreis4.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxVerkaufspreis4.TabIndex = 18;
 			// 
 			// TextBoxBisMenge5
 			// 
 			this.TextBoxBisMenge5.Decimal = 2;
-			this.TextBoxBisMenge5.Location = new System.Drawing.Point(128, 304);
+			this.TextBoxBisMenge5.Location = new Point(128, 304);
 			this.TextBoxBisMenge5.Name = "TextBoxBisMenge5";
-			this.TextBoxBisMenge5.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxBisMenge5.TabIndex = 19;
 			// 
 			// TextBoxRabatt5
 			// 
 			this.TextBoxRabatt5.Decimal = 2;
-			this.TextBoxRabatt5.Location = new System.Drawing.Point(264, 304);
+			this.TextBoxRabatt5.Location = new Point(264, 304);
 			this.TextBoxRabatt5.Name = "TextBoxRabatt5";
-			this.TextBoxRabatt5.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxRabatt5.TabIndex = 20;
 			// 
 			// TextBoxVerkaufspreis5
 			// 
 			this.TextBoxVerkaufspreis5.Decimal = 2;
-			this.TextBoxVerkaufspreis5.Location = new System.Drawing.Point(400, 304);
+			this.TextBoxVerkaufspreis5.Location = new Point(400, 304);
 			this.TextBoxVerkaufspreis5.Name = "TextBoxVerkaufspreis5";
-			this.TextBoxVerkaufspreis5.Size = new System.Drawing.Size(100, 20);
 			this.TextBoxVerkaufspreis5.TabIndex = 21;
 			// 
 			// Panel
@@ -442,17 +428,17 @@ namespace DAL.Verkaufskondition.Forms
 			this.Panel.Controls.Add(this.TextBoxRabatt5);
 			this.Panel.Controls.Add(this.TextBoxVerkaufspreis5);
 			this.Panel.Dock = DockStyle.Top;
-			this.Panel.Location = new System.Drawing.Point(0, 0);
+			this.Panel.Location = new Point(0, 0);
 			this.Panel.Name = "Panel";
-			this.Panel.Size = new System.Drawing.Size(704, 336);
+			this.Panel.Size = new Size(704, 336);
 			this.Panel.TabIndex = 0;
 			// 
 			// VerkaufskonditionenListView
 			// 
 			this.VerkaufskonditionenListView.Dock = DockStyle.Fill;
-			this.VerkaufskonditionenListView.Location = new System.Drawing.Point(0, 336);
+			this.VerkaufskonditionenListView.Location = new Point(0, 336);
 			this.VerkaufskonditionenListView.Name = "VerkaufskonditionenListView";
-			this.VerkaufskonditionenListView.Size = new System.Drawing.Size(704, 136);
+			this.VerkaufskonditionenListView.Size = new Size(704, 136);
 			this.VerkaufskonditionenListView.TabIndex = 1;
 			// 
 			// VerkaufskonditionControl
@@ -462,7 +448,7 @@ namespace DAL.Verkaufskondition.Forms
 			this.HeaderText = "Verkaufskonditionen";
 			this.Name = "VerkaufskonditionControl";
 			this.ProgID = "S600:";
-			this.Size = new System.Drawing.Size(704, 472);
+			this.Size = new Size(704, 472);
 			this.Panel.ResumeLayout(false);
 			this.Panel.PerformLayout();
 			this.ResumeLayout(false);

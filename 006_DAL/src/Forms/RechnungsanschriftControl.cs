@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using DAL.Common;
 using DAL.Common.DBAL;
@@ -123,205 +124,205 @@ namespace DAL.Rechnungsanschrift.Forms
 			// 
 			// LabelKundennummer
 			// 
-			this.LabelKundennummer.Location = new System.Drawing.Point(8, 8);
+			this.LabelKundennummer.Location = new Point(8, 8);
 			this.LabelKundennummer.Name = "LabelKundennummer";
-			this.LabelKundennummer.Size = new System.Drawing.Size(112, 21);
+			this.LabelKundennummer.Size = new Size(112, 21);
 			this.LabelKundennummer.Text = "Kundennummer";
 			// 
 			// TextBoxKundennummer
 			// 
-			this.TextBoxKundennummer.Location = new System.Drawing.Point(128, 8);
+			this.TextBoxKundennummer.Location = new Point(128, 8);
 			this.TextBoxKundennummer.MaxLength = 6;
 			this.TextBoxKundennummer.Name = "TextBoxKundennummer";
 			this.TextBoxKundennummer.SearchColumn = KontaktViewListSortColumns.KontaktNummer;
-			this.TextBoxKundennummer.Size = new System.Drawing.Size(192, 20);
+			this.TextBoxKundennummer.Size = new Size(192, 20);
 			this.TextBoxKundennummer.TabIndex = 0;
 			// 
 			// LabelKundeMatchcode
 			// 
-			this.LabelKundeMatchcode.Location = new System.Drawing.Point(384, 8);
+			this.LabelKundeMatchcode.Location = new Point(384, 8);
 			this.LabelKundeMatchcode.Name = "LabelKundeMatchcode";
-			this.LabelKundeMatchcode.Size = new System.Drawing.Size(112, 21);
+			this.LabelKundeMatchcode.Size = new Size(112, 21);
 			this.LabelKundeMatchcode.Text = "MatchCode";
 			// 
 			// TextBoxKundeMatchcode
 			// 
 			this.TextBoxKundeMatchcode.CharacterCasing = CharacterCasing.Upper;
-			this.TextBoxKundeMatchcode.Location = new System.Drawing.Point(504, 8);
+			this.TextBoxKundeMatchcode.Location = new Point(504, 8);
 			this.TextBoxKundeMatchcode.MaxLength = 45;
 			this.TextBoxKundeMatchcode.Name = "TextBoxKundeMatchcode";
 			this.TextBoxKundeMatchcode.SearchColumn = KontaktViewListSortColumns.MatchCode;
-			this.TextBoxKundeMatchcode.Size = new System.Drawing.Size(152, 20);
+			this.TextBoxKundeMatchcode.Size = new Size(152, 20);
 			this.TextBoxKundeMatchcode.TabIndex = 1;
 			// 
 			// LabelAnschriftnummer
 			// 
-			this.LabelAnschriftnummer.Location = new System.Drawing.Point(8, 48);
+			this.LabelAnschriftnummer.Location = new Point(8, 48);
 			this.LabelAnschriftnummer.Name = "LabelAnschriftnummer";
-			this.LabelAnschriftnummer.Size = new System.Drawing.Size(112, 21);
+			this.LabelAnschriftnummer.Size = new Size(112, 21);
 			this.LabelAnschriftnummer.Text = "Anschrift von";
 			// 
 			// TextBoxAnschriftnummer
 			// 
-			this.TextBoxAnschriftnummer.Location = new System.Drawing.Point(128, 48);
+			this.TextBoxAnschriftnummer.Location = new Point(128, 48);
 			this.TextBoxAnschriftnummer.MaxLength = 6;
 			this.TextBoxAnschriftnummer.Name = "TextBoxAnschriftnummer";
 			this.TextBoxAnschriftnummer.SearchColumn = KontaktViewListSortColumns.KontaktNummer;
-			this.TextBoxAnschriftnummer.Size = new System.Drawing.Size(192, 20);
+			this.TextBoxAnschriftnummer.Size = new Size(192, 20);
 			this.TextBoxAnschriftnummer.TabIndex = 2;
 			// 
 			// LabelAnschriftMatchcode
 			// 
-			this.LabelAnschriftMatchcode.Location = new System.Drawing.Point(384, 48);
+			this.LabelAnschriftMatchcode.Location = new Point(384, 48);
 			this.LabelAnschriftMatchcode.Name = "LabelAnschriftMatchcode";
-			this.LabelAnschriftMatchcode.Size = new System.Drawing.Size(112, 21);
+			this.LabelAnschriftMatchcode.Size = new Size(112, 21);
 			this.LabelAnschriftMatchcode.Text = "MatchCode";
 			// 
 			// TextBoxAnschriftMatchcode
 			// 
 			this.TextBoxAnschriftMatchcode.CharacterCasing = CharacterCasing.Upper;
-			this.TextBoxAnschriftMatchcode.Location = new System.Drawing.Point(504, 48);
+			this.TextBoxAnschriftMatchcode.Location = new Point(504, 48);
 			this.TextBoxAnschriftMatchcode.MaxLength = 45;
 			this.TextBoxAnschriftMatchcode.Name = "TextBoxAnschriftMatchcode";
 			this.TextBoxAnschriftMatchcode.SearchColumn = KontaktViewListSortColumns.MatchCode;
-			this.TextBoxAnschriftMatchcode.Size = new System.Drawing.Size(152, 20);
+			this.TextBoxAnschriftMatchcode.Size = new Size(152, 20);
 			this.TextBoxAnschriftMatchcode.TabIndex = 3;
 			// 
 			// LabelAnrede
 			// 
-			this.LabelAnrede.Location = new System.Drawing.Point(8, 88);
+			this.LabelAnrede.Location = new Point(8, 88);
 			this.LabelAnrede.Name = "LabelAnrede";
-			this.LabelAnrede.Size = new System.Drawing.Size(112, 21);
+			this.LabelAnrede.Size = new Size(112, 21);
 			this.LabelAnrede.Text = "Anrede";
 			// 
 			// TextBoxAnrede
 			// 
-			this.TextBoxAnrede.Location = new System.Drawing.Point(128, 88);
+			this.TextBoxAnrede.Location = new Point(128, 88);
 			this.TextBoxAnrede.MaxLength = 35;
 			this.TextBoxAnrede.Name = "TextBoxAnrede";
-			this.TextBoxAnrede.Size = new System.Drawing.Size(192, 20);
+			this.TextBoxAnrede.Size = new Size(192, 20);
 			this.TextBoxAnrede.TabIndex = 4;
 			// 
 			// LabelZuname
 			// 
-			this.LabelZuname.Location = new System.Drawing.Point(8, 112);
+			this.LabelZuname.Location = new Point(8, 112);
 			this.LabelZuname.Name = "LabelZuname";
-			this.LabelZuname.Size = new System.Drawing.Size(112, 21);
+			this.LabelZuname.Size = new Size(112, 21);
 			this.LabelZuname.Text = "Zuname";
 			// 
 			// TextBoxZuname
 			// 
-			this.TextBoxZuname.Location = new System.Drawing.Point(128, 112);
+			this.TextBoxZuname.Location = new Point(128, 112);
 			this.TextBoxZuname.MaxLength = 35;
 			this.TextBoxZuname.Name = "TextBoxZuname";
-			this.TextBoxZuname.Size = new System.Drawing.Size(240, 20);
+			this.TextBoxZuname.Size = new Size(240, 20);
 			this.TextBoxZuname.TabIndex = 5;
 			// 
 			// LabelVorname
 			// 
-			this.LabelVorname.Location = new System.Drawing.Point(384, 112);
+			this.LabelVorname.Location = new Point(384, 112);
 			this.LabelVorname.Name = "LabelVorname";
-			this.LabelVorname.Size = new System.Drawing.Size(112, 21);
+			this.LabelVorname.Size = new Size(112, 21);
 			this.LabelVorname.Text = "Vorname";
 			// 
 			// TextBoxVorname
 			// 
-			this.TextBoxVorname.Location = new System.Drawing.Point(504, 112);
+			this.TextBoxVorname.Location = new Point(504, 112);
 			this.TextBoxVorname.MaxLength = 35;
 			this.TextBoxVorname.Name = "TextBoxVorname";
-			this.TextBoxVorname.Size = new System.Drawing.Size(192, 20);
+			this.TextBoxVorname.Size = new Size(192, 20);
 			this.TextBoxVorname.TabIndex = 6;
 			// 
 			// LabelName2
 			// 
-			this.LabelName2.Location = new System.Drawing.Point(8, 136);
+			this.LabelName2.Location = new Point(8, 136);
 			this.LabelName2.Name = "LabelName2";
-			this.LabelName2.Size = new System.Drawing.Size(112, 21);
+			this.LabelName2.Size = new Size(112, 21);
 			this.LabelName2.Text = "Name 2";
 			// 
 			// TextBoxName2
 			// 
-			this.TextBoxName2.Location = new System.Drawing.Point(128, 136);
+			this.TextBoxName2.Location = new Point(128, 136);
 			this.TextBoxName2.MaxLength = 35;
 			this.TextBoxName2.Name = "TextBoxName2";
-			this.TextBoxName2.Size = new System.Drawing.Size(240, 20);
+			this.TextBoxName2.Size = new Size(240, 20);
 			this.TextBoxName2.TabIndex = 7;
 			// 
 			// LabelName3
 			// 
-			this.LabelName3.Location = new System.Drawing.Point(384, 136);
+			this.LabelName3.Location = new Point(384, 136);
 			this.LabelName3.Name = "LabelName3";
-			this.LabelName3.Size = new System.Drawing.Size(112, 21);
+			this.LabelName3.Size = new Size(112, 21);
 			this.LabelName3.Text = "Name 3";
 			// 
 			// TextBoxName3
 			// 
-			this.TextBoxName3.Location = new System.Drawing.Point(504, 136);
+			this.TextBoxName3.Location = new Point(504, 136);
 			this.TextBoxName3.MaxLength = 35;
 			this.TextBoxName3.Name = "TextBoxName3";
-			this.TextBoxName3.Size = new System.Drawing.Size(192, 20);
+			this.TextBoxName3.Size = new Size(192, 20);
 			this.TextBoxName3.TabIndex = 8;
 			// 
 			// LabelStrasse
 			// 
-			this.LabelStrasse.Location = new System.Drawing.Point(8, 160);
+			this.LabelStrasse.Location = new Point(8, 160);
 			this.LabelStrasse.Name = "LabelStrasse";
-			this.LabelStrasse.Size = new System.Drawing.Size(112, 21);
+			this.LabelStrasse.Size = new Size(112, 21);
 			this.LabelStrasse.Text = "Straße";
 			// 
 			// TextBoxStrasse
 			// 
-			this.TextBoxStrasse.Location = new System.Drawing.Point(128, 160);
+			this.TextBoxStrasse.Location = new Point(128, 160);
 			this.TextBoxStrasse.MaxLength = 35;
 			this.TextBoxStrasse.Name = "TextBoxStrasse";
-			this.TextBoxStrasse.Size = new System.Drawing.Size(240, 20);
+			this.TextBoxStrasse.Size = new Size(240, 20);
 			this.TextBoxStrasse.TabIndex = 9;
 			// 
 			// LabelOrt
 			// 
-			this.LabelOrt.Location = new System.Drawing.Point(8, 184);
+			this.LabelOrt.Location = new Point(8, 184);
 			this.LabelOrt.Name = "LabelOrt";
-			this.LabelOrt.Size = new System.Drawing.Size(112, 21);
+			this.LabelOrt.Size = new Size(112, 21);
 			this.LabelOrt.Text = "Land, PLZ, Ort";
 			// 
 			// TextBoxLand
 			// 
 			this.TextBoxLand.CharacterCasing = CharacterCasing.Upper;
-			this.TextBoxLand.Location = new System.Drawing.Point(128, 184);
+			this.TextBoxLand.Location = new Point(128, 184);
 			this.TextBoxLand.MaxLength = 3;
 			this.TextBoxLand.Name = "TextBoxLand";
-			this.TextBoxLand.Size = new System.Drawing.Size(40, 20);
+			this.TextBoxLand.Size = new Size(40, 20);
 			this.TextBoxLand.TabIndex = 10;
 			// 
 			// TextBoxPLZ
 			// 
-			this.TextBoxPLZ.Location = new System.Drawing.Point(176, 184);
+			this.TextBoxPLZ.Location = new Point(176, 184);
 			this.TextBoxPLZ.MaxLength = 8;
 			this.TextBoxPLZ.Name = "TextBoxPLZ";
-			this.TextBoxPLZ.Size = new System.Drawing.Size(64, 20);
+			this.TextBoxPLZ.Size = new Size(64, 20);
 			this.TextBoxPLZ.TabIndex = 11;
 			// 
 			// TextBoxOrt
 			// 
-			this.TextBoxOrt.Location = new System.Drawing.Point(248, 184);
+			this.TextBoxOrt.Location = new Point(248, 184);
 			this.TextBoxOrt.MaxLength = 30;
 			this.TextBoxOrt.Name = "TextBoxOrt";
-			this.TextBoxOrt.Size = new System.Drawing.Size(240, 20);
+			this.TextBoxOrt.Size = new Size(240, 20);
 			this.TextBoxOrt.TabIndex = 12;
 			// 
 			// LabelUIDNummer
 			// 
-			this.LabelUIDNummer.Location = new System.Drawing.Point(8, 224);
+			this.LabelUIDNummer.Location = new Point(8, 224);
 			this.LabelUIDNummer.Name = "LabelUIDNummer";
-			this.LabelUIDNummer.Size = new System.Drawing.Size(112, 21);
+			this.LabelUIDNummer.Size = new Size(112, 21);
 			this.LabelUIDNummer.Text = "UID-Nr.";
 			// 
 			// TextBoxUIDNummer
 			// 
-			this.TextBoxUIDNummer.Location = new System.Drawing.Point(128, 224);
+			this.TextBoxUIDNummer.Location = new Point(128, 224);
 			this.TextBoxUIDNummer.MaxLength = 15;
 			this.TextBoxUIDNummer.Name = "TextBoxUIDNummer";
-			this.TextBoxUIDNummer.Size = new System.Drawing.Size(192, 20);
+			this.TextBoxUIDNummer.Size = new Size(192, 20);
 			this.TextBoxUIDNummer.TabIndex = 13;
 			// 
 			// Panel
@@ -353,9 +354,9 @@ namespace DAL.Rechnungsanschrift.Forms
 			this.Panel.Controls.Add(this.LabelUIDNummer);
 			this.Panel.Controls.Add(this.TextBoxUIDNummer);
 			this.Panel.Dock = DockStyle.Fill;
-			this.Panel.Location = new System.Drawing.Point(0, 0);
+			this.Panel.Location = new Point(0, 0);
 			this.Panel.Name = "Panel";
-			this.Panel.Size = new System.Drawing.Size(704, 256);
+			this.Panel.Size = new Size(704, 256);
 			this.Panel.TabIndex = 0;
 			// 
 			// RechnungsanschriftControl
@@ -364,7 +365,7 @@ namespace DAL.Rechnungsanschrift.Forms
 			this.HeaderText = "Rechnungsanschriften";
 			this.Name = "RechnungsanschriftControl";
 			this.ProgID = "S210:";
-			this.Size = new System.Drawing.Size(704, 256);
+			this.Size = new Size(704, 256);
 			this.Panel.ResumeLayout(false);
 			this.Panel.PerformLayout();
 			this.ResumeLayout(false);
