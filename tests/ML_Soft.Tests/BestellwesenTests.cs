@@ -160,6 +160,9 @@ namespace ML_Soft.Tests
 			alle.LieferantBis = alle.AuftragBis = 999999;
 			alle.DatumBis = DateTime.Today.AddDays(1);
 			Assert.Equal(new[] { "Artikel 2: 19", "Artikel 1: 47" }, OffeneLieferungen.GetOffeneLieferungen(fd, alle).Cast<OffeneLieferungItemView>().Select(l => l.Bezeichnung + ": " + l.OffeneMenge));
+			Artikel artikel = new Artikel(fd);
+			artikel.Refresh(ArtikelnummerConverter.ToDBValue("1"), DAL.Common.DBAL.FetchDirection.curr);
+			Assert.Equal(47, artikel.InBe_Menge);
 		}
 
 		[Fact]
