@@ -1,9 +1,13 @@
 using System;
 using System.Windows.Forms;
+using DAL.Aktivität;
+using DAL.Aktivität.Forms;
 using DAL.Common.Forms;
 using DAL.Firmendaten;
 using DAL.Konstante;
 using DAL.Konstante.Forms;
+using DAL.Kontakt;
+using DAL.Kontakt.Forms;
 using Xunit;
 
 namespace ML_Soft.Tests
@@ -27,7 +31,82 @@ namespace ML_Soft.Tests
 		{
 			return (T)Maske.Controls.Find(Name, true)[0];
 		}
+
+		/// <summary>
+		/// Legt über die Maske eine Adresse mit einer Aktivität an und speichert sie.
+		/// </summary>
+		private static void NeueAdresse(KontakteControl c, string Zuname, string Aktivität)
+		{
+			Klick(c, "Neue Adresse");
+			Feld<TextBox>(c, "TextBoxZuname").Text = Zuname;
+			Klick(c, "Neue Aktivität");
+			Feld<ComboBox>(c, "ComboBoxBeschreibung").Text = Aktivität;
+			Klick(c, "Speichern");
+		}
 		#endregion
+
+		[Fact]
+		public void AdresseMitKundendatenUndAktivitätSpeichernBlätternLöschen()
+		{
+			KontakteControl c = new KontakteControl(fd);
+			c.CreateControl();
+			Assert.Equal("test", Feld<TextBox>(c, "TextBoxZuname").Text);
+			Klick(c, "Neue Adresse");
+			Feld<TextBox>(c, "TextBoxZuname").Text = "Huber";
+			Feld<TabControl>(c, "TabControl").SelectedIndex = (int)KontakteControlMaske.Zusatzdaten;
+			Feld<TextBox>(c, "TextBoxUIDNummer").Text = "ATU12345678";
+			Klick(c, "Neue Aktivität");
+			Feld<ComboBox>(c, "ComboBoxBeschreibung").Text = "Anruf";
+			Klick(c, "Speichern");
+
+			Kontakt k = new Kontakt(fd);
+			k.Refresh(c._AktuellerKontakt.ID);
+			Assert.Equal(2, ((KontaktItem)k).Kontaktnummer);
+			Assert.Equal("Huber", ((KontaktItem)k).Zuname);
+			Assert.Equal("ATU12345678", k.Kundenzusatzdaten.UID_NR);
+			Assert.Equal("Anruf", ((AktivitätItem)k.Aktivitäten[0]).Beschreibung);
+
+			Klick(c, "Erste Adresse");
+			Klick(c, "Vorige Adresse");
+			Assert.Equal("test", Feld<TextBox>(c, "TextBoxZuname").Text);
+			Klick(c, "Nächste Adresse");
+			Assert.Equal("Huber", Feld<TextBox>(c, "TextBoxZuname").Text);
+			Assert.Equal("ATU12345678", Feld<TextBox>(c, "TextBoxUIDNummer").Text);
+
+			Klick(c, "Löschen");
+			Assert.Equal("test", Feld<TextBox>(c, "TextBoxZuname").Text);
+			Klick(c, "Letzte Adresse");
+			Assert.Equal("test", Feld<TextBox>(c, "TextBoxZuname").Text);
+			k.Refresh(k.ID);
+			Assert.True(((KontaktItem)k).Gelöscht);
+		}
+
+		[Fact]
+		public void AktivitätenBlätternÖffnetDieAdresseDerAktivität()
+		{
+			KontakteControl c = new KontakteControl(fd);
+			c.CreateControl();
+			NeueAdresse(c, "Maier", "Anruf Maier");
+			NeueAdresse(c, "Huber", "Anruf Huber");
+
+			// verbunden wie im Hauptfenster
+			AktivitätenControl liste = new AktivitätenControl(fd);
+			liste.CreateControl();
+			liste.AktivitätSelected += new EventHandler(c.AktivitätSelected);
+			c.AktivitätenControl.ForwardActivity += new EventHandler(liste.ExternForwardActivity_Click);
+			c.AktivitätenControl.BackwardActivity += new EventHandler(liste.ExternBackwardActivity_Click);
+
+			Klick(c, "Nächste Aktivität");
+			string erste = Feld<TextBox>(c, "TextBoxZuname").Text;
+			Assert.Equal("Anruf " + erste, Feld<ComboBox>(c, "ComboBoxBeschreibung").Text);
+			Assert.Equal((int)KontakteControlMaske.Aktivitäten, Feld<TabControl>(c, "TabControl").SelectedIndex);
+			Klick(c, "Nächste Aktivität");
+			string zweite = Feld<TextBox>(c, "TextBoxZuname").Text;
+			Assert.NotEqual(erste, zweite);
+			Assert.Equal("Anruf " + zweite, Feld<ComboBox>(c, "ComboBoxBeschreibung").Text);
+			Klick(c, "Vorige Aktivität");
+			Assert.Equal(erste, Feld<TextBox>(c, "TextBoxZuname").Text);
+		}
 
 		[Fact]
 		public void KonstanteNeuKopierenLöschenUndSteuerkonstanteBleibt()
