@@ -32,7 +32,7 @@ namespace DAL.Kontakt.Forms
 		private System.Windows.Forms.Label LabelVerantwortlicher;
 		private TextBoxKontakt TextBoxVerantwortlicher;
 		private System.Windows.Forms.Label LabelBemerkung;
-		private System.Windows.Forms.TextBox TextBoxBemerkung;
+		private System.Windows.Forms.TextBox TextBoxAktivitätBemerkung;
 
 		private KontakteControl _KontakteControl = null;
 		private AktivitätItem _AktuelleAktivität = null;
@@ -74,7 +74,7 @@ namespace DAL.Kontakt.Forms
 			ComboBoxBeschreibung.DataBindings.Add("Text", _AktuelleAktivität, "Beschreibung");
 			ComboBoxStatus.DataBindings.Add("SelectedKonstante", _AktuelleAktivität, "Status");
 			TextBoxVerantwortlicher.DataBindings.Add("KontaktView", _AktuelleAktivität, "Verantwortlicher");
-			TextBoxBemerkung.DataBindings.Add("Text", _AktuelleAktivität, "Bemerkung");
+			TextBoxAktivitätBemerkung.DataBindings.Add("Text", _AktuelleAktivität, "Bemerkung");
 			return true;
 		}
 
@@ -118,7 +118,7 @@ namespace DAL.Kontakt.Forms
 			this.LabelVerantwortlicher = new System.Windows.Forms.Label();
 			this.TextBoxVerantwortlicher = new DAL.Kontakt.Forms.TextBoxKontakt();
 			this.LabelBemerkung = new System.Windows.Forms.Label();
-			this.TextBoxBemerkung = new System.Windows.Forms.TextBox();
+			this.TextBoxAktivitätBemerkung = new System.Windows.Forms.TextBox();
 			this.Panel.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -185,15 +185,15 @@ namespace DAL.Kontakt.Forms
 			this.LabelBemerkung.Name = "LabelBemerkung";
 			this.LabelBemerkung.Size = new System.Drawing.Size(120, 21);
 			this.LabelBemerkung.Text = "Bemerkung";
-			this.TextBoxBemerkung.Location = new System.Drawing.Point(136, 56);
-			this.TextBoxBemerkung.Multiline = true;
-			this.TextBoxBemerkung.Name = "TextBoxBemerkung";
-			this.TextBoxBemerkung.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			this.TextBoxBemerkung.Size = new System.Drawing.Size(560, 64);
-			this.TextBoxBemerkung.TabIndex = 4;
+			this.TextBoxAktivitätBemerkung.Location = new System.Drawing.Point(136, 56);
+			this.TextBoxAktivitätBemerkung.Multiline = true;
+			this.TextBoxAktivitätBemerkung.Name = "TextBoxAktivitätBemerkung";
+			this.TextBoxAktivitätBemerkung.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			this.TextBoxAktivitätBemerkung.Size = new System.Drawing.Size(560, 64);
+			this.TextBoxAktivitätBemerkung.TabIndex = 4;
 			this.Panel.Controls.AddRange(new System.Windows.Forms.Control[] {
 				this.LabelTermin, this.DateTimePickerTermin, this.LabelBeschreibung, this.ComboBoxBeschreibung, this.LabelStatus,
-				this.ComboBoxStatus, this.LabelVerantwortlicher, this.TextBoxVerantwortlicher, this.LabelBemerkung, this.TextBoxBemerkung});
+				this.ComboBoxStatus, this.LabelVerantwortlicher, this.TextBoxVerantwortlicher, this.LabelBemerkung, this.TextBoxAktivitätBemerkung});
 			this.Panel.Dock = System.Windows.Forms.DockStyle.Top;
 			this.Panel.Name = "Panel";
 			this.Panel.Size = new System.Drawing.Size(712, 128);
