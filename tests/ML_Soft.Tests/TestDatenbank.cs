@@ -5,6 +5,9 @@ using DAL.Firmendaten;
 using DAL.Masterdaten;
 using DBAL;
 
+// Die Masken und die Berichte teilen statische Werte (z.B. MLReport.Firmenbezeichnung): nacheinander testen.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ML_Soft.Tests
 {
 	/// <summary>
