@@ -11,7 +11,6 @@ namespace GalleLin
 	using DAL.Common.Forms;
 	using DAL.Common.Reports;
 	using DAL.Auftragsbearbeitung;
-	using DAL.Auftragsbearbeitung.Reports;
 	using DAL.Bestellwesen;
 	using DAL.Bestellwesen.Forms;
 	using DAL.Bestellwesen.Reports;
@@ -38,8 +37,6 @@ namespace GalleLin
 	using DAL.Rechnungsanschrift.Forms;
 	using DAL.Masterdaten;
 	using DAL.Masterdaten.Forms;
-	using DAL.Lagerbuchhaltung;
-	using DAL.Lagerbuchhaltung.Forms;
 	using DAL.Inventur;
 	using DAL.Inventur.Forms;
 	using DAL.Firmendaten;
@@ -52,10 +49,6 @@ namespace GalleLin
 	using DAL.Konfiguration.Forms;
 	using DAL.Auftrag;
 	using DAL.Auftrag.Forms;
-	using DAL.Rechnungsjournal;
-	using DAL.Rechnungsjournal.Forms;
-	using DAL.Verwaltung;
-	using DAL.Verwaltung.Forms;
 	using DBAL;
 
 	using Teslab.VSNetToolBar;
