@@ -17,6 +17,8 @@ namespace ApplicationBase
 
 		public Int32 StartUpLogin()
 		{
+			// Das Programm arbeitet mit deutschen Zahlen- und Datumsformaten.
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
 			Int32 r;
 			do
 			{

@@ -16,7 +16,7 @@ namespace ApplicationBase
 		public static string Lesen(string Name)
 		{
 			string wert = ConfigurationManager.AppSettings[Name];
-			return (wert == null) ? "" : wert;
+			return (wert == null) ? "" : Environment.ExpandEnvironmentVariables(wert);
 		}
 
 		public static void Schreiben(string Name, string Wert)

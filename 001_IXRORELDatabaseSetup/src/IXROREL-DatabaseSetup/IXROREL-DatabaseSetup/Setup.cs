@@ -18,6 +18,7 @@ namespace ML_DatabaseSetup
 		[STAThread]
 		static Int32 Main()
 		{
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
 			Setup setup = new Setup();
 			if (new EinrichtenDialog(setup._Server).ShowDialog() != DialogResult.OK) return 0;
 			Int32 r = setup.StartUpLogin();
@@ -94,6 +95,7 @@ namespace ML_DatabaseSetup
 			try
 			{
 				if (_Server.State != System.Data.ConnectionState.Closed) _Server.Close();
+				System.IO.Directory.CreateDirectory(TextBoxServer.Text);
 				_Server.Info = new ServerConnectionInfo(TextBoxServer.Text, new LoginInfo("windowsanmeldung", ""));
 				_Server.Open();
 				try
