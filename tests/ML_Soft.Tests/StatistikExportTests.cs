@@ -71,7 +71,7 @@ namespace ML_Soft.Tests
 		public void Statistik_gibt_Monat_Jahr_und_Vorjahr_je_Artikel_und_Kunde()
 		{
 			Kontakt huber = Adresse("Huber", "K"), maier = Adresse("Maier", "K");
-			NeuerArtikel("4711", "Cola", "9001234567890");
+			Artikel cola = NeuerArtikel("4711", "Cola", "9001234567890");
 			NeuerArtikel("4712", "Fanta", "");
 			string gutschrift = Guid.NewGuid().ToString();
 			fd.Database.ExecuteSQLQuery(fd.Tabellennamen.ReplaceTablenames("INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert) VALUES ('" + gutschrift + "', 'AUFTRAGART', 11, 'Gutschrift', 'Gutschrift')"));
@@ -84,6 +84,10 @@ namespace ML_Soft.Tests
 			Rechnungszeile(maier, "2024.06.01", "4711", 4);
 			Rechnungszeile(maier, "2023.02.01", "4712", 6);
 			Rechnungszeile(maier, "2024.07.01", "4712", 9);		// nach dem Bis-Datum
+			// ein offener Auftrag von Maier mit 5 gelieferten Cola
+			Guid auftrag = Guid.NewGuid();
+			fd.Database.ExecuteSQLQuery(fd.Tabellennamen.ReplaceTablenames("INSERT INTO $KOPFZEILEN$ (ID, Kopfzeilenart, Datum, AdresseID) VALUES ('" + auftrag + "', 1, CONVERT(datetime, '2024.06.25', 102), '" + maier.ID + "')"));
+			fd.Database.ExecuteSQLQuery(fd.Tabellennamen.ReplaceTablenames("INSERT INTO $POSITIONEN$ (ID, KopfzeileID, ArtikelID, Bestellmenge, Liefermenge) VALUES ('" + Guid.NewGuid() + "', '" + auftrag + "', '" + cola.ID + "', 6, 5)"));
 
 			CocaColaStatistik m = new CocaColaStatistik(fd);
 			m.CreateControl();
@@ -92,8 +96,12 @@ namespace ML_Soft.Tests
 			Feld<TextBox>(m, "TextBoxDatei").Text = Datei;
 			Klick(m, "Statistik exportieren");
 
-			string[] z = File.ReadAllLines(Datei).Skip(1).Select(l => { string[] f = l.Split(';'); return f[1] + ";" + f[11] + ";" + f[13] + ";" + f[16] + ";" + f[17] + ";" + f[18]; }).ToArray();
-			Assert.Equal(new[] { "Huber;4711;9001234567890;1;4;5", "Maier;4711;9001234567890;4;4;0", "Maier;4712;;0;0;6" }, z);
+			Func<string[]> zeilen = () => File.ReadAllLines(Datei).Skip(1).Select(l => { string[] f = l.Split(';'); return f[1] + ";" + f[11] + ";" + f[13] + ";" + f[16] + ";" + f[17] + ";" + f[18]; }).ToArray();
+			Assert.Equal(new[] { "Huber;4711;9001234567890;1;4;5", "Maier;4711;9001234567890;4;4;0", "Maier;4712;;0;0;6" }, zeilen());
+
+			Feld<CheckBox>(m, "CheckBoxAuftraege").Checked = true;
+			Klick(m, "Statistik exportieren");
+			Assert.Equal("Maier;4711;9001234567890;9;9;0", zeilen()[1]);
 		}
 
 		[Fact]
