@@ -111,7 +111,7 @@ namespace ApplicationBase
 			foreach (FirmaItemView item in _MasterDaten.Firmen)
 				InitializeApplicationControls(item);
 			InitializeOutlookbar();
-			UpdateStatusToolBar(this, EventArgs.Empty);
+			StatusAnzeigen();
 			if (OutlookBar.Bands.Count == 0)
 			{
 				toolBar.ApplySecurity("*");
@@ -200,6 +200,11 @@ namespace ApplicationBase
 		}
 
 		protected virtual void UpdateStatusToolBar(object sender, EventArgs e)
+		{
+			StatusAnzeigen();
+		}
+
+		private void StatusAnzeigen()
 		{
 			_Status.Text = ServerConnectionInfo.ConnectionStatusText(_Database.ServerConnection) + "   Benutzer: " + _BenutzerItemView.Benutzername;
 		}

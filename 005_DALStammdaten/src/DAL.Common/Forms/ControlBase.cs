@@ -113,8 +113,12 @@ namespace DAL.Common.Forms
 		#endregion
 
 		#region Datenbindung
+		/// <summary>
+		/// Bindet die Felder neu an den aktuellen Datensatz.
+		/// </summary>
 		protected void SetupDataBindings()
 		{
+			ClearDataBindings();
 			BindToData();
 		}
 

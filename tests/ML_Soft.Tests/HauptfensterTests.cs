@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DAL.Common.Forms;
+using DAL.Masterdaten;
+using GalleLin;
+using Xunit;
+
+namespace ML_Soft.Tests
+{
+	/// <summary>
+	/// Das Hauptfenster, wie GalleLin es nach der Anmeldung öffnet: Firmen, Menü, Navigationsleiste und Rollen.
+	/// </summary>
+	public class HauptfensterTests
+	{
+		private readonly TestDatenbank db = new TestDatenbank();
+
+		/// <summary>
+		/// Öffnet das Hauptfenster für den Benutzer; der Hinweis zur Lizenz wird geschlossen.
+		/// </summary>
+		private MainWindow Öffnen(string Benutzername)
+		{
+			BenutzerItemView benutzer = db.MasterDaten.Benutzer.Cast<BenutzerItemView>().First(b => b.Benutzername == Benutzername);
+			MainWindow mw = new MainWindow(db.Database, db.MasterDaten, benutzer);
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+					if (f.Modal) f.Close();
+			};
+			t.Start();
+			mw.Show();
+			Application.DoEvents();
+			t.Stop();
+			return mw;
+		}
+
+		private static IEnumerable<MenuItem> Alle(Menu.MenuItemCollection Items)
+		{
+			foreach (MenuItem mi in Items)
+			{
+				yield return mi;
+				foreach (MenuItem sub in Alle(mi.MenuItems)) yield return sub;
+			}
+		}
+
+		private static MenuItem Punkt(MainWindow mw, string ID)
+		{
+			return Alle(mw.Menu.MenuItems).FirstOrDefault(mi => (mi.Tag as string) == ID);
+		}
+
+		private static ControlBase Maske(Control c)
+		{
+			foreach (Control k in c.Controls)
+			{
+				if (k is ControlBase && k.Visible) return (ControlBase)k;
+				ControlBase m = k is ControlBase ? null : Maske(k);
+				if (m != null) return m;
+			}
+			return null;
+		}
+
+		[Fact]
+		public void JederMenüpunktÖffnetSeineMaske()
+		{
+			db.NeueFirma("Muster", "maier");
+			MainWindow mw = Öffnen("maier");
+			Assert.Equal("Adressen", Maske(mw).HeaderText);
+			Assert.Equal("GalleLin - Adressen - Muster (nicht lizenziert)", mw.Text);
+			var masken = new Dictionary<string, string>
+			{
+				{ "Stammdaten.Konfiguration.Berechtigungen", "BerechtigungenControl" }, { "Stammdaten.Konfiguration.Konstanten", "KonstanteControl" },
+				{ "Stammdaten.Druck.Konstantenliste", "KonstanteDruckControl" }, { "Stammdaten.Druck.ArtikelEtiketten", "Etikettendrucken" },
+				{ "Stammdaten.Konfiguration.Programmeinstellungen.Auftragsbearbeitung", "Auftragsbearbeitung" },
+				{ "Stammdaten.Konfiguration.Programmeinstellungen.Belegdruck", "Belegdruck" },
+				{ "Stammdaten.Konfiguration.Programmeinstellungen.Belegnummern", "Belegnummern" },
+				{ "Stammdaten.Konfiguration.Programmeinstellungen.FremdSprachenFormulartexte", "FremdSprachenFormularTexteControl" },
+				{ "Stammdaten.Adressen", "KontakteControl" }, { "Stammdaten.Artikel", "ArtikelControl" }, { "Stammdaten.Textbausteine", "TextbausteinControl" },
+				{ "Stammdaten.Einkaufskonditionen", "EinkaufskonditionControl" }, { "Stammdaten.Verkaufskonditionen", "VerkaufskonditionControl" },
+				{ "Stammdaten.Vertreterprovisionen", "VertreterprovisionControl" }, { "Stammdaten.Rechnungsanschriften", "RechnungsanschriftControl" },
+				{ "Aktivitätenverwaltung", "AktivitätenControl" }, { "Bestellwesen.Bestellvorschlag", "BestellvorschlagControl" },
+				{ "Bestellwesen.Listendruck", "BestellListenControl" }, { "Inventur.Artikelbestand", "ArtikelbestandControl" },
+				{ "Inventur.Erfassung", "InventurControl" }, { "Inventur.NegativBestandNull", "NegativBestandNullControl" },
+				{ "Inventur.Abwertung", "InventurAbwertungControl" }, { "Inventur.Löschen", "InventurLöschenControl" },
+				{ "Daten.ExportSerienbriefdatei", "ExportSerienbriefControl" }, { "Daten.ExportScannerArtikeldatei", "ExportScannerArtikelstammControl" },
+				{ "Daten.ExportCocaCola", "CocaColaStatistik" }, { "Daten.Sicherung", "SicherungControl" },
+				{ "Datenservice.BarcodeCS1504Einlesen", "BarcodeCS1504Einlesen" },
+			};
+			foreach (var m in masken)
+			{
+				Punkt(mw, m.Key).PerformClick();
+				Assert.Equal(m.Value, Maske(mw).GetType().Name);
+			}
+			// Drucken nur bei Masken, die drucken können
+			Punkt(mw, "Stammdaten.Druck.Konstantenliste").PerformClick();
+			Assert.True(Punkt(mw, "Datei.Drucken").Enabled);
+			Punkt(mw, "Stammdaten.Textbausteine").PerformClick();
+			Assert.False(Punkt(mw, "Datei.Drucken").Enabled);
+			// dieselben Punkte im Baum der Navigationsleiste
+			TreeView baum = (TreeView)mw.Controls.Find("TreeView", true)[0];
+			List<string> knoten = new List<string>();
+			Action<TreeNodeCollection> sammeln = null;
+			sammeln = n => { foreach (TreeNode k in n) { knoten.Add(k.Tag as string); sammeln(k.Nodes); } };
+			sammeln(baum.Nodes);
+			Assert.Empty(masken.Keys.Except(knoten));
+			mw.Close();
+		}
+
+		[Fact]
+		public void BenutzerSiehtNurFirmenUndMenüpunkteSeinerRolle()
+		{
+			db.NeueFirma("Muster", "maier");
+			db.MasterDaten.AddBenutzer("huber", "x");
+			MainWindow ohne = Öffnen("huber");
+			Assert.Equal(0, ohne.Controls.OfType<Teslab.Outlookbar.OutlookBar>().First().Bands.Count);
+			Assert.False(Punkt(ohne, "Stammdaten.Adressen").Visible);
+			ohne.Close();
+
+			db.Database.ExecuteSQLQuery(db.Öffnen("Muster", "maier").Tabellennamen.ReplaceTablenames("UPDATE $BERECHTIGUNGEN$ SET Benutzerrolle = 'V'"));
+			MainWindow verkauf = Öffnen("maier");
+			Assert.True(Punkt(verkauf, "Stammdaten.Adressen").Visible);
+			Assert.False(Punkt(verkauf, "Stammdaten.Konfiguration.Berechtigungen").Visible);
+			Assert.False(Punkt(verkauf, "Bestellwesen").Visible);
+			verkauf.Close();
+		}
+	}
+}
