@@ -113,8 +113,12 @@ namespace DAL.Common.Forms
 		#endregion
 
 		#region Datenbindung
+		/// <summary>
+		/// Bindet die Felder neu; Bindungen eines früheren Aufrufs werden vorher gelöst.
+		/// </summary>
 		protected void SetupDataBindings()
 		{
+			ClearDataBindings();
 			BindToData();
 		}
 
