@@ -1,10 +1,9 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
-using DAL.Berechtigung;
-using DAL.Berechtigung.Forms;
-using DAL.Common;
+using DAL.Firmendaten;
+using DAL.Kontakt;
 using DAL.Vertreterprovision.Forms;
+using ML_Soft.Tests;
 using Xunit;
 
 // Regeln der Eingabefelder und Listen, auf denen die Masken aufbauen.
@@ -30,30 +29,20 @@ public class Eingabefelder
 	}
 
 	[Fact]
-	public void Liste_zeigt_die_Zeilen_einer_Tabelle_und_waehlt_nach_IndexOf()
+	public void Liste_findet_die_Nummer_aus_dem_Eingabetext_genau_oder_die_nächste()
 	{
-		DataTable t = new DataTable();
-		foreach (string c in new string[] { "Benutzername", "Benutzerrolle", "Rollenbezeichnung", "Kontakt" }) t.Columns.Add(c);
-		t.Columns.Add("ID", typeof(Guid));
-		t.Rows.Add("Huber", "A", "Administrator", "Huber Anna", Guid.NewGuid());
-		t.Rows.Add("Meier", "V", "Verkauf", "Meier Max", Guid.NewGuid());
-		DALItemViewList liste = new DALItemViewList(t, typeof(BerechtigungItemView));
+		// wie TextBoxKontakt (Eingabetaste: genau) und die Auswahl (F10: die nächste) in der Adressliste suchen
+		FirmenDaten fd = new TestDatenbank().NeueFirma();
+		Masken.Adresse(fd, 101, "K", "Huber");
+		Masken.Adresse(fd, 120, "K", "Hubert");
+		Masken.Adresse(fd, 130, "L", "Maier");
+		KontaktViewList liste = fd.KontaktViewList;
+		liste.SortColumn = KontaktViewListSortColumns.KontaktNummer;
+		Func<int, int> nummer = i => ((KontaktItemView)liste[i]).Nummer;
 
-		BerechtigungListView lv = new BerechtigungListView();
-		Form f = new Form();
-		f.Controls.Add(lv);
-		f.Show();
-		lv.DALItemViewList = liste;
-
-		Assert.Equal(2, lv.ItemCount);
-		Assert.Equal("Verkauf", lv.Items[1].SubItems[1].Text);
-		lv.SelectedItem = liste.IndexOf("Benutzername", "meier", true);
-		Assert.Equal("Meier", lv.SelectedBerechtigungView.Benutzername);
-		// Vorwärts über die letzte Zeile hinaus bleibt die Auswahl stehen
-		lv.SelectedItem++;
-		Assert.Equal(1, lv.SelectedItem);
-		lv.SelectedItem = -1;
-		Assert.Null(lv.SelectedBerechtigungView);
-		f.Close();
+		Assert.Equal(120, nummer(liste.IndexOf(KontaktViewListSortColumns.KontaktNummer, "120", true)));
+		Assert.Equal(-1, liste.IndexOf(KontaktViewListSortColumns.KontaktNummer, "125", true));
+		Assert.Equal(130, nummer(liste.IndexOf(KontaktViewListSortColumns.KontaktNummer, "125", false)));
+		Assert.Equal(-1, fd.KundenViewList.IndexOf(KontaktViewListSortColumns.KontaktNummer, "130", true));
 	}
 }

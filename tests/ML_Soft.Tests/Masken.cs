@@ -1,7 +1,11 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using DAL.Common.Forms;
 using DAL.Firmendaten;
+
+// Mono's Windows Forms verträgt keine Steuerelemente, die auf mehreren Threads zugleich entstehen: die Tests laufen nacheinander.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ML_Soft.Tests
 {
@@ -35,9 +39,11 @@ namespace ML_Soft.Tests
 		/// <summary>
 		/// Legt eine Adresse der Art (K, L, M, V) an.
 		/// </summary>
-		public static void Adresse(FirmenDaten fd, int Nummer, string Art, string Zuname)
+		public static Guid Adresse(FirmenDaten fd, int Nummer, string Art, string Zuname)
 		{
-			fd.Database.ExecuteSQLQuery("INSERT INTO " + fd.Tabellennamen.Adressen + " (ID, Nummer, MatchCode, Zuname, Art) VALUES (NEWID(), " + Nummer + ", '" + Zuname.ToUpper() + "', '" + Zuname + "', '" + Art + "')");
+			Guid id = Guid.NewGuid();
+			fd.Database.ExecuteSQLQuery("INSERT INTO " + fd.Tabellennamen.Adressen + " (ID, Nummer, MatchCode, Zuname, Art) VALUES ('" + id + "', " + Nummer + ", '" + Zuname.ToUpper() + "', '" + Zuname + "', '" + Art + "')");
+			return id;
 		}
 
 		public static T Feld<T>(Control Maske, string Name) where T : Control

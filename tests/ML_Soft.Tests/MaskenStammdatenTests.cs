@@ -1,9 +1,12 @@
 using System;
 using System.Windows.Forms;
+using DAL.Aktivität;
+using DAL.Aktivität.Forms;
 using DAL.Berechtigung;
 using DAL.Berechtigung.Forms;
 using DAL.Firmendaten;
 using DAL.Konstante.Forms;
+using DAL.Kontakt;
 using System.Linq;
 using DAL.Kontakt.Forms;
 using DAL.Common.DBAL;
@@ -111,6 +114,56 @@ namespace ML_Soft.Tests
 			ListView liste = Feld<ListView>(m, "ListViewConstants");
 			Assert.Equal(new[] { "ADRESSART 2", "ADRESSART 3", "ADRESSART 4", "ADRESSART 5", "AKTSTATUS 2" },
 				liste.Items.Cast<ListViewItem>().Select(z => z.Text + " " + z.SubItems[1].Text));
+		}
+
+		[Fact]
+		public void Aktivitäten_filtern_blättern_löschen()
+		{
+			Guid kunz = Adresse(fd, 201, "K", "Kunz"), lang = Adresse(fd, 202, "K", "Lang"), otto = Adresse(fd, 300, "M", "Otto");
+			Action<string, Guid, Guid, int, int> aktivität = (Beschreibung, Kontakt, Verantwortlicher, Status, Tage) =>
+				fd.Database.ExecuteSQLQuery("INSERT INTO " + fd.Tabellennamen.Aktivitäten + " (ID, Beschreibung, Kontakt, Verantwortlicher, Status, Termin) VALUES (NEWID(), '" + Beschreibung + "', '" +
+					Kontakt + "', '" + Verantwortlicher + "', '" + fd.Konstanten.AktivitätStatus[Status].ID + "', CONVERT(datetime, '" + DateTime.Today.AddDays(Tage).ToString("yyyy.MM.dd") + "', 102))");
+			aktivität("Besuch", kunz, fd.Benutzer.ID, 0, 1);
+			aktivität("Anruf", lang, fd.Benutzer.ID, 1, 2);
+			aktivität("Angebot", kunz, otto, 0, 3);		// nicht für den Benutzer
+			aktivität("Messe", lang, fd.Benutzer.ID, 0, 800);	// nach dem Zeitraum
+
+			AktivitätenControl m = Erzeugt(new AktivitätenControl(fd));
+			AktivitätListView liste = Feld<AktivitätListView>(m, "AktivitätListView");
+			Func<string> zeilen = () => string.Join(" ", Enumerable.Range(0, liste.Items.Count).Select(i => liste.Items[i].SubItems[2].Text));
+			Assert.Equal("Besuch Anruf", zeilen());
+			Klick(m, "Nächste Aktivität");
+			Klick(m, "Nächste Aktivität");
+			Klick(m, "Nächste Aktivität");		// über die letzte hinaus bleibt sie stehen
+			Assert.Equal("Anruf", liste.SelectedAktivitätView.Beschreibung);
+			Klick(m, "Vorige Aktivität");
+			Assert.Equal("Besuch", liste.SelectedAktivitätView.Beschreibung);
+
+			Feld<ComboBoxKonstante>(m, "ComboBoxStatusVon").SelectedIndex = 1;
+			Assert.Equal("Anruf", zeilen());
+			Feld<ComboBoxKonstante>(m, "ComboBoxStatusVon").SelectedIndex = 0;
+			fd.Benutzerfilter = KontaktItemView.AlleAdressen;
+			Assert.Equal("Besuch Angebot Anruf", zeilen());
+
+			liste.SelectedItem = liste.AktivitätViewList.IndexOf(AktivitätViewListSortColumns.Beschreibung, "Angebot", true);
+			Klick(m, "Aktivität Löschen");
+			Assert.Equal("Besuch Anruf", zeilen());
+			Assert.Equal(3, fd.AktivitätViewList(DateTime.Today, DateTime.Today.AddYears(5), null, null, null, null, null, null).Count);
+		}
+
+		[Fact]
+		public void Scannerexport_zählt_die_Batchnummern_der_nicht_gelöschten_Artikel()
+		{
+			int n = 0;
+			foreach (bool gelöscht in new[] { false, false, true })
+			{
+				Guid id = Guid.NewGuid();
+				fd.Database.ExecuteSQLQuery("INSERT INTO " + fd.Tabellennamen.Artikel + " (ID, Artikelnummer, Bezeichnung, Gelöscht) VALUES ('" + id + "', '" + ++n + "', 'Artikel', " + (gelöscht ? 1 : 0) + ")");
+				fd.Database.ExecuteSQLQuery(fd.Tabellennamen.ReplaceTablenames("INSERT INTO $ARTIKELBATCHNUMMER$ (ID, ArtikelID, Batchnummer, Artikelnummer) VALUES (NEWID(), '" + id + "', 1, '" + n + "')"));
+			}
+			// Exportieren fragt nach und zeigt einen Dateidialog; hier nur die Zahl, die die Maske anzeigt
+			DAL.ImportExport.Forms.ExportScannerArtikelstammControl m = Erzeugt(new DAL.ImportExport.Forms.ExportScannerArtikelstammControl(fd));
+			Assert.Equal("0/2", Feld<Label>(m, "LabelArtikelanzahl").Text);
 		}
 	}
 }

@@ -193,7 +193,8 @@ namespace DAL.ImportExport.Forms
 
 				if ((myStream = dlg.OpenFile()) != null)
 				{
-					StreamWriter sw = new StreamWriter(myStream, Encoding.Default);
+					StreamWriter sw = new StreamWriter(myStream, Encoding.GetEncoding(1252));
+					sw.NewLine = "\r\n";
 
 					IDataReader dataReader = null;
 

@@ -68,7 +68,7 @@ namespace DAL.Masterdaten.Forms
 			this.TextBoxSicherungspfad.Name = "TextBoxSicherungspfad";
 			this.TextBoxSicherungspfad.Size = new System.Drawing.Size(616, 20);
 			this.TextBoxSicherungspfad.TabIndex = 58;
-			this.TextBoxSicherungspfad.Text = "C:\\GalleLin Daten\\";
+			this.TextBoxSicherungspfad.Text = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + Path.DirectorySeparatorChar;
 			this.TextBoxSicherungspfad.TextChanged += new System.EventHandler(this.TextBoxSicherungspfad_TextChanged);
 			// 
 			// LabelSicherungspfad
@@ -195,9 +195,9 @@ namespace DAL.Masterdaten.Forms
 				//TextBoxSicherungspfad mit '\' bei Bedarf ergänzen
 				if(TextBoxSicherungspfad.Text.Length >0)
 				{
-					if(TextBoxSicherungspfad.Text.Substring(TextBoxSicherungspfad.Text.Length-1,1) != @"\")
+					if(TextBoxSicherungspfad.Text.Substring(TextBoxSicherungspfad.Text.Length-1,1) != Path.DirectorySeparatorChar.ToString())
 					{
-						TextBoxSicherungspfad.Text += @"\";
+						TextBoxSicherungspfad.Text += Path.DirectorySeparatorChar;
 					}
 				}
 				//Kontrollieren, ob File existiert

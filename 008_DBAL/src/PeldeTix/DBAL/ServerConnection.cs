@@ -196,6 +196,7 @@ namespace DBAL {
         public virtual void ChangeDatabase(string databaseName)
         {
             _DbConnection.ChangeDatabase(databaseName);
+            sci.CurrentDatabase = _DbConnection.Database;
             if (this.databaseChanged != null) {
                 this.databaseChanged(this, null);
             }

@@ -180,7 +180,7 @@ namespace DAL.Konfiguration.Forms
             this.btnFile2ViewAB.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnFile2ViewAB.Location = new System.Drawing.Point(374, 58);
             this.btnFile2ViewAB.Name = "btnFile2ViewAB";
-            this.btnFile2ViewAB.Size = new System.Drawing.Size(106, 20);
+            this.btnFile2ViewAB.Size = new System.Drawing.Size(106, 22);
             this.btnFile2ViewAB.TabIndex = 134;
             this.btnFile2ViewAB.Text = "Durchsuchen";
             this.btnFile2ViewAB.Click += new System.EventHandler(this.btnFile2ViewAB_Click_1);
@@ -221,7 +221,7 @@ namespace DAL.Konfiguration.Forms
             this.btnFileViewAB.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnFileViewAB.Location = new System.Drawing.Point(374, 32);
             this.btnFileViewAB.Name = "btnFileViewAB";
-            this.btnFileViewAB.Size = new System.Drawing.Size(106, 20);
+            this.btnFileViewAB.Size = new System.Drawing.Size(106, 22);
             this.btnFileViewAB.TabIndex = 131;
             this.btnFileViewAB.Text = "Durchsuchen";
             this.btnFileViewAB.Click += new System.EventHandler(this.btnFileViewAB_Click_1);
