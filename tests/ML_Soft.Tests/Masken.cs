@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using DAL.Common.Forms;
 using DAL.Firmendaten;
 
-// Mono's Windows Forms verträgt keine Steuerelemente, die auf mehreren Threads zugleich entstehen: die Tests laufen nacheinander.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 namespace ML_Soft.Tests
 {
 	/// <summary>

@@ -126,6 +126,8 @@ GO
 CREATE TABLE $KUNDENINFO$ (
 	ID uniqueidentifier NOT NULL PRIMARY KEY,
 	KundenID uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}',
+	Rechnungsempfänger uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}',
+	PLZ nvarchar(8) DEFAULT '',
 	Rechnungsdatum datetime,
 	Rechnungsnummer int DEFAULT 0,
 	Lieferscheinnummer int DEFAULT 0,
@@ -346,6 +348,37 @@ CREATE TABLE $INVENTUR$ (
 	Abwertung float DEFAULT 0,
 	Bemerkung nvarchar(20) DEFAULT '',
 	ProduktionsID nvarchar(30) DEFAULT ''
+)
+GO
+CREATE TABLE $KOPFZEILEN$ (
+	ID uniqueidentifier NOT NULL PRIMARY KEY,
+	Kopfzeilenart int DEFAULT 0,
+	Verwaltungsnummer int DEFAULT 0,
+	Datum datetime,
+	Lieferdatum datetime,
+	AdresseID uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}'
+)
+GO
+CREATE TABLE $POSITIONEN$ (
+	ID uniqueidentifier NOT NULL PRIMARY KEY,
+	KopfzeileID uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}',
+	Positionsnummer int DEFAULT 0,
+	ArtikelID uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}',
+	Bestellmenge float DEFAULT 0,
+	Liefermenge float DEFAULT 0,
+	Preis float DEFAULT 0,
+	Währung uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}'
+)
+GO
+CREATE TABLE $BESTELLVORSCHLÄGE$ (
+	ID uniqueidentifier NOT NULL PRIMARY KEY,
+	Nummer int DEFAULT 0,
+	Datum datetime,
+	ArtikelID uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}',
+	LieferantID uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}',
+	Vorschlagsmenge float DEFAULT 0,
+	Einkaufspreis float DEFAULT 0,
+	Währung uniqueidentifier DEFAULT '{00000000-0000-0000-0000-000000000000}'
 )
 GO
 INSERT INTO TabellenVersion (Tabellenname, Version) VALUES ('$BERECHTIGUNGEN$', 1)
