@@ -1,15 +1,15 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DAL.Aktivität;
 using DAL.Aktivität.Forms;
 using DAL.Berechtigung;
 using DAL.Berechtigung.Forms;
+using DAL.Common.DBAL;
 using DAL.Firmendaten;
 using DAL.Konstante.Forms;
 using DAL.Kontakt;
-using System.Linq;
 using DAL.Kontakt.Forms;
-using DAL.Common.DBAL;
 using DAL.Textbaustein;
 using DAL.Textbaustein.Forms;
 using DAL.Vertreterprovision.Forms;
