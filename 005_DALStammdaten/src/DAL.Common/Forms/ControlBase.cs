@@ -114,7 +114,7 @@ namespace DAL.Common.Forms
 
 		#region Datenbindung
 		/// <summary>
-		/// Bindet die Felder neu an den aktuellen Datensatz.
+		/// Bindet die Felder neu; Bindungen eines früheren Aufrufs werden vorher gelöst.
 		/// </summary>
 		protected void SetupDataBindings()
 		{
