@@ -181,6 +181,7 @@ namespace ApplicationBase
 				if (Menu != null && _MaskenMenü.MenuItems.Count > 0) Menu.MenuItems.Add(Math.Min(1, Menu.MenuItems.Count), _MaskenMenü);
 			}
 			_Überschrift.Text = "  " + neu.HeaderText;
+			_Überschrift.Refresh();
 			Text = GetHeaderText(neu);
 			UpdateMenuBarView(neu);
 		}
