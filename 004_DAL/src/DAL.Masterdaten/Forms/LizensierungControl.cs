@@ -213,7 +213,7 @@ namespace DAL.Masterdaten.Forms
 			this.LabelNeueFirmenbezeichnung1.Name = "LabelNeueFirmenbezeichnung1";
 			this.LabelNeueFirmenbezeichnung1.Size = new System.Drawing.Size(168, 23);
 			this.LabelNeueFirmenbezeichnung1.TabIndex = 67;
-			this.LabelNeueFirmenbezeichnung1.Text = "Alte Firmenbezeichnung:";
+			this.LabelNeueFirmenbezeichnung1.Text = "Neue Firmenbezeichnung:";
 			// 
 			// LizensierungControl
 			// 
