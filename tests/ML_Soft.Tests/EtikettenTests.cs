@@ -8,6 +8,7 @@ using DAL.Artikel.Forms;
 using DAL.Firmendaten;
 using DAL.Konstante;
 using Xunit;
+using static ML_Soft.Tests.Masken;
 
 namespace ML_Soft.Tests
 {
@@ -51,11 +52,6 @@ namespace ML_Soft.Tests
 		{
 			foreach (MenuItem m in maske.MenuItems)
 				if (m.Text == "Etiketten ausgeben") m.PerformClick();
-		}
-
-		private static T Feld<T>(Control maske, string Name) where T : Control
-		{
-			return (T)maske.Controls.Find(Name, true)[0];
 		}
 
 		/// <summary>Die Sätze einer dBASE-Datei als Feldname → Text (ohne Leerzeichen am Rand).</summary>

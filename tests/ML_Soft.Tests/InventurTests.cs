@@ -7,6 +7,7 @@ using DAL.Inventur.Forms;
 using DAL.Konstante;
 using DAL.Konstante.Forms;
 using Xunit;
+using static ML_Soft.Tests.Masken;
 
 namespace ML_Soft.Tests
 {
@@ -62,29 +63,12 @@ namespace ML_Soft.Tests
 			return (double)Wert("SELECT Bestand FROM $LAGERMENGEN$ WHERE ArtikelID = '" + this.Artikel[Artikel] + "' AND LagerID = '" + Lager + "'");
 		}
 
-		private static T Maske<T>(T Control) where T : ControlBase
-		{
-			Control.CreateControl();
-			return Control;
-		}
-
-		private static T Feld<T>(Control Maske, string Name) where T : Control
-		{
-			return (T)Maske.Controls.Find(Name, true)[0];
-		}
-
-		private static void Menü(ControlBase Maske, string Text)
-		{
-			foreach (MenuItem m in Maske.MenuItems)
-				if (m.Text == Text) m.PerformClick();
-		}
-
 		private string Übernehmen(bool NurBewegteArtikel)
 		{
-			ArtikelbestandControl c = Maske(new ArtikelbestandControl(fd));
+			ArtikelbestandControl c = Erzeugt(new ArtikelbestandControl(fd));
 			Feld<DateTimePicker>(c, "DateTimePickerStichtag").Value = Stichtag;
 			Feld<Teslab.YesNoControl.YesNoControl>(c, "YesNoControlNurBewegteArtikel").Value = NurBewegteArtikel;
-			Menü(c, "Artikelbestand übernehmen");
+			Klick(c, "Artikelbestand übernehmen");
 			return Feld<Label>(c, "LabelErgebnis").Text;
 		}
 		#endregion
@@ -103,8 +87,8 @@ namespace ML_Soft.Tests
 		public void ZählenSpeichernUndEndgültigBuchen()
 		{
 			Übernehmen(false);
-			InventurControl c = Maske(new InventurControl(fd));
-			Menü(c, "Suchen");
+			InventurControl c = Erzeugt(new InventurControl(fd));
+			Klick(c, "Suchen");
 			DALItemListView liste = Feld<DALItemListView>(c, "ListViewInventur");
 			Assert.Equal(4, liste.ItemCount);
 			// Warengruppe, Artikelnummer: Zeile 0 ist Artikel 1
@@ -113,16 +97,16 @@ namespace ML_Soft.Tests
 			Feld<Teslab.DoubleTextBox.DoubleTextBox>(c, "TextBoxInventurbestand").Value = 8;
 			Feld<Teslab.DoubleTextBox.DoubleTextBox>(c, "TextBoxInventurPreis").Value = 2.5;
 			Feld<TextBox>(c, "TextBoxBemerkung").Text = "Bruch";
-			Menü(c, "Speichern");
+			Klick(c, "Speichern");
 			Assert.Equal(8.0, Wert("SELECT Inventurbestand FROM $INVENTUR$ WHERE ArtikelID = '" + Artikel[0] + "'"));
 			Assert.Equal("Bruch", Wert("SELECT Bemerkung FROM $INVENTUR$ WHERE ArtikelID = '" + Artikel[0] + "'"));
 
 			// zwischen Stichtag und Buchung gehen 4 Stück ab: sie bleiben abgebucht
 			fd.Database.ExecuteSQLQuery(fd.Tabellennamen.ReplaceTablenames("UPDATE $LAGERMENGEN$ SET Bestand = 6 WHERE ArtikelID = '" + Artikel[0] + "'"));
-			Menü(c, "Endgültige Inventur buchen");
+			Klick(c, "Endgültige Inventur buchen");
 			Assert.Equal(4, Bestand(0, Lager1));
 			Assert.Equal(5, Bestand(1, Lager1));
-			Menü(c, "Endgültige Inventur buchen");
+			Klick(c, "Endgültige Inventur buchen");
 			Assert.Equal(4, Bestand(0, Lager1));
 		}
 
@@ -130,11 +114,11 @@ namespace ML_Soft.Tests
 		public void AbwertungNurImLagerbereich()
 		{
 			Übernehmen(false);
-			InventurAbwertungControl c = Maske(new InventurAbwertungControl(fd));
+			InventurAbwertungControl c = Erzeugt(new InventurAbwertungControl(fd));
 			Feld<ComboBoxKonstante>(c, "ComboBoxLagerVon").SelectedKonstanteNummer = 2;
 			Feld<Teslab.DoubleTextBox.DoubleTextBox>(c, "TextBoxAbwertung").Value = 30;
 			Feld<TextBox>(c, "TextBoxBemerkung").Text = "Ladenhüter";
-			Menü(c, "Abwerten");
+			Klick(c, "Abwerten");
 			Assert.StartsWith("2 Zeilen", Feld<Label>(c, "LabelErgebnis").Text);
 			Assert.Equal(60.0, Wert("SELECT SUM(Abwertung) FROM $INVENTUR$ WHERE LagerID = '" + Lager2 + "' AND Bemerkung = 'Ladenhüter'"));
 			Assert.Equal(0.0, Wert("SELECT SUM(Abwertung) FROM $INVENTUR$ WHERE LagerID = '" + Lager1 + "'"));
@@ -143,8 +127,8 @@ namespace ML_Soft.Tests
 		[Fact]
 		public void NegativenBestandAufNullSetzen()
 		{
-			NegativBestandNullControl c = Maske(new NegativBestandNullControl(fd));
-			Menü(c, "Negativen Bestand auf 0 setzen");
+			NegativBestandNullControl c = Erzeugt(new NegativBestandNullControl(fd));
+			Klick(c, "Negativen Bestand auf 0 setzen");
 			Assert.StartsWith("1 Lagermengen", Feld<Label>(c, "LabelErgebnis").Text);
 			Assert.Equal(0, Bestand(1, Lager2));
 			Assert.Equal(5, Bestand(1, Lager1));
@@ -154,15 +138,15 @@ namespace ML_Soft.Tests
 		public void InventurLöschenNachFrage()
 		{
 			Übernehmen(false);
-			InventurLöschenControl c = Maske(new InventurLöschenControl(fd));
+			InventurLöschenControl c = Erzeugt(new InventurLöschenControl(fd));
 			string frage = null;
 			c.Frage = delegate(string Text) { frage = Text; return false; };
-			Menü(c, "Inventur löschen");
+			Klick(c, "Inventur löschen");
 			Assert.Contains(Stichtag.ToShortDateString(), frage);
 			Assert.Equal(4, Wert("SELECT COUNT(*) FROM $INVENTUR$"));
 
 			c.Frage = delegate(string Text) { return true; };
-			Menü(c, "Inventur löschen");
+			Klick(c, "Inventur löschen");
 			Assert.Equal(0, Wert("SELECT COUNT(*) FROM $INVENTUR$"));
 			Assert.Empty(InventurBereichControl.Stichtage(fd));
 		}

@@ -10,6 +10,7 @@ using DAL.Rechnungsanschrift.Forms;
 using DAL.Verkaufskondition.Forms;
 using Teslab.DoubleTextBox;
 using Xunit;
+using static ML_Soft.Tests.Masken;
 
 namespace ML_Soft.Tests
 {
@@ -32,31 +33,6 @@ namespace ML_Soft.Tests
 			return (KontaktItem)k;
 		}
 
-		private ControlBase Maske(ControlBase Maske)
-		{
-			Maske.CreateControl();
-			return Maske;
-		}
-
-		private static T Feld<T>(Control Maske, string Name) where T : Control
-		{
-			return (T)Maske.Controls.Find(Name, true)[0];
-		}
-
-		private static void Menü(ControlBase Maske, string Text)
-		{
-			foreach (MenuItem m in Maske.MenuItems)
-				if (m.Text == Text) m.PerformClick();
-		}
-
-		/// <summary>
-		/// Text eingeben und mit der Eingabetaste bestätigen.
-		/// </summary>
-		private static void Eingabe(TextBox Feld, string Text)
-		{
-			Feld.Text = Text;
-			typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Feld, new object[] { Keys.Return });
-		}
 		#endregion
 
 		[Theory]
@@ -69,29 +45,29 @@ namespace ML_Soft.Tests
 			a.New("4711", fd.Standardwerte);
 			((ArtikelItem)a).Bezeichnung = "Schraube";
 			a.Update();
-			Func<ControlBase> neueMaske = () => Maske(Art == "Einkaufs" ? (ControlBase)new EinkaufskonditionControl(fd) : new VerkaufskonditionControl(fd));
+			Func<ControlBase> neueMaske = () => Erzeugt(Art == "Einkaufs" ? (ControlBase)new EinkaufskonditionControl(fd) : new VerkaufskonditionControl(fd));
 
 			ControlBase c = neueMaske();
 			Eingabe(Feld<TextBox>(c, "TextBox" + Nummernfeld), adresse.Kontaktnummer.ToString());
-			Menü(c, "Neue " + Art + "kondition");
+			Klick(c, "Neue " + Art + "kondition");
 			Eingabe(Feld<TextBox>(c, "TextBoxArtikelnummer"), "4711");
 			Feld<DoubleTextBox>(c, "TextBoxRabatt1").Text = "3";
 			Feld<DoubleTextBox>(c, "TextBox" + Art + "preis2").Text = "1,25";
-			Menü(c, "Speichern");
+			Klick(c, "Speichern");
 
 			// eine neue Maske blättert zum Lieferanten bzw. Kunden mit Kondition
 			c = neueMaske();
-			Menü(c, "Vorwärts");
+			Klick(c, "Vorwärts");
 			Assert.Equal(adresse.Kontaktnummer.ToString(), Feld<TextBox>(c, "TextBox" + Nummernfeld).Text);
 			Assert.Equal(1, Feld<DALItemListView>(c, Art + "konditionenListView").ItemCount);
 			Assert.Equal("Schraube", Feld<Label>(c, "LabelArtikelbezeichnung").Text);
 			Assert.Equal(1.25, Feld<DoubleTextBox>(c, "TextBox" + Art + "preis2").Value);
 			Feld<DoubleTextBox>(c, "TextBoxRabatt1").Text = "4";
-			Menü(c, "Speichern");
+			Klick(c, "Speichern");
 
 			c = neueMaske();
 			Assert.Equal(4, Feld<DoubleTextBox>(c, "TextBoxRabatt1").Value);
-			Menü(c, "Löschen");
+			Klick(c, "Löschen");
 			Assert.Equal(0, Feld<DALItemListView>(c, Art + "konditionenListView").ItemCount);
 			Assert.Equal(0, Feld<DALItemListView>(neueMaske(), Art + "konditionenListView").ItemCount);
 		}
@@ -107,32 +83,32 @@ namespace ML_Soft.Tests
 			huber.Update();
 			KontaktItem maier = Adresse("Maier", "L");
 
-			ControlBase c = Maske(new RechnungsanschriftControl(fd));
-			Menü(c, "Neue Rechnungsanschrift");
+			ControlBase c = Erzeugt<ControlBase>(new RechnungsanschriftControl(fd));
+			Klick(c, "Neue Rechnungsanschrift");
 			Assert.False(Feld<TextBox>(c, "TextBoxZuname").Enabled);
 			Eingabe(Feld<TextBox>(c, "TextBoxKundennummer"), ((KontaktItem)huber).Kontaktnummer.ToString());
-			Menü(c, "Neue Rechnungsanschrift");
+			Klick(c, "Neue Rechnungsanschrift");
 			Assert.Equal("Huber", Feld<TextBox>(c, "TextBoxZuname").Text);
 			Assert.Equal("ATU12345678", Feld<TextBox>(c, "TextBoxUIDNummer").Text);
 			Feld<TextBox>(c, "TextBoxOrt").Text = "Graz";
-			Menü(c, "Speichern");
+			Klick(c, "Speichern");
 
 			// eine neue Maske zeigt die erste Rechnungsanschrift; am Ende bleibt sie stehen
-			c = Maske(new RechnungsanschriftControl(fd));
-			Menü(c, "Vorwärts");
+			c = Erzeugt<ControlBase>(new RechnungsanschriftControl(fd));
+			Klick(c, "Vorwärts");
 			Assert.Equal("Graz", Feld<TextBox>(c, "TextBoxOrt").Text);
 			Assert.Equal("ATU12345678", Feld<TextBox>(c, "TextBoxUIDNummer").Text);
 			// die Anschrift einer anderen Adresse übernehmen
 			Eingabe(Feld<TextBox>(c, "TextBoxAnschriftnummer"), maier.Kontaktnummer.ToString());
 			Feld<TextBox>(c, "TextBoxName2").Text = "Buchhaltung";
-			Menü(c, "Speichern");
+			Klick(c, "Speichern");
 
-			c = Maske(new RechnungsanschriftControl(fd));
+			c = Erzeugt<ControlBase>(new RechnungsanschriftControl(fd));
 			Assert.Equal("Maier", Feld<TextBox>(c, "TextBoxZuname").Text);
 			Assert.Equal("Buchhaltung", Feld<TextBox>(c, "TextBoxName2").Text);
-			Menü(c, "Löschen");
+			Klick(c, "Löschen");
 			Assert.Equal("", Feld<TextBox>(c, "TextBoxName2").Text);
-			Menü(c, "Erste");
+			Klick(c, "Erste");
 			Assert.False(Feld<TextBox>(c, "TextBoxZuname").Enabled);
 		}
 	}

@@ -9,6 +9,7 @@ using DAL.Konstante.Forms;
 using DAL.Kontakt;
 using DAL.Kontakt.Forms;
 using Xunit;
+using static ML_Soft.Tests.Masken;
 
 namespace ML_Soft.Tests
 {
@@ -20,18 +21,6 @@ namespace ML_Soft.Tests
 		private readonly FirmenDaten fd = new TestDatenbank().NeueFirma();
 
 		#region Hilfsmethoden
-		private static void Klick(ControlBase Maske, string Menüpunkt)
-		{
-			foreach (MenuItem mi in Maske.MenuItems)
-				if (mi.Text == Menüpunkt) { mi.PerformClick(); return; }
-			throw new ArgumentException(Menüpunkt);
-		}
-
-		private static T Feld<T>(Control Maske, string Name) where T : Control
-		{
-			return (T)Maske.Controls.Find(Name, true)[0];
-		}
-
 		/// <summary>
 		/// Legt über die Maske eine Adresse mit einer Aktivität an und speichert sie.
 		/// </summary>

@@ -11,6 +11,7 @@ using DAL.Konstante.Forms;
 using DAL.Kontakt;
 using DAL.Statistik.Forms;
 using Xunit;
+using static ML_Soft.Tests.Masken;
 
 namespace ML_Soft.Tests
 {
@@ -23,17 +24,6 @@ namespace ML_Soft.Tests
 		private readonly string Datei = Path.GetTempFileName();
 
 		#region Hilfsmethoden
-		private static T Feld<T>(Control Maske, string Name) where T : Control
-		{
-			return (T)Maske.Controls.Find(Name, true)[0];
-		}
-
-		private static void Klick(ControlBase Maske, string Menüpunkt)
-		{
-			foreach (MenuItem m in Maske.MenuItems)
-				if (m.Text == Menüpunkt) m.PerformClick();
-		}
-
 		private Kontakt Adresse(string Zuname, string Art, string WerbeCodes = "")
 		{
 			Kontakt k = new Kontakt(fd);
