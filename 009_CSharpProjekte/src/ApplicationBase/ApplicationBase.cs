@@ -42,7 +42,7 @@ namespace ApplicationBase
 	/// Anmeldung: Server (Vorgabe aus der Konfiguration des Programms), Datenbank, Benutzer und Passwort.
 	/// Ein falsches Passwort wird abgewiesen und erneut gefragt.
 	/// </summary>
-	public class AnmeldeDialog : Form
+	public class AnmeldeDialog : EinstellungenDialog
 	{
 		public readonly TextBox TextBoxServer = new TextBox();
 		public readonly TextBox TextBoxDatenbank = new TextBox();
@@ -50,58 +50,25 @@ namespace ApplicationBase
 		public readonly TextBox TextBoxPasswort = new TextBox();
 		public readonly Button ButtonOK = new Button();
 		public readonly Label LabelMeldung = new Label();
-		private readonly ServerConnection _Server;
 
 		public MasterDaten MasterDaten;
 		public BenutzerItemView Benutzer;
 
-		public AnmeldeDialog(ServerConnection Server)
+		public AnmeldeDialog(ServerConnection Server) : base("Anmeldung", Server)
 		{
-			_Server = Server;
-			Text = "Anmeldung";
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			StartPosition = FormStartPosition.CenterScreen;
-			MaximizeBox = MinimizeBox = false;
-			ClientSize = new Size(360, 210);
-			TextBoxServer.Text = LokaleEinstellungen.Lesen("Server");
-			TextBoxDatenbank.Text = LokaleEinstellungen.Lesen("Datenbank");
-			if (TextBoxDatenbank.Text == "") TextBoxDatenbank.Text = "GalleLin";
+			Verbindungsfelder(TextBoxServer, TextBoxDatenbank);
 			TextBoxPasswort.PasswordChar = '*';
-			Feld("Server:", TextBoxServer, 0);
-			Feld("Datenbank:", TextBoxDatenbank, 1);
-			Feld("Benutzer:", TextBoxBenutzer, 2);
-			Feld("Passwort:", TextBoxPasswort, 3);
-			LabelMeldung.SetBounds(12, 140, 336, 20);
-			LabelMeldung.ForeColor = Color.Red;
+			Feld("Benutzer:", TextBoxBenutzer);
+			Feld("Passwort:", TextBoxPasswort);
 			ButtonOK.Text = "Anmelden";
-			ButtonOK.SetBounds(148, 170, 96, 26);
-			ButtonOK.Click += new EventHandler(Anmelden_Click);
-			Button abbrechen = new Button();
-			abbrechen.Text = "Abbrechen";
-			abbrechen.DialogResult = DialogResult.Cancel;
-			abbrechen.SetBounds(252, 170, 96, 26);
-			Controls.AddRange(new Control[] { LabelMeldung, ButtonOK, abbrechen });
-			AcceptButton = ButtonOK;
-			CancelButton = abbrechen;
-		}
-
-		private void Feld(string Text, TextBox Box, int Zeile)
-		{
-			Label l = new Label();
-			l.Text = Text;
-			l.SetBounds(12, 15 + Zeile * 30, 90, 20);
-			Box.SetBounds(104, 12 + Zeile * 30, 244, 20);
-			Controls.Add(l);
-			Controls.Add(Box);
+			Knöpfe(ButtonOK, LabelMeldung, new EventHandler(Anmelden_Click));
 		}
 
 		private void Anmelden_Click(object sender, EventArgs e)
 		{
 			try
 			{
-				if (_Server.State != System.Data.ConnectionState.Closed) _Server.Close();
-				_Server.Info = new ServerConnectionInfo(TextBoxServer.Text, new LoginInfo("windowsanmeldung", ""));
-				_Server.Open();
+				Verbinden(TextBoxServer.Text);
 				_Server.ChangeDatabase(TextBoxDatenbank.Text);
 				MasterDaten = new MasterDaten(_Server.CurrentDatabase);
 				foreach (BenutzerItemView b in MasterDaten.Benutzer)

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using DAL.Firmendaten;
+using DBAL;
 
 namespace ApplicationBase
 {
@@ -31,11 +32,12 @@ namespace ApplicationBase
 
 	/////////////////////////////////////////////////////////////
 	/// <summary>
-	/// Grundform der beiden Dialoge: Felder untereinander, OK und Abbrechen.
+	/// Grundform der Dialoge: Felder untereinander, darunter die Knöpfe.
 	/// </summary>
 	public class EinstellungenDialog : Form
 	{
 		private int _Zeile = 0;
+		protected readonly ServerConnection _Server;
 
 		public EinstellungenDialog(string Titel)
 		{
@@ -45,15 +47,62 @@ namespace ApplicationBase
 			MaximizeBox = MinimizeBox = false;
 		}
 
+		/// <summary>
+		/// Anmeldedialoge an einem Server.
+		/// </summary>
+		public EinstellungenDialog(string Titel, ServerConnection Server) : this(Titel)
+		{
+			_Server = Server;
+			StartPosition = FormStartPosition.CenterScreen;
+		}
+
+		/// <summary>
+		/// Server und Datenbank mit den Vorgaben dieses Arbeitsplatzes.
+		/// </summary>
+		protected void Verbindungsfelder(TextBox TextBoxServer, TextBox TextBoxDatenbank)
+		{
+			TextBoxServer.Text = LokaleEinstellungen.Lesen("Server");
+			TextBoxDatenbank.Text = LokaleEinstellungen.Lesen("Datenbank");
+			if (TextBoxDatenbank.Text == "") TextBoxDatenbank.Text = "GalleLin";
+			Feld("Server:", TextBoxServer);
+			Feld("Datenbank:", TextBoxDatenbank);
+		}
+
 		protected void Feld(string Text, Control Feld)
 		{
 			Label l = new Label();
 			l.Text = Text;
-			l.SetBounds(12, 15 + _Zeile * 30, 110, 20);
-			Feld.SetBounds(124, 12 + _Zeile * 30, 264, 20);
+			l.SetBounds(12, 15 + _Zeile * 30, 150, 20);
+			Feld.SetBounds(164, 12 + _Zeile * 30, 244, 20);
 			Controls.Add(l);
 			Controls.Add(Feld);
 			_Zeile++;
+		}
+
+		/// <summary>
+		/// Unter den Feldern: die Meldung (falls es eine gibt), OK (bei Klick) und Abbrechen.
+		/// </summary>
+		protected void Knöpfe(Button ok, Label Meldung, EventHandler Klick)
+		{
+			int y = 20 + _Zeile * 30;
+			if (Meldung != null)
+			{
+				Meldung.SetBounds(12, y, 396, 34);
+				Meldung.ForeColor = Color.Red;
+				Controls.Add(Meldung);
+				y += 40;
+			}
+			ok.Click += Klick;
+			ok.SetBounds(208, y, 96, 26);
+			Button abbrechen = new Button();
+			abbrechen.Text = "Abbrechen";
+			abbrechen.DialogResult = DialogResult.Cancel;
+			abbrechen.SetBounds(312, y, 96, 26);
+			Controls.Add(ok);
+			Controls.Add(abbrechen);
+			AcceptButton = ok;
+			CancelButton = abbrechen;
+			ClientSize = new Size(420, y + 36);
 		}
 
 		protected void Knöpfe(EventHandler Speichern)
@@ -61,17 +110,17 @@ namespace ApplicationBase
 			Button ok = new Button();
 			ok.Text = "OK";
 			ok.DialogResult = DialogResult.OK;
-			ok.Click += Speichern;
-			ok.SetBounds(188, 20 + _Zeile * 30, 96, 26);
-			Button abbrechen = new Button();
-			abbrechen.Text = "Abbrechen";
-			abbrechen.DialogResult = DialogResult.Cancel;
-			abbrechen.SetBounds(292, 20 + _Zeile * 30, 96, 26);
-			Controls.Add(ok);
-			Controls.Add(abbrechen);
-			AcceptButton = ok;
-			CancelButton = abbrechen;
-			ClientSize = new Size(400, 56 + _Zeile * 30);
+			Knöpfe(ok, null, Speichern);
+		}
+
+		/// <summary>
+		/// Verbindet mit dem Server (dem Ordner der Datenbanken) als Windows-Anmeldung.
+		/// </summary>
+		protected void Verbinden(string Server)
+		{
+			if (_Server.State != System.Data.ConnectionState.Closed) _Server.Close();
+			_Server.Info = new ServerConnectionInfo(Server, new LoginInfo("windowsanmeldung", ""));
+			_Server.Open();
 		}
 	}
 

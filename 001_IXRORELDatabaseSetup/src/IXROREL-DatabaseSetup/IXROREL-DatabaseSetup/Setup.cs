@@ -42,62 +42,32 @@ namespace ML_DatabaseSetup
 	/// Server und Datenbank wählen; hat die Datenbank noch keine Stammdaten, werden Firma, Administrator
 	/// und GalleLin-Benutzer erfragt, angelegt und die Zugangsdaten gedruckt.
 	/// </summary>
-	public class EinrichtenDialog : Form
+	public class EinrichtenDialog : EinstellungenDialog
 	{
 		public readonly TextBox TextBoxServer = new TextBox(), TextBoxDatenbank = new TextBox(), TextBoxFirma = new TextBox(),
 			TextBoxAdminPasswort = new TextBox(), TextBoxBenutzer = new TextBox(), TextBoxPasswort = new TextBox();
 		public readonly Button ButtonWeiter = new Button();
 		public readonly Label LabelMeldung = new Label();
 		public AccountReport Zugangsdaten;
-		private readonly ServerConnection _Server;
-		private int _Zeile = 0;
 
-		public EinrichtenDialog(ServerConnection Server)
+		public EinrichtenDialog(ServerConnection Server) : base("Datenbank einrichten", Server)
 		{
-			_Server = Server;
-			Text = "Datenbank einrichten";
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			StartPosition = FormStartPosition.CenterScreen;
-			MaximizeBox = MinimizeBox = false;
-			TextBoxServer.Text = LokaleEinstellungen.Lesen("Server");
-			TextBoxDatenbank.Text = LokaleEinstellungen.Lesen("Datenbank");
-			if (TextBoxDatenbank.Text == "") TextBoxDatenbank.Text = "GalleLin";
+			Verbindungsfelder(TextBoxServer, TextBoxDatenbank);
 			TextBoxAdminPasswort.PasswordChar = TextBoxPasswort.PasswordChar = '*';
-			Feld("Server:", TextBoxServer);
-			Feld("Datenbank:", TextBoxDatenbank);
 			Feld("Firma:", TextBoxFirma);
 			Feld("Passwort Administrator:", TextBoxAdminPasswort);
 			Feld("GalleLin-Benutzer:", TextBoxBenutzer);
 			Feld("GalleLin-Passwort:", TextBoxPasswort);
-			LabelMeldung.SetBounds(12, 15 + _Zeile * 30, 396, 34);
 			ButtonWeiter.Text = "Weiter";
-			ButtonWeiter.SetBounds(312, 55 + _Zeile * 30, 96, 26);
-			ButtonWeiter.Click += new EventHandler(Weiter_Click);
-			Controls.Add(LabelMeldung);
-			Controls.Add(ButtonWeiter);
-			AcceptButton = ButtonWeiter;
-			ClientSize = new Size(420, 92 + _Zeile * 30);
-		}
-
-		private void Feld(string Text, TextBox Box)
-		{
-			Label l = new Label();
-			l.Text = Text;
-			l.SetBounds(12, 15 + _Zeile * 30, 150, 20);
-			Box.SetBounds(164, 12 + _Zeile * 30, 244, 20);
-			Controls.Add(l);
-			Controls.Add(Box);
-			_Zeile++;
+			Knöpfe(ButtonWeiter, LabelMeldung, new EventHandler(Weiter_Click));
 		}
 
 		private void Weiter_Click(object sender, EventArgs e)
 		{
 			try
 			{
-				if (_Server.State != System.Data.ConnectionState.Closed) _Server.Close();
 				System.IO.Directory.CreateDirectory(TextBoxServer.Text);
-				_Server.Info = new ServerConnectionInfo(TextBoxServer.Text, new LoginInfo("windowsanmeldung", ""));
-				_Server.Open();
+				Verbinden(TextBoxServer.Text);
 				try
 				{
 					_Server.ChangeDatabase(TextBoxDatenbank.Text);
