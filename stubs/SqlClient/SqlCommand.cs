@@ -20,6 +20,7 @@ namespace System.Data.SqlClient
 		List<DataTable> _Results;
 		int _RecordsAffected;
 		bool _Rows, _SchemaOnly, _KeyInfo;
+		List<string> _Tables;
 
 		#region Konstruktoren
 
@@ -147,7 +148,7 @@ namespace System.Data.SqlClient
 			if (_SchemaOnly) return;
 			bool dml = s.Kw == "INSERT" || s.Kw == "UPDATE" || s.Kw == "DELETE";
 			List<string> names = new List<string>();
-			string sql = TSql.Rewrite(t, IsText, names);
+			string sql = Rewrite(t, names);
 			using (SqliteCommand cmd = Lite(sql, names))
 			{
 				int n = Try(sql, () => cmd.ExecuteNonQuery());
@@ -161,7 +162,7 @@ namespace System.Data.SqlClient
 		{
 			int on = TSql.Next(t, Name), table = TSql.Next(t, on), a = t.FindIndex(k => k.Is("AS"));
 			List<string> names = new List<string>();
-			string body = TSql.Rewrite(t.GetRange(a + 1, t.Count - a - 1), IsText, names);
+			string body = Rewrite(t.GetRange(a + 1, t.Count - a - 1), names);
 			foreach (Token e in t.GetRange(table + 1, a - table - 1))
 				if (e.In(" INSERT UPDATE DELETE "))
 					using (SqliteCommand cmd = Lite("CREATE TRIGGER \"" + TSql.Unquote(t[Name].T) + "_" + e.T + "\" AFTER " + e.T + " ON \"" + TSql.Unquote(t[table].T) + "\" BEGIN " + body + "; END", names))
@@ -203,18 +204,26 @@ namespace System.Data.SqlClient
 		DataTable Query(List<Token> t, bool KeyInfo)
 		{
 			List<string> names = new List<string>();
-			string sql = TSql.Rewrite(t, IsText, names);
+			string sql = Rewrite(t, names);
 			using (SqliteCommand cmd = Lite(sql, names))
 				return Try(sql, () => { using (SqliteDataReader r = cmd.ExecuteReader(KeyInfo ? CommandBehavior.KeyInfo : CommandBehavior.Default)) return SqlDataReader.Table(r, KeyInfo, sql); });
 		}
 
-		// ob ein Name Text ist: Textspalte einer Tabelle oder @Variable mit Text
+		// Umschreiben mit den Tabellen, die die Anweisung nennt
+		string Rewrite(List<Token> t, List<string> Names)
+		{
+			_Tables = TSql.Tables(t);
+			return TSql.Rewrite(t, IsText, Names);
+		}
+
+		// ob ein Name Text ist: Textspalte einer Tabelle der Anweisung oder @Variable mit Text
 		bool IsText(Token k)
 		{
 			object v;
+			HashSet<string> c;
 			if (k.T.StartsWith("@")) return (_Variables.TryGetValue(k.T, out v) ? v : _Parameters.Find(k.T)?.Value) is string;
-			int i = k.T.LastIndexOf('.');
-			return _Connection.TextColumns.Contains(TSql.Unquote(k.T.Substring(i + 1)));
+			string n = TSql.Unquote(k.T.Substring(k.T.LastIndexOf('.') + 1));
+			return _Tables.Exists(x => _Connection.TextColumns.TryGetValue(x, out c) && c.Contains(n));
 		}
 
 		// Wert einer Variablen oder eines Parameters; ein nicht übergebener Parameter ist NULL

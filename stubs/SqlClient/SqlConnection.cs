@@ -15,7 +15,7 @@ namespace System.Data.SqlClient
 	{
 		string _ConnectionString = "", _Folder, _Catalog, _Database;
 		ConnectionState _State = ConnectionState.Closed;
-		HashSet<string> _TextColumns;
+		Dictionary<string, HashSet<string>> _TextColumns;
 		internal SqliteConnection Lite;
 		internal SqlTransaction Tx;
 
@@ -59,17 +59,20 @@ namespace System.Data.SqlClient
 		public override string ServerVersion { get { return "10.00.0000"; } }
 		public override ConnectionState State { get { return _State; } }
 
-		// Namen der Textspalten aller Tabellen (für '+' → '||')
-		internal HashSet<string> TextColumns
+		// Textspalten je Tabelle (für '+' → '||')
+		internal Dictionary<string, HashSet<string>> TextColumns
 		{
 			get
 			{
 				if (_TextColumns != null) return _TextColumns;
-				HashSet<string> h = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-				using (SqliteCommand c = new SqliteCommand("SELECT p.name, p.type FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table'", Lite))
+				Dictionary<string, HashSet<string>> h = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
+				using (SqliteCommand c = new SqliteCommand("SELECT m.name, p.name, p.type FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table'", Lite))
 				using (SqliteDataReader r = c.ExecuteReader())
 					while (r.Read())
-						if (Regex.IsMatch(r.GetString(1), "char|text", RegexOptions.IgnoreCase)) h.Add(r.GetString(0));
+					{
+						if (!h.ContainsKey(r.GetString(0))) h[r.GetString(0)] = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+						if (Regex.IsMatch(r.GetString(2), "char|text", RegexOptions.IgnoreCase)) h[r.GetString(0)].Add(r.GetString(1));
+					}
 				return _TextColumns = h;
 			}
 			set { _TextColumns = value; }

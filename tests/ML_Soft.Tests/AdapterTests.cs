@@ -172,6 +172,19 @@ namespace ML_Soft.Tests
 		}
 
 		[Fact]
+		public void JedesSpeichernEinerAdresseZähltIhreTabellenversionUmEins()
+		{
+			Kontakt k = Adresse("Huber", "Franz", "K");
+			int v = fd.MasterDaten.TabellenVersion(fd.Tabellennamen.Adressen);
+			for (int i = 1; i <= 12; i++)
+			{
+				((KontaktItem)k).Telefon = "0815-" + i;
+				k.Update();
+				Assert.Equal(v + i, fd.MasterDaten.TabellenVersion(fd.Tabellennamen.Adressen));
+			}
+		}
+
+		[Fact]
 		public void ArtikellisteMitWarengruppeUndBestand()
 		{
 			Artikel schraube = NeuerArtikel("4711"), mutter = NeuerArtikel("4712");
