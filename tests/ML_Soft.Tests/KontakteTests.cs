@@ -1,9 +1,12 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DAL.Aktivität;
 using DAL.Aktivität.Forms;
 using DAL.Common.Forms;
 using DAL.Firmendaten;
+using DAL.ImportExport.Forms;
 using DAL.Konstante;
 using DAL.Konstante.Forms;
 using DAL.Kontakt;
@@ -95,6 +98,23 @@ namespace ML_Soft.Tests
 			Assert.Equal("Anruf " + zweite, Feld<ComboBox>(c, "ComboBoxBeschreibung").Text);
 			Klick(c, "Vorige Aktivität");
 			Assert.Equal(erste, Feld<TextBox>(c, "TextBoxZuname").Text);
+		}
+
+		[Fact]
+		public void GewählterWerbecodeBringtDieAdresseInDieSerienbriefdatei()
+		{
+			KontakteControl c = Erzeugt(new KontakteControl(fd));
+			Klick(c, "Neue Adresse");
+			Feld<TextBox>(c, "TextBoxZuname").Text = "Huber";
+			Feld<KonstantenSelectControl>(c, "ListViewWerbeCodes").Items[0].Checked = true;
+			Klick(c, "Speichern");
+
+			ExportSerienbriefControl m = Erzeugt(new ExportSerienbriefControl(fd));
+			Feld<KonstantenSelectControl>(m, "ListViewWerbeCodes").Items[0].Checked = true;
+			string datei = Path.GetTempFileName();
+			Feld<TextBox>(m, "TextBoxDatei").Text = datei;
+			Klick(m, "Serienbriefdatei exportieren");
+			Assert.Equal(new[] { "Huber" }, File.ReadAllLines(datei).Skip(1).Select(l => l.Split(';')[4]));
 		}
 
 		[Fact]

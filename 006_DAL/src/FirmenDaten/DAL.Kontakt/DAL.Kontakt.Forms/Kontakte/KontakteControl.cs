@@ -51,7 +51,7 @@ namespace DAL.Kontakt.Forms
 		private System.Windows.Forms.Label LabelPersönlicheAnrede;
 		private System.Windows.Forms.TextBox TextBoxPersönlicheAnrede;
 		private System.Windows.Forms.Label LabelWerbeCodes;
-		private System.Windows.Forms.TextBox TextBoxWerbeCodes;
+		private DAL.Konstante.Forms.KonstantenSelectControl ListViewWerbeCodes;
 		private System.Windows.Forms.Label LabelStrasse;
 		private System.Windows.Forms.TextBox TextBoxStrasse;
 		private System.Windows.Forms.Label LabelLand;
@@ -166,6 +166,7 @@ namespace DAL.Kontakt.Forms
 			TextBoxVertreter.KontaktViewList = _FirmenDaten.VertreterViewList;
 
 			ComboBoxAdressart.Konstanten = kons.Adressart;
+			ListViewWerbeCodes.KonstanteViewList = kons.Werbecode;
 			ComboBoxPreisliste.Konstanten = kons.Preisliste;
 			ComboBoxZahlungsbedingung.Konstanten = kons.Zahlungsbedingung;
 			ComboBoxLieferbedingung.Konstanten = kons.Lieferbedingung;
@@ -198,7 +199,7 @@ namespace DAL.Kontakt.Forms
 			TextBoxName2.DataBindings.Add("Text", item, "Name2");
 			TextBoxName3.DataBindings.Add("Text", item, "Name3");
 			TextBoxPersönlicheAnrede.DataBindings.Add("Text", item, "PersönlicheAnrede");
-			TextBoxWerbeCodes.DataBindings.Add("Text", item, "WerbeCodes");
+			ListViewWerbeCodes.DataBindings.Add("CheckedItemsText", item, "WerbeCodes");
 			TextBoxStrasse.DataBindings.Add("Text", item, "Strasse");
 			TextBoxLand.DataBindings.Add("Text", item, "Land");
 			TextBoxPLZ.DataBindings.Add("Text", item, "PLZ");
@@ -310,7 +311,7 @@ namespace DAL.Kontakt.Forms
 			this.LabelPersönlicheAnrede = new System.Windows.Forms.Label();
 			this.TextBoxPersönlicheAnrede = new System.Windows.Forms.TextBox();
 			this.LabelWerbeCodes = new System.Windows.Forms.Label();
-			this.TextBoxWerbeCodes = new System.Windows.Forms.TextBox();
+			this.ListViewWerbeCodes = new DAL.Konstante.Forms.KonstantenSelectControl();
 			this.LabelStrasse = new System.Windows.Forms.Label();
 			this.TextBoxStrasse = new System.Windows.Forms.TextBox();
 			this.LabelLand = new System.Windows.Forms.Label();
@@ -497,11 +498,10 @@ namespace DAL.Kontakt.Forms
 			this.LabelWerbeCodes.Name = "LabelWerbeCodes";
 			this.LabelWerbeCodes.Size = new System.Drawing.Size(96, 21);
 			this.LabelWerbeCodes.Text = "Werbecodes";
-			this.TextBoxWerbeCodes.Location = new System.Drawing.Point(112, 248);
-			this.TextBoxWerbeCodes.MaxLength = 50;
-			this.TextBoxWerbeCodes.Name = "TextBoxWerbeCodes";
-			this.TextBoxWerbeCodes.Size = new System.Drawing.Size(232, 22);
-			this.TextBoxWerbeCodes.TabIndex = 10;
+			this.ListViewWerbeCodes.Location = new System.Drawing.Point(112, 248);
+			this.ListViewWerbeCodes.Name = "ListViewWerbeCodes";
+			this.ListViewWerbeCodes.Size = new System.Drawing.Size(584, 48);
+			this.ListViewWerbeCodes.TabIndex = 10;
 			this.LabelStrasse.Location = new System.Drawing.Point(360, 8);
 			this.LabelStrasse.Name = "LabelStrasse";
 			this.LabelStrasse.Size = new System.Drawing.Size(96, 21);
@@ -690,11 +690,11 @@ namespace DAL.Kontakt.Forms
 			this.TextBoxUIDNummer.Name = "TextBoxUIDNummer";
 			this.TextBoxUIDNummer.Size = new System.Drawing.Size(240, 22);
 			this.TextBoxUIDNummer.TabIndex = 9;
-			this.LabelAnsprechpartner.Location = new System.Drawing.Point(8, 280);
+			this.LabelAnsprechpartner.Location = new System.Drawing.Point(8, 304);
 			this.LabelAnsprechpartner.Name = "LabelAnsprechpartner";
 			this.LabelAnsprechpartner.Size = new System.Drawing.Size(96, 21);
 			this.LabelAnsprechpartner.Text = "Ansprechpartner";
-			this.TextBoxAnsprechpartner.Location = new System.Drawing.Point(112, 280);
+			this.TextBoxAnsprechpartner.Location = new System.Drawing.Point(112, 304);
 			this.TextBoxAnsprechpartner.MaxLength = 10;
 			this.TextBoxAnsprechpartner.Name = "TextBoxAnsprechpartner";
 			this.TextBoxAnsprechpartner.SearchColumn = DAL.Kontakt.KontaktViewListSortColumns.KontaktNummer;
@@ -702,16 +702,16 @@ namespace DAL.Kontakt.Forms
 			this.TextBoxAnsprechpartner.TabIndex = 21;
 			this.TextBoxAnsprechpartner.KontaktChanged += new System.EventHandler(this.TextBoxAnsprechpartner_KontaktChanged);
 			this.ListViewAnsprechpartner.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-			this.ListViewAnsprechpartner.Location = new System.Drawing.Point(8, 304);
+			this.ListViewAnsprechpartner.Location = new System.Drawing.Point(8, 328);
 			this.ListViewAnsprechpartner.Name = "ListViewAnsprechpartner";
-			this.ListViewAnsprechpartner.Size = new System.Drawing.Size(680, 140);
+			this.ListViewAnsprechpartner.Size = new System.Drawing.Size(680, 116);
 			this.ListViewAnsprechpartner.TabIndex = 22;
 			this.ListViewAnsprechpartner.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListViewAnsprechpartner_KeyDown);
 			this.TabPageKontaktdaten.Controls.AddRange(new System.Windows.Forms.Control[] {
 				this.LabelAdressart, this.ComboBoxAdressart, this.LabelAdressgruppe, this.TextBoxAdressgruppe, this.LabelMatchCode, this.TextBoxMatchCode,
 				this.LabelAnrede, this.TextBoxAnrede, this.LabelTitel, this.TextBoxTitel, this.LabelZuname, this.TextBoxZuname,
 				this.LabelVorname, this.TextBoxVorname, this.LabelName2, this.TextBoxName2, this.LabelName3, this.TextBoxName3,
-				this.LabelPersönlicheAnrede, this.TextBoxPersönlicheAnrede, this.LabelWerbeCodes, this.TextBoxWerbeCodes, this.LabelStrasse, this.TextBoxStrasse,
+				this.LabelPersönlicheAnrede, this.TextBoxPersönlicheAnrede, this.LabelWerbeCodes, this.ListViewWerbeCodes, this.LabelStrasse, this.TextBoxStrasse,
 				this.LabelLand, this.TextBoxLand, this.LabelPLZ, this.TextBoxPLZ, this.LabelOrt, this.TextBoxOrt,
 				this.LabelTelefon, this.TextBoxTelefon, this.LabelTelefon2, this.TextBoxTelefon2, this.LabelMobiltelefon, this.TextBoxMobiltelefon,
 				this.LabelFax, this.TextBoxFax, this.LabeleMail, this.TextBoxeMail, this.LabelHomepage, this.TextBoxHomepage,
