@@ -9,6 +9,7 @@ using DAL.Firmendaten;
 using DAL.ImportExport.Forms;
 using DAL.Konstante.Forms;
 using DAL.Kontakt;
+using DAL.Kontakt.Forms;
 using DAL.Statistik.Forms;
 using Xunit;
 using static ML_Soft.Tests.Masken;
@@ -92,6 +93,25 @@ namespace ML_Soft.Tests
 			Feld<CheckBox>(m, "CheckBoxAuftraege").Checked = true;
 			Klick(m, "Statistik exportieren");
 			Assert.Equal("Maier;4711;9001234567890;9;9;0", zeilen()[1]);
+		}
+
+		[Fact]
+		public void Statistik_zählt_Kunden_ohne_Kundendaten_mit_Vertreter_0()
+		{
+			KontakteControl a = Erzeugt(new KontakteControl(fd));
+			Klick(a, "Neue Adresse");
+			Feld<TextBox>(a, "TextBoxZuname").Text = "Huber";
+			Klick(a, "Speichern");
+			NeuerArtikel("4711", "Cola", "");
+			Rechnungszeile(a._AktuellerKontakt, "2024.06.15", "4711", 20);
+
+			CocaColaStatistik m = Erzeugt(new CocaColaStatistik(fd));
+			Feld<DateTimePicker>(m, "DateTimePickerDatumVon").Value = new DateTime(2024, 1, 1);
+			Feld<DateTimePicker>(m, "DateTimePickerDatumBis").Value = new DateTime(2024, 6, 30);
+			Feld<TextBox>(m, "TextBoxDatei").Text = Datei;
+			Klick(m, "Statistik exportieren");
+			string[] f = File.ReadAllLines(Datei).Skip(1).Single().Split(';');
+			Assert.Equal("Huber;0;4711;20;20", f[1] + ";" + f[5] + ";" + f[11] + ";" + f[16] + ";" + f[17]);
 		}
 
 		[Fact]
