@@ -127,10 +127,14 @@ namespace DAL.Common.Forms
 			ClearDataBindings(this);
 		}
 
-		private static void ClearDataBindings(Control Parent)
+		/// <summary>
+		/// Löst die Bindungen der Felder; unter Mono schreibt eine gelöste Bindung sonst weiter in ihr altes Objekt.
+		/// </summary>
+		protected static void ClearDataBindings(Control Parent)
 		{
 			foreach (Control c in Parent.Controls)
 			{
+				foreach (Binding b in c.DataBindings) b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
 				c.DataBindings.Clear();
 				ClearDataBindings(c);
 			}

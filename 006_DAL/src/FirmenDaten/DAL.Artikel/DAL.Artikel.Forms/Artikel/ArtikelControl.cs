@@ -876,8 +876,7 @@ namespace DAL.Artikel.Forms
 
 		private static void SeiteLösen(TabPage Seite)
 		{
-			foreach (Control c in Seite.Controls)
-				c.DataBindings.Clear();
+			ClearDataBindings(Seite);
 		}
 
 		private void PreislisteBinden()
