@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DAL.Artikel;
@@ -23,6 +24,7 @@ namespace ML_Soft.Tests
 		public ArtikelTests()
 		{
 			fd.Database.ExecuteSQLQuery("INSERT INTO " + fd.Tabellennamen.Adressen + " (ID, Nummer, MatchCode, Zuname, Art) VALUES (NEWID(), 300, 'HOLZ', 'Holz AG', 'L')");
+			fd.Database.ExecuteSQLQuery("INSERT INTO " + fd.Tabellennamen.Konstanten + " (ID, Kennung, Nummer, Bezeichnung, Wert) VALUES (NEWID(), 'PREISLISTE', 2, 'Wiederverkauf', 'WV')");
 			m = new ArtikelControl(fd);
 			m.CreateControl();
 		}
@@ -123,6 +125,28 @@ namespace ML_Soft.Tests
 			Klick("Löschen");
 			Assert.True(Gespeichert("2").Empty);
 			Assert.Equal("1", Feld<TextBoxArtikel>("TextBoxArtikelnummer").Text);
+		}
+
+		[Fact]
+		public void Preis_nach_Wechsel_der_Preisliste_nur_in_der_gewählten()
+		{
+			Form f = new Form();
+			f.Controls.Add(m);
+			f.Show();
+			Klick("Neuer Artikel");
+			Seite(ArtikelControlControlMaske.Preislisten);
+			DoubleTextBox preis = Feld<DoubleTextBox>("TextBoxPreislistePreis");
+			ComboBox liste = Feld<ComboBox>("ComboBoxPreisliste");
+			preis.Focus();
+			preis.Text = "1,4";
+			liste.Focus();
+			liste.SelectedIndex = 1;
+			preis.Focus();
+			preis.Text = "1,2";
+			liste.Focus();	// das Feld verlassen
+			Klick("Speichern");
+			f.Close();
+			Assert.Equal(new[] { 1.4, 1.2 }, Gespeichert("1").Preislisten.Cast<PreislisteItem>().Select(p => p.Verkaufspreis));
 		}
 
 		[Fact]

@@ -71,6 +71,25 @@ namespace ML_Soft.Tests
 		}
 
 		[Fact]
+		public void Textbaustein_Kopie_ändert_das_Original_nicht()
+		{
+			TextbausteinControl m = new TextbausteinControl(fd);
+			Form f = new Form();
+			f.Controls.Add(m);
+			f.Show();
+			Klick(m, "Neuer Textbaustein");
+			Feld<TextBox>(m, "TextBoxKennung").Text = "GRUSS";
+			Feld<DoubleTextBox>(m, "TextBoxNummer").Text = "10";
+			Klick(m, "Speichern");
+			Klick(m, "Textbaustein kopieren");
+			Feld<DoubleTextBox>(m, "TextBoxNummer").Text = "11";
+			Feld<TextBox>(m, "TextBoxBezeichnung").Focus();	// das Feld verlassen
+			Klick(m, "Speichern");
+			f.Close();
+			Assert.Equal(new[] { 10, 11 }, fd.Textbausteine.Cast<TextbausteinItemView>().Select(t => t.Nummer));
+		}
+
+		[Fact]
 		public void Vertreterprovisionen_neu_kopieren_blättern_löschen()
 		{
 			Adresse(fd, 101, "V", "Huber");
