@@ -103,7 +103,7 @@ namespace DAL.Verkaufskondition.Forms
 			ComboBoxPreisliste.Konstanten = _FirmenDaten.Konstanten.Preisliste;
 			WarengruppeControl.Warengruppen = _FirmenDaten.Konstanten.Warengruppen;
 
-			ChangeKunde(FetchDirection.curr);
+			ChangeKunde(FetchDirection.fix);
 		}
 		#endregion
 
@@ -538,7 +538,7 @@ namespace DAL.Verkaufskondition.Forms
 
 		private void BackwardKunde_Click(object sender, EventArgs e)
 		{
-			ChangeKunde(FetchDirection.prev);
+			ChangeKunde(FetchDirection.previous);
 		}
 
 		/// <summary>
@@ -575,7 +575,7 @@ namespace DAL.Verkaufskondition.Forms
 			EndCurrentEdit();
 			_AktuelleVerkaufskondition.Update();
 			VerkaufskonditionenListView.VerkaufskonditionViewList = new VerkaufskonditionViewList(
-				new VerkaufskonditionViewDataAdapter(_FirmenDaten.Database.ServerConnection, _FirmenDaten.Tabellennamen, KundenTextBoxes.KontaktView.Nummer, FetchDirection.curr));
+				new VerkaufskonditionViewDataAdapter(_FirmenDaten.Database.ServerConnection, _FirmenDaten.Tabellennamen, KundenTextBoxes.KontaktView.Nummer, FetchDirection.fix));
 		}
 
 		private void Delete_Click(object sender, EventArgs e)
@@ -586,7 +586,7 @@ namespace DAL.Verkaufskondition.Forms
 			CancelCurrentEdit();
 			ClearDataBindings();
 			_AktuelleVerkaufskondition.Delete();
-			ShowVerkaufskonditionen(KundenTextBoxes.KontaktView.Nummer, FetchDirection.curr);
+			ShowVerkaufskonditionen(KundenTextBoxes.KontaktView.Nummer, FetchDirection.fix);
 		}
 		#endregion
 
@@ -609,7 +609,7 @@ namespace DAL.Verkaufskondition.Forms
 			CancelCurrentEdit();
 			ClearDataBindings();
 			_AktuelleVerkaufskondition.Clear();
-			ShowVerkaufskonditionen(((KontaktChangedEventArgs)e).KontaktView.Nummer, FetchDirection.curr);
+			ShowVerkaufskonditionen(((KontaktChangedEventArgs)e).KontaktView.Nummer, FetchDirection.fix);
 			ComboBoxPreisliste.Select();
 		}
 

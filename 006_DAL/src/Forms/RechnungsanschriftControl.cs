@@ -430,7 +430,7 @@ namespace DAL.Rechnungsanschrift.Forms
 
 		private void Backward_Click(object sender, EventArgs e)
 		{
-			Blättern(_AktuelleRechnungsanschrift.Empty ? FetchDirection.Last : FetchDirection.prev);
+			Blättern(_AktuelleRechnungsanschrift.Empty ? FetchDirection.Last : FetchDirection.previous);
 		}
 
 		private void Forward_Click(object sender, EventArgs e)

@@ -125,7 +125,7 @@ namespace DAL.Vertreterprovision.Forms
             ComboBoxPreisliste.Konstanten = konstanten.Preisliste;
             WarengruppeControl.Warengruppen = konstanten.Warengruppen;
             
-            ChangeVertreter(FetchDirection.curr);
+            ChangeVertreter(FetchDirection.fix);
         }
         #endregion
 
@@ -770,7 +770,7 @@ namespace DAL.Vertreterprovision.Forms
 
         private void BackwardVertreter_Click(object sender, EventArgs e)
         {
-            ChangeVertreter(FetchDirection.prev);
+            ChangeVertreter(FetchDirection.previous);
         }
 
         private void ChangeVertreter(FetchDirection FetchDir)
@@ -797,7 +797,7 @@ namespace DAL.Vertreterprovision.Forms
         {
             EndCurrentEdit();
             _AktuelleVertreterprovision.Update();
-            VertreterprovisionenListView.VertreterprovisionViewList = _FirmenDaten.VertreterprovisionViewList(VertreterTextBoxes.KontaktView.Nummer, FetchDirection.curr);
+            VertreterprovisionenListView.VertreterprovisionViewList = _FirmenDaten.VertreterprovisionViewList(VertreterTextBoxes.KontaktView.Nummer, FetchDirection.fix);
         }
 
         private void Delete_Click(object sender, EventArgs e)
@@ -811,7 +811,7 @@ namespace DAL.Vertreterprovision.Forms
             KontaktItemView vertreter = VertreterTextBoxes.KontaktView;
             System.Diagnostics.Debug.Assert(vertreter != null);
             _AktuelleVertreterprovision.Delete();
-            VertreterprovisionenListView.VertreterprovisionViewList = _FirmenDaten.VertreterprovisionViewList(vertreter.Nummer, FetchDirection.curr);
+            VertreterprovisionenListView.VertreterprovisionViewList = _FirmenDaten.VertreterprovisionViewList(vertreter.Nummer, FetchDirection.fix);
 
             UpdateView();
         }
@@ -847,7 +847,7 @@ namespace DAL.Vertreterprovision.Forms
             
             _AktuelleVertreterprovision.Clear();
             VertreterTextBoxes.KontaktView = ev.KontaktView;
-            VertreterprovisionenListView.VertreterprovisionViewList = _FirmenDaten.VertreterprovisionViewList(ev.KontaktView.Nummer, FetchDirection.curr);
+            VertreterprovisionenListView.VertreterprovisionViewList = _FirmenDaten.VertreterprovisionViewList(ev.KontaktView.Nummer, FetchDirection.fix);
             ComboBoxPreisliste.Select();
             
             UpdateView();

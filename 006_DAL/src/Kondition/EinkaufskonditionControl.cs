@@ -103,7 +103,7 @@ namespace DAL.Einkaufskondition.Forms
 			ComboBoxPreisliste.Konstanten = _FirmenDaten.Konstanten.Preisliste;
 			WarengruppeControl.Warengruppen = _FirmenDaten.Konstanten.Warengruppen;
 
-			ChangeLieferant(FetchDirection.curr);
+			ChangeLieferant(FetchDirection.fix);
 		}
 		#endregion
 
@@ -538,7 +538,7 @@ namespace DAL.Einkaufskondition.Forms
 
 		private void BackwardLieferant_Click(object sender, EventArgs e)
 		{
-			ChangeLieferant(FetchDirection.prev);
+			ChangeLieferant(FetchDirection.previous);
 		}
 
 		/// <summary>
@@ -575,7 +575,7 @@ namespace DAL.Einkaufskondition.Forms
 			EndCurrentEdit();
 			_AktuelleEinkaufskondition.Update();
 			EinkaufskonditionenListView.EinkaufskonditionViewList = new EinkaufskonditionViewList(
-				new EinkaufskonditionViewDataAdapter(_FirmenDaten.Database.ServerConnection, _FirmenDaten.Tabellennamen, LieferantenTextBoxes.KontaktView.Nummer, FetchDirection.curr));
+				new EinkaufskonditionViewDataAdapter(_FirmenDaten.Database.ServerConnection, _FirmenDaten.Tabellennamen, LieferantenTextBoxes.KontaktView.Nummer, FetchDirection.fix));
 		}
 
 		private void Delete_Click(object sender, EventArgs e)
@@ -586,7 +586,7 @@ namespace DAL.Einkaufskondition.Forms
 			CancelCurrentEdit();
 			ClearDataBindings();
 			_AktuelleEinkaufskondition.Delete();
-			ShowEinkaufskonditionen(LieferantenTextBoxes.KontaktView.Nummer, FetchDirection.curr);
+			ShowEinkaufskonditionen(LieferantenTextBoxes.KontaktView.Nummer, FetchDirection.fix);
 		}
 		#endregion
 
@@ -609,7 +609,7 @@ namespace DAL.Einkaufskondition.Forms
 			CancelCurrentEdit();
 			ClearDataBindings();
 			_AktuelleEinkaufskondition.Clear();
-			ShowEinkaufskonditionen(((KontaktChangedEventArgs)e).KontaktView.Nummer, FetchDirection.curr);
+			ShowEinkaufskonditionen(((KontaktChangedEventArgs)e).KontaktView.Nummer, FetchDirection.fix);
 			ComboBoxPreisliste.Select();
 		}
 

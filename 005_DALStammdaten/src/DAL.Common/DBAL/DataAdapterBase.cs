@@ -8,15 +8,15 @@ namespace DAL.Common.DBAL
 {
 	/// <summary>
 	/// Richtung beim Lesen eines Datensatzes; der Name geht als Text an das SQL
-	/// ('First', 'Last', 'next', 'prev', 'curr', 'Exact', 'Actual').
+	/// ('First', 'Last', 'next', 'previous', 'fix', 'Exact', 'Actual').
 	/// </summary>
 	public enum FetchDirection
 	{
 		First,
 		Last,
 		next,
-		prev,
-		curr,
+		previous,
+		fix,
 		Exact,
 		Actual
 	}

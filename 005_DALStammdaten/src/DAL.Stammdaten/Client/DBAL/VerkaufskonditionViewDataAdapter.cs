@@ -56,13 +56,13 @@ namespace DAL.Verkaufskondition.DBAL
 		{
 			da.SelectCommand.CommandText = 
                 "DECLARE @KontatktID uniqueidentifier\n" +
-                "IF '$FETCHDIR$' = 'curr' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a where a.Nummer = $KONTAKTNUMMER$ and a.Gelöscht = 0 order by a.Nummer ASC) END\n" +
+                "IF '$FETCHDIR$' = 'fix' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a where a.Nummer = $KONTAKTNUMMER$ and a.Gelöscht = 0 order by a.Nummer ASC) END\n" +
                 "IF '$FETCHDIR$' = 'next' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERKAUFSKONDITIONEN$ as vk where a.Nummer > $KONTAKTNUMMER$ and vk.KundeID = a.ID and a.Gelöscht = 0 order by a.Nummer ASC) END\n" +
-                "IF '$FETCHDIR$' = 'prev' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERKAUFSKONDITIONEN$ as vk where a.Nummer < $KONTAKTNUMMER$ and vk.KundeID = a.ID and a.Gelöscht = 0 order by a.Nummer DESC) END\n" +
+                "IF '$FETCHDIR$' = 'previous' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERKAUFSKONDITIONEN$ as vk where a.Nummer < $KONTAKTNUMMER$ and vk.KundeID = a.ID and a.Gelöscht = 0 order by a.Nummer DESC) END\n" +
                 "IF(@KontatktID IS NULL OR @KontatktID = '{00000000-0000-0000-0000-000000000000}')\n" +
                 "BEGIN\n" +
                 "	IF '$FETCHDIR$' = 'next' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERKAUFSKONDITIONEN$ as vk where a.Nummer > 0 and vk.KundeID = a.ID and a.Gelöscht = 0 order by a.Nummer ASC) END\n" +
-                "	IF '$FETCHDIR$' = 'prev' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERKAUFSKONDITIONEN$ as vk where a.Nummer < 2147483647 and vk.KundeID = a.ID and a.Gelöscht = 0 order by a.Nummer DESC) END\n" +
+                "	IF '$FETCHDIR$' = 'previous' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERKAUFSKONDITIONEN$ as vk where a.Nummer < 2147483647 and vk.KundeID = a.ID and a.Gelöscht = 0 order by a.Nummer DESC) END\n" +
                 "END\n" +
                 "IF(@KontatktID IS NULL)\n" +
                 "BEGIN\n" +

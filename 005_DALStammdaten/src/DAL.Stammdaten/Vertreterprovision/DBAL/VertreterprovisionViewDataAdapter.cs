@@ -39,14 +39,14 @@ namespace DAL.Vertreterprovision.DBAL
 			da.SelectCommand.CommandText =
 			"DECLARE @VertreterID uniqueidentifier\n" +
 			
-			"IF '$FETCHDIR$' = 'curr' BEGIN SET @VertreterID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERTRETERPROVISIONEN$ as vp where a.Nummer = $KONTAKTNUMMER$ and vp.VertreterID = a.ID and a.Gelöscht = 0 order by a.Nummer ASC) END\n" +
+			"IF '$FETCHDIR$' = 'fix' BEGIN SET @VertreterID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERTRETERPROVISIONEN$ as vp where a.Nummer = $KONTAKTNUMMER$ and vp.VertreterID = a.ID and a.Gelöscht = 0 order by a.Nummer ASC) END\n" +
 			"IF '$FETCHDIR$' = 'next' BEGIN SET @VertreterID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERTRETERPROVISIONEN$ as vp where a.Nummer > $KONTAKTNUMMER$ and vp.VertreterID = a.ID and a.Gelöscht = 0 order by a.Nummer ASC) END\n" +
-			"IF '$FETCHDIR$' = 'prev' BEGIN SET @VertreterID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERTRETERPROVISIONEN$ as vp where a.Nummer < $KONTAKTNUMMER$ and vp.VertreterID = a.ID and a.Gelöscht = 0 order by a.Nummer DESC) END\n" +
+			"IF '$FETCHDIR$' = 'previous' BEGIN SET @VertreterID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERTRETERPROVISIONEN$ as vp where a.Nummer < $KONTAKTNUMMER$ and vp.VertreterID = a.ID and a.Gelöscht = 0 order by a.Nummer DESC) END\n" +
 			
 			"IF(@VertreterID IS NULL OR @VertreterID = '{00000000-0000-0000-0000-000000000000}')\n" +
 			"BEGIN\n" +
 			"	IF '$FETCHDIR$' = 'next' BEGIN SET @VertreterID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERTRETERPROVISIONEN$ as vp where a.Nummer > 0 and vp.VertreterID = a.ID and a.Gelöscht = 0 order by a.Nummer ASC) END\n" +
-			"	IF '$FETCHDIR$' = 'prev' BEGIN SET @VertreterID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERTRETERPROVISIONEN$ as vp where a.Nummer < 2147483647 and vp.VertreterID = a.ID and a.Gelöscht = 0 order by a.Nummer DESC) END\n" +
+			"	IF '$FETCHDIR$' = 'previous' BEGIN SET @VertreterID = (select TOP 1 a.ID from $ADRESSEN$ as a, $VERTRETERPROVISIONEN$ as vp where a.Nummer < 2147483647 and vp.VertreterID = a.ID and a.Gelöscht = 0 order by a.Nummer DESC) END\n" +
 			"END\n" +
 
 			"SELECT v.ID, pl.Bezeichnung as Preisliste, Warengruppe = STR(wg.Nummer, 4) + ' ' + wg.Wert, a.Artikelnummer as Artikelnummer, a.Bezeichnung as Artikelbezeichnung, a.Artikelcode as Artikelcode, Kunde = ak.Zuname + ' ' + ak.Vorname\n" +

@@ -37,13 +37,13 @@ namespace DAL.Einkaufskondition.DBAL
 
             da.SelectCommand.CommandText =
                 "DECLARE @KontatktID uniqueidentifier\n" +
-                "IF '$FETCHDIR$' = 'curr' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $EINKAUFSKONDITIONEN$ as ek where a.Nummer = $KONTAKTNUMMER$ and ek.LieferantID = a.ID and a.Gelöscht = 0 order by a.Nummer ASC) END\n" +
+                "IF '$FETCHDIR$' = 'fix' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $EINKAUFSKONDITIONEN$ as ek where a.Nummer = $KONTAKTNUMMER$ and ek.LieferantID = a.ID and a.Gelöscht = 0 order by a.Nummer ASC) END\n" +
                 "IF '$FETCHDIR$' = 'next' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $EINKAUFSKONDITIONEN$ as ek where a.Nummer > $KONTAKTNUMMER$ and ek.LieferantID = a.ID and a.Gelöscht = 0 order by a.Nummer ASC) END\n" +
-                "IF '$FETCHDIR$' = 'prev' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $EINKAUFSKONDITIONEN$ as ek where a.Nummer < $KONTAKTNUMMER$ and ek.LieferantID = a.ID and a.Gelöscht = 0 order by a.Nummer DESC) END\n" +
+                "IF '$FETCHDIR$' = 'previous' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $EINKAUFSKONDITIONEN$ as ek where a.Nummer < $KONTAKTNUMMER$ and ek.LieferantID = a.ID and a.Gelöscht = 0 order by a.Nummer DESC) END\n" +
                 "IF(@KontatktID IS NULL OR @KontatktID = '{00000000-0000-0000-0000-000000000000}')\n" +
                 "BEGIN\n" +
                 	"\tIF '$FETCHDIR$' = 'next' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $EINKAUFSKONDITIONEN$ as ek where a.Nummer > 0 and ek.LieferantID = a.ID and a.Gelöscht = 0 order by a.Nummer ASC) END\n" +
-                	"\tIF '$FETCHDIR$' = 'prev' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $EINKAUFSKONDITIONEN$ as ek where a.Nummer < 2147483647 and ek.LieferantID = a.ID and a.Gelöscht = 0 order by a.Nummer DESC) END\n" +
+                	"\tIF '$FETCHDIR$' = 'previous' BEGIN SET @KontatktID = (select TOP 1 a.ID from $ADRESSEN$ as a, $EINKAUFSKONDITIONEN$ as ek where a.Nummer < 2147483647 and ek.LieferantID = a.ID and a.Gelöscht = 0 order by a.Nummer DESC) END\n" +
                 "END\n" +
             	"SELECT " +
             	"$EINKAUFSKONDITIONEN$.ID, KonstantePreisliste.Bezeichnung as Preisliste, " +

@@ -1,7 +1,7 @@
 -- Verkaufskondition.Fetch: eine Verkaufskondition mit Kunde und Artikel
 -- Parameter: @VerkaufskonditionID (bei @FetchDirection = ''), sonst die Kundennummer @KundenKontaktnummer, @FetchDirection
 --            und der Schlüssel @PreislisteID, @WarengruppeID, @ArtikelID:
---            'next'/'prev' = der nächste/vorige Kunde mit einer Kondition dieses Schlüssels, sonst der Kunde mit der Nummer.
+--            'next'/'previous' = der nächste/vorige Kunde mit einer Kondition dieses Schlüssels, sonst der Kunde mit der Nummer.
 --            Der Abruf nach ID übergibt die Nummer als @Kontaktnummer; ein nicht übergebener Parameter ist NULL.
 -- Table -> Verkaufskondition, Table1 -> Kunde, Table2 -> Artikel
 DECLARE @KonditionID uniqueidentifier
@@ -11,10 +11,10 @@ IF @FetchDirection = '' BEGIN SET @KonditionID = @VerkaufskonditionID END
 IF @FetchDirection = 'next' BEGIN SET @KonditionID = (SELECT TOP 1 vk.ID FROM $VERKAUFSKONDITIONEN$ vk, $ADRESSEN$ a
 	WHERE a.ID = vk.KundeID AND a.Nummer > @Nummer AND a.Gelöscht = 0
 	AND vk.PreislisteID = @PreislisteID AND vk.WarengruppeID = @WarengruppeID AND vk.ArtikelID = @ArtikelID ORDER BY a.Nummer ASC, vk.GültigVon DESC) END
-IF @FetchDirection = 'prev' BEGIN SET @KonditionID = (SELECT TOP 1 vk.ID FROM $VERKAUFSKONDITIONEN$ vk, $ADRESSEN$ a
+IF @FetchDirection = 'previous' BEGIN SET @KonditionID = (SELECT TOP 1 vk.ID FROM $VERKAUFSKONDITIONEN$ vk, $ADRESSEN$ a
 	WHERE a.ID = vk.KundeID AND a.Nummer < @Nummer AND a.Gelöscht = 0
 	AND vk.PreislisteID = @PreislisteID AND vk.WarengruppeID = @WarengruppeID AND vk.ArtikelID = @ArtikelID ORDER BY a.Nummer DESC, vk.GültigVon DESC) END
-IF @FetchDirection <> '' AND @FetchDirection <> 'next' AND @FetchDirection <> 'prev' BEGIN SET @KonditionID = (SELECT TOP 1 vk.ID FROM $VERKAUFSKONDITIONEN$ vk, $ADRESSEN$ a
+IF @FetchDirection <> '' AND @FetchDirection <> 'next' AND @FetchDirection <> 'previous' BEGIN SET @KonditionID = (SELECT TOP 1 vk.ID FROM $VERKAUFSKONDITIONEN$ vk, $ADRESSEN$ a
 	WHERE a.ID = vk.KundeID AND a.Nummer = @Nummer AND a.Gelöscht = 0
 	AND vk.PreislisteID = @PreislisteID AND vk.WarengruppeID = @WarengruppeID AND vk.ArtikelID = @ArtikelID ORDER BY vk.GültigVon DESC) END
 

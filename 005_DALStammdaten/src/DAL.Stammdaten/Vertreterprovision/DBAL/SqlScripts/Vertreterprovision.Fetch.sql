@@ -1,7 +1,7 @@
 -- Vertreterprovision.Fetch: eine Provision mit Vertreter, Kunde, Artikel, Preisliste und Warengruppe
 -- Parameter: @VertreterprovisionID (bei @FetchDirection = ''), sonst die Vertreternummer @VertreterKontaktnummer, @FetchDirection
 --            und der Schlüssel @KundenID, @PreislisteID, @WarengruppeID, @ArtikelID:
---            'next'/'prev' = der nächste/vorige Vertreter mit einer Provision dieses Schlüssels, sonst der Vertreter mit der Nummer.
+--            'next'/'previous' = der nächste/vorige Vertreter mit einer Provision dieses Schlüssels, sonst der Vertreter mit der Nummer.
 --            Der Abruf nach ID übergibt die Nummer als @Kontaktnummer; ein nicht übergebener Parameter ist NULL.
 -- Table -> Vertreterprovision, Table1 -> Vertreter, Table2 -> Kunde, Table3 -> Artikel, Table4 -> Preisliste, Table5 -> Warengruppe
 DECLARE @ProvisionID uniqueidentifier
@@ -11,10 +11,10 @@ IF @FetchDirection = '' BEGIN SET @ProvisionID = @VertreterprovisionID END
 IF @FetchDirection = 'next' BEGIN SET @ProvisionID = (SELECT TOP 1 vp.ID FROM $VERTRETERPROVISIONEN$ vp, $ADRESSEN$ a
 	WHERE a.ID = vp.VertreterID AND a.Nummer > @Nummer AND a.Gelöscht = 0 AND vp.KundeID = @KundenID
 	AND vp.PreislisteID = @PreislisteID AND vp.WarengruppeID = @WarengruppeID AND vp.ArtikelID = @ArtikelID ORDER BY a.Nummer ASC, vp.GültigVon DESC) END
-IF @FetchDirection = 'prev' BEGIN SET @ProvisionID = (SELECT TOP 1 vp.ID FROM $VERTRETERPROVISIONEN$ vp, $ADRESSEN$ a
+IF @FetchDirection = 'previous' BEGIN SET @ProvisionID = (SELECT TOP 1 vp.ID FROM $VERTRETERPROVISIONEN$ vp, $ADRESSEN$ a
 	WHERE a.ID = vp.VertreterID AND a.Nummer < @Nummer AND a.Gelöscht = 0 AND vp.KundeID = @KundenID
 	AND vp.PreislisteID = @PreislisteID AND vp.WarengruppeID = @WarengruppeID AND vp.ArtikelID = @ArtikelID ORDER BY a.Nummer DESC, vp.GültigVon DESC) END
-IF @FetchDirection <> '' AND @FetchDirection <> 'next' AND @FetchDirection <> 'prev' BEGIN SET @ProvisionID = (SELECT TOP 1 vp.ID FROM $VERTRETERPROVISIONEN$ vp, $ADRESSEN$ a
+IF @FetchDirection <> '' AND @FetchDirection <> 'next' AND @FetchDirection <> 'previous' BEGIN SET @ProvisionID = (SELECT TOP 1 vp.ID FROM $VERTRETERPROVISIONEN$ vp, $ADRESSEN$ a
 	WHERE a.ID = vp.VertreterID AND a.Nummer = @Nummer AND a.Gelöscht = 0 AND vp.KundeID = @KundenID
 	AND vp.PreislisteID = @PreislisteID AND vp.WarengruppeID = @WarengruppeID AND vp.ArtikelID = @ArtikelID ORDER BY vp.GültigVon DESC) END
 

@@ -1,17 +1,17 @@
 -- Einkaufskondition.Fetch: eine Einkaufskondition mit Lieferant und Artikel
 -- Parameter: @EinkaufskonditionID (bei @FetchDirection = ''), sonst @Kontaktnummer, @FetchDirection
 --            und der Schlüssel @PreislisteID, @WarengruppeID, @ArtikelID:
---            'next'/'prev' = der nächste/vorige Lieferant mit einer Kondition dieses Schlüssels, sonst der Lieferant mit der Nummer.
+--            'next'/'previous' = der nächste/vorige Lieferant mit einer Kondition dieses Schlüssels, sonst der Lieferant mit der Nummer.
 -- Table -> Einkaufskondition, Table1 -> Lieferant, Table2 -> Artikel
 DECLARE @KonditionID uniqueidentifier
 IF @FetchDirection = '' BEGIN SET @KonditionID = @EinkaufskonditionID END
 IF @FetchDirection = 'next' BEGIN SET @KonditionID = (SELECT TOP 1 ek.ID FROM $EINKAUFSKONDITIONEN$ ek, $ADRESSEN$ a
 	WHERE a.ID = ek.LieferantID AND a.Nummer > @Kontaktnummer AND a.Gelöscht = 0
 	AND ek.PreislisteID = @PreislisteID AND ek.WarengruppeID = @WarengruppeID AND ek.ArtikelID = @ArtikelID ORDER BY a.Nummer ASC, ek.GültigVon DESC) END
-IF @FetchDirection = 'prev' BEGIN SET @KonditionID = (SELECT TOP 1 ek.ID FROM $EINKAUFSKONDITIONEN$ ek, $ADRESSEN$ a
+IF @FetchDirection = 'previous' BEGIN SET @KonditionID = (SELECT TOP 1 ek.ID FROM $EINKAUFSKONDITIONEN$ ek, $ADRESSEN$ a
 	WHERE a.ID = ek.LieferantID AND a.Nummer < @Kontaktnummer AND a.Gelöscht = 0
 	AND ek.PreislisteID = @PreislisteID AND ek.WarengruppeID = @WarengruppeID AND ek.ArtikelID = @ArtikelID ORDER BY a.Nummer DESC, ek.GültigVon DESC) END
-IF @FetchDirection <> '' AND @FetchDirection <> 'next' AND @FetchDirection <> 'prev' BEGIN SET @KonditionID = (SELECT TOP 1 ek.ID FROM $EINKAUFSKONDITIONEN$ ek, $ADRESSEN$ a
+IF @FetchDirection <> '' AND @FetchDirection <> 'next' AND @FetchDirection <> 'previous' BEGIN SET @KonditionID = (SELECT TOP 1 ek.ID FROM $EINKAUFSKONDITIONEN$ ek, $ADRESSEN$ a
 	WHERE a.ID = ek.LieferantID AND a.Nummer = @Kontaktnummer AND a.Gelöscht = 0
 	AND ek.PreislisteID = @PreislisteID AND ek.WarengruppeID = @WarengruppeID AND ek.ArtikelID = @ArtikelID ORDER BY ek.GültigVon DESC) END
 

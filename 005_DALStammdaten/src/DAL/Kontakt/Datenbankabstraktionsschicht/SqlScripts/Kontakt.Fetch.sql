@@ -1,15 +1,15 @@
 -- Kontakt.Fetch: eine Adresse mit allem, was an ihr hängt
 -- Parameter: @FetchDirection, @KontaktNummer, @BenutzerID (Benutzerfilter der Aktivitäten, Guid.Empty = alle), @SucheID
--- Geblättert wird über die Nummer der nicht gelöschten Adressen ('First', 'Last', 'next', 'prev');
--- 'curr'/'Actual' suchen die Nummer, 'Exact' die ID @SucheID.
+-- Geblättert wird über die Nummer der nicht gelöschten Adressen ('First', 'Last', 'next', 'previous');
+-- 'fix'/'Actual' suchen die Nummer, 'Exact' die ID @SucheID.
 -- Table -> Kontakte, Table1 -> Ansprechpartner, Table2 -> Kundendaten, Table3/4 -> Vertreter1/2,
 -- Table5 -> Lieferantendaten, Table6 -> Mitarbeiterdaten, Table7/8/9 -> Aktivität, Erfasser, Verantwortlicher (Zeile für Zeile)
 DECLARE @KontaktID uniqueidentifier
 IF @FetchDirection = 'First' BEGIN SET @KontaktID = (SELECT TOP 1 ID FROM $ADRESSEN$ WHERE Nummer > 0 AND Gelöscht = 0 ORDER BY Nummer ASC) END
 IF @FetchDirection = 'Last' BEGIN SET @KontaktID = (SELECT TOP 1 ID FROM $ADRESSEN$ WHERE Nummer > 0 AND Gelöscht = 0 ORDER BY Nummer DESC) END
 IF @FetchDirection = 'next' BEGIN SET @KontaktID = (SELECT TOP 1 ID FROM $ADRESSEN$ WHERE Nummer > @KontaktNummer AND Nummer > 0 AND Gelöscht = 0 ORDER BY Nummer ASC) END
-IF @FetchDirection = 'prev' BEGIN SET @KontaktID = (SELECT TOP 1 ID FROM $ADRESSEN$ WHERE Nummer < @KontaktNummer AND Nummer > 0 AND Gelöscht = 0 ORDER BY Nummer DESC) END
-IF @FetchDirection = 'curr' OR @FetchDirection = 'Actual' BEGIN SET @KontaktID = (SELECT TOP 1 ID FROM $ADRESSEN$ WHERE Nummer = @KontaktNummer AND Nummer > 0 AND Gelöscht = 0) END
+IF @FetchDirection = 'previous' BEGIN SET @KontaktID = (SELECT TOP 1 ID FROM $ADRESSEN$ WHERE Nummer < @KontaktNummer AND Nummer > 0 AND Gelöscht = 0 ORDER BY Nummer DESC) END
+IF @FetchDirection = 'fix' OR @FetchDirection = 'Actual' BEGIN SET @KontaktID = (SELECT TOP 1 ID FROM $ADRESSEN$ WHERE Nummer = @KontaktNummer AND Nummer > 0 AND Gelöscht = 0) END
 IF @FetchDirection = 'Exact' BEGIN SET @KontaktID = (SELECT TOP 1 ID FROM $ADRESSEN$ WHERE ID = @SucheID AND Nummer > 0) END
 
 SELECT * FROM $ADRESSEN$ WHERE ID = @KontaktID

@@ -968,7 +968,7 @@ namespace DAL.Artikel.Forms
 
 		private void Backward_Click(object sender, EventArgs e)
 		{
-			Blättern(FetchDirection.prev);
+			Blättern(FetchDirection.previous);
 		}
 
 		private void Forward_Click(object sender, EventArgs e)

@@ -857,7 +857,7 @@ namespace DAL.Kontakt.Forms
 			CancelCurrentEdit();
 			_AktuellerKontakt.Delete();
 			InitViewLists();
-			ChangeKontakt(FetchDirection.prev);
+			ChangeKontakt(FetchDirection.previous);
 		}
 		#endregion
 
@@ -869,7 +869,7 @@ namespace DAL.Kontakt.Forms
 
 		private void Backward_Click(object sender, EventArgs e)
 		{
-			ChangeKontakt(FetchDirection.prev);
+			ChangeKontakt(FetchDirection.previous);
 		}
 
 		private void Forward_Click(object sender, EventArgs e)
@@ -889,7 +889,7 @@ namespace DAL.Kontakt.Forms
 			ClearDataBindings();
 			_AktuellerKontakt.Refresh(nummer, FetchDir);
 			// Am Anfang und am Ende bleibt die Adresse stehen
-			if (_AktuellerKontakt.Empty) _AktuellerKontakt.Refresh(nummer, FetchDirection.curr);
+			if (_AktuellerKontakt.Empty) _AktuellerKontakt.Refresh(nummer, FetchDirection.fix);
 			if (_AktuellerKontakt.Empty) _AktuellerKontakt.Refresh(FetchDirection.First);
 			Anzeigen(Guid.Empty);
 		}
@@ -913,7 +913,7 @@ namespace DAL.Kontakt.Forms
 
 			CancelCurrentEdit();
 			ClearDataBindings();
-			_AktuellerKontakt.Refresh(aktivität.Kontaktnummer, FetchDirection.curr);
+			_AktuellerKontakt.Refresh(aktivität.Kontaktnummer, FetchDirection.fix);
 			TabControl.SelectedIndex = (int)KontakteControlMaske.Aktivitäten;
 			Anzeigen(aktivität.ID);
 		}
