@@ -16,6 +16,7 @@ using DAL.Verkaufskondition;
 using DAL.Verkaufskondition.DBAL;
 using DAL.Vertreterprovision;
 using Xunit;
+using static ML_Soft.Tests.Masken;
 
 namespace ML_Soft.Tests
 {
@@ -28,52 +29,27 @@ namespace ML_Soft.Tests
 		private readonly FirmenDaten fd = new TestDatenbank().NeueFirma();
 
 		#region Hilfsmethoden
-		private Kontakt Adresse(string Zuname, string Vorname, string Art)
-		{
-			Kontakt k = new Kontakt(fd);
-			k.New();
-			((KontaktItem)k).Zuname = Zuname;
-			((KontaktItem)k).Vorname = Vorname;
-			((KontaktItem)k).Adressart = Art;
-			k.Update();
-			return k;
-		}
-
-		private static KontaktItemView View(Kontakt k)
-		{
-			return new KontaktItemView((KontaktItem)k);
-		}
-
 		private static KonstanteItemView Nummer(KonstanteViewList Liste, int Nummer)
 		{
 			foreach (KonstanteItemView k in Liste)
 				if (k.Nummer == Nummer) return k;
 			return null;
 		}
-
-		private Artikel NeuerArtikel(string Artikelnummer)
-		{
-			Artikel a = new Artikel(fd);
-			a.New(Artikelnummer, fd.Standardwerte);
-			((ArtikelItem)a).Bezeichnung = "Artikel " + Artikelnummer;
-			a.Update();
-			return a;
-		}
 		#endregion
 
 		[Fact]
 		public void KonditionenUndProvisionenBlätternZumNächstenUndVorigenPartner()
 		{
-			ArtikelItemView artikel = new ArtikelItemView((ArtikelItem)NeuerArtikel("4711"));
+			ArtikelItemView artikel = new ArtikelItemView((ArtikelItem)NeuerArtikel(fd, "4711", "Schraube"));
 			KonstanteItemView pl = fd.Standardwerte[KonstanteKennung.Preisliste], wg = fd.Standardwerte[KonstanteKennung.Warengruppen];
-			Kontakt kunde = Adresse("Huber", "Franz", "K");
+			Kontakt kunde = Adresse(fd, 10, "K", "Huber");
 			Guid[] ek = new Guid[2], vk = new Guid[2], vp = new Guid[2];
 			Kontakt[] lf = new Kontakt[2], kd = new Kontakt[2], vt = new Kontakt[2];
 			for (int i = 0; i < 2; i++)
 			{
-				lf[i] = Adresse("Lieferant", i.ToString(), "L");
-				kd[i] = Adresse("Kunde", i.ToString(), "K");
-				vt[i] = Adresse("Vertreter", i.ToString(), "V");
+				lf[i] = Adresse(fd, 20 + 2 * i, "L", "Lieferant");
+				kd[i] = Adresse(fd, 30 + i, "K", "Kunde");
+				vt[i] = Adresse(fd, 40 + i, "V", "Vertreter");
 				Einkaufskondition e = new Einkaufskondition(fd);
 				e.New(View(lf[i]), pl, wg, artikel);
 				e.Update();
@@ -88,7 +64,7 @@ namespace ML_Soft.Tests
 				vp[i] = p.ID;
 			}
 			// ohne Kondition zwischen den beiden: wird übersprungen
-			Adresse("Lieferant", "ohne", "L");
+			Adresse(fd, 21, "L", "Lieferant");
 
 			Func<Kontakt, FetchDirection, DALItemViewList>[] listen = {
 				(k, d) => new EinkaufskonditionViewList(new EinkaufskonditionViewDataAdapter(fd.Database.ServerConnection, fd.Tabellennamen, View(k).Nummer, d)),
@@ -99,26 +75,26 @@ namespace ML_Soft.Tests
 			for (int x = 0; x < 3; x++)
 			{
 				Kontakt erster = partner[x][0], zweiter = partner[x][1];
-				Assert.Equal(ids[x][0], listen[x](erster, FetchDirection.curr)[0].ID);
+				Assert.Equal(ids[x][0], listen[x](erster, FetchDirection.fix)[0].ID);
 				Assert.Equal(ids[x][1], listen[x](erster, FetchDirection.next)[0].ID);
-				Assert.Equal(ids[x][0], listen[x](zweiter, FetchDirection.prev)[0].ID);
+				Assert.Equal(ids[x][0], listen[x](zweiter, FetchDirection.previous)[0].ID);
 				// über das Ende hinaus beginnt es von vorn
 				Assert.Equal(ids[x][0], listen[x](zweiter, FetchDirection.next)[0].ID);
-				Assert.Equal(ids[x][1], listen[x](erster, FetchDirection.prev)[0].ID);
-				Assert.Equal(1, listen[x](erster, FetchDirection.curr).Count);
+				Assert.Equal(ids[x][1], listen[x](erster, FetchDirection.previous)[0].ID);
+				Assert.Equal(1, listen[x](erster, FetchDirection.fix).Count);
 			}
-			EinkaufskonditionItemView ekv = (EinkaufskonditionItemView)listen[0](lf[0], FetchDirection.curr)[0];
+			EinkaufskonditionItemView ekv = (EinkaufskonditionItemView)listen[0](lf[0], FetchDirection.fix)[0];
 			Assert.Equal(" 100 Allgemein", ekv.Warengruppe);
 			Assert.Equal("Standard", ekv.Preisliste);
-			VertreterprovisionItemView vpv = (VertreterprovisionItemView)listen[2](vt[1], FetchDirection.curr)[0];
-			Assert.Equal("Huber Franz", vpv.Kunde);
+			VertreterprovisionItemView vpv = (VertreterprovisionItemView)listen[2](vt[1], FetchDirection.fix)[0];
+			Assert.Equal("Huber ", vpv.Kunde);
 			Assert.Equal(" 100 Allgemein", vpv.Warengruppe);
 		}
 
 		[Fact]
 		public void AktivitätenNachZeitraumVerantwortlichemAdresseUndStatus()
 		{
-			Kontakt huber = Adresse("Huber", "Franz", "K"), maier = Adresse("Maier", "Max", "K");
+			Kontakt huber = Adresse(fd, 10, "K", "Huber"), maier = Adresse(fd, 11, "K", "Maier");
 			KonstanteItemView offen = Nummer(fd.Konstanten.AktivitätStatus, 1), erledigt = Nummer(fd.Konstanten.AktivitätStatus, 2);
 			AktivitätItem anruf = huber.NewAktivität;
 			anruf.Beschreibung = "Anruf";
@@ -137,7 +113,7 @@ namespace ML_Soft.Tests
 			Assert.Equal(1, l.Count);
 			AktivitätItemView a = (AktivitätItemView)l[0];
 			Assert.Equal("Anruf", a.Beschreibung);
-			Assert.Equal("Huber Franz", a.Kontakt);
+			Assert.Equal("Huber ", a.Kontakt);
 			Assert.Equal(View(huber).Nummer, a.Kontaktnummer);
 			Assert.Equal("  1 offen", a.Status);
 			Assert.Equal(fd.Benutzer.Zuname + " " + fd.Benutzer.Vorname, a.Erfasser);
@@ -150,7 +126,7 @@ namespace ML_Soft.Tests
 			Assert.Equal("Anruf", ((AktivitätItemView)l[0]).Beschreibung);
 			Assert.Equal(1, l.Count);
 			l = fd.AktivitätViewList(heute, heute.AddDays(10), null, null, null, null, erledigt, erledigt);
-			Assert.Equal("Maier Max", ((AktivitätItemView)l[0]).Kontakt);
+			Assert.Equal("Maier ", ((AktivitätItemView)l[0]).Kontakt);
 			Assert.Equal(1, l.Count);
 			// Benutzerfilter: Kontakt, Erfasser oder Verantwortlicher
 			fd.Benutzerfilter = View(huber);
@@ -162,7 +138,7 @@ namespace ML_Soft.Tests
 		[Fact]
 		public void NeueAdresseErhältDieErsteFreieNummer()
 		{
-			Kontakt a = Adresse("A", "", "K");
+			Kontakt a = Adresse(fd, 2, "K", "A");
 			Kontakt fünf = new Kontakt(fd);
 			fünf.New(View(a).Nummer + 3);
 			fünf.Update();
@@ -174,7 +150,7 @@ namespace ML_Soft.Tests
 		[Fact]
 		public void ArtikellisteMitWarengruppeUndBestand()
 		{
-			Artikel schraube = NeuerArtikel("4711"), mutter = NeuerArtikel("4712");
+			Artikel schraube = NeuerArtikel(fd, "4711", "Schraube"), mutter = NeuerArtikel(fd, "4712", "Mutter");
 			foreach (double menge in new double[] { 7.5, 2 })
 				fd.Database.ExecuteSQLQuery(fd.Tabellennamen.ReplaceTablenames(
 					"INSERT INTO $LAGERMENGEN$ (ID, ArtikelID, Bestand) VALUES ('" + Guid.NewGuid() + "', '" + schraube.ID + "', " + menge.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"));
@@ -190,28 +166,22 @@ namespace ML_Soft.Tests
 		[Fact]
 		public void AdressauswahlNachArtWerbecodeUndVertreterbereich()
 		{
-			Kontakt vertreter = Adresse("Vertreter", "", "V"), anderer = Adresse("Vertreter", "2", "V");
-			Kontakt huber = new Kontakt(fd);
-			huber.New();
-			((KontaktItem)huber).Zuname = "Huber";
-			((KontaktItem)huber).Adressart = "K";
+			Kontakt vertreter = Adresse(fd, 10, "V", "Vertreter"), anderer = Adresse(fd, 11, "V", "Vertreter");
+			Kontakt huber = Adresse(fd, 20, "K", "Huber");
 			((KontaktItem)huber).WerbeCodes = "1 ";
 			huber.Kundenzusatzdaten.Vertreter1 = View(vertreter);
 			huber.Update();
-			Kontakt maier = Adresse("Maier", "", "K");		// ohne Kundendaten: alle Bereiche passen
+			Kontakt maier = Adresse(fd, 21, "K", "Maier");		// ohne Kundendaten: alle Bereiche passen
 			((KontaktItem)maier).WerbeCodes = "3 1 ";
 			maier.Update();
-			Kontakt bauer = Adresse("Bauer", "", "K");		// anderer Werbecode
+			Kontakt bauer = Adresse(fd, 22, "K", "Bauer");		// anderer Werbecode
 			((KontaktItem)bauer).WerbeCodes = "2 ";
 			bauer.Update();
-			Kontakt gruber = new Kontakt(fd);				// anderer Vertreter
-			gruber.New();
-			((KontaktItem)gruber).Zuname = "Gruber";
-			((KontaktItem)gruber).Adressart = "K";
+			Kontakt gruber = Adresse(fd, 23, "K", "Gruber");	// anderer Vertreter
 			((KontaktItem)gruber).WerbeCodes = "1 ";
 			gruber.Kundenzusatzdaten.Vertreter1 = View(anderer);
 			gruber.Update();
-			Adresse("Lieferant", "", "L");
+			Adresse(fd, 24, "L", "Lieferant");
 
 			KontaktSelektion s = new KontaktSelektion();
 			s.Adressart = s.AdressartVon = Nummer(fd.Konstanten.Adressart, 1);
@@ -242,13 +212,13 @@ namespace ML_Soft.Tests
 			b.New();
 			((BerechtigungItem)b).Benutzername = "gast";
 			((BerechtigungItem)b).Benutzerrolle = "V";
-			((BerechtigungItem)b).Kontakt = View(Adresse("Huber", "Franz", "M"));
+			((BerechtigungItem)b).Kontakt = View(Adresse(fd, 10, "M", "Huber"));
 			b.Update();
 
 			BerechtigungViewList l = fd.Berechtigungen;
 			Assert.Equal(2, l.Count);
 			Assert.Equal("Verkauf", l["gast"].Rollenbezeichnung);
-			Assert.Equal("Huber Franz", l["gast"].Kontakt);
+			Assert.Equal("Huber ", l["gast"].Kontakt);
 			Assert.Equal("Administrator", l["test"].Rollenbezeichnung);
 		}
 
@@ -262,9 +232,10 @@ namespace ML_Soft.Tests
 			((KonstanteItem)plz).Wert = " 4020 ";
 			((KonstanteItem)plz).Bezeichnung = "Linz";
 			plz.Update();
+			int n = 10;
 			foreach (string[] a in new string[][] { new[] { "4020", "Linz" }, new[] { "1010", "Wien" }, new[] { "  ", "Graz" } })
 			{
-				Kontakt k = Adresse(a[1], "", "K");
+				Kontakt k = Adresse(fd, n++, "K", a[1]);
 				((KontaktItem)k).PLZ = a[0];
 				((KontaktItem)k).Ort = a[1];
 				k.Update();

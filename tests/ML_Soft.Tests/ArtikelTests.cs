@@ -1,5 +1,3 @@
-using System;
-using System.Reflection;
 using System.Windows.Forms;
 using DAL.Artikel;
 using DAL.Artikel.Forms;
@@ -9,6 +7,7 @@ using DAL.Firmendaten;
 using DAL.Kontakt.Forms;
 using Teslab.DoubleTextBox;
 using Xunit;
+using static ML_Soft.Tests.Masken;
 
 namespace ML_Soft.Tests
 {
@@ -22,38 +21,14 @@ namespace ML_Soft.Tests
 
 		public ArtikelTests()
 		{
-			fd.Database.ExecuteSQLQuery("INSERT INTO " + fd.Tabellennamen.Adressen + " (ID, Nummer, MatchCode, Zuname, Art) VALUES (NEWID(), 300, 'HOLZ', 'Holz AG', 'L')");
-			m = new ArtikelControl(fd);
-			m.CreateControl();
+			Adresse(fd, 300, "L", "Holz AG");
+			m = Erzeugt(new ArtikelControl(fd));
 		}
 
 		#region Bedienung
-		private void Klick(string Menüpunkt)
-		{
-			foreach (MenuItem mi in m.MenuItems)
-				if (mi.Text == Menüpunkt) { mi.PerformClick(); return; }
-			throw new ArgumentException(Menüpunkt);
-		}
-
-		private T Feld<T>(string Name) where T : Control
-		{
-			return (T)m.Controls.Find(Name, true)[0];
-		}
-
 		private void Seite(ArtikelControlControlMaske Maske)
 		{
-			Feld<TabControl>("TabControlMasken").SelectedIndex = (int)Maske;
-		}
-
-		/// <summary>
-		/// Tippt den Text ins Feld und drückt die Eingabetaste.
-		/// </summary>
-		private static void Eingabe(Control Feld, string Text)
-		{
-			Feld.Text = Text;
-			BindingFlags f = BindingFlags.Instance | BindingFlags.NonPublic;
-			if (!(bool)typeof(Control).GetMethod("ProcessDialogKey", f).Invoke(Feld, new object[] { Keys.Return }))
-				typeof(Control).GetMethod("OnKeyDown", f).Invoke(Feld, new object[] { new KeyEventArgs(Keys.Return) });
+			Feld<TabControl>(m, "TabControlMasken").SelectedIndex = (int)Maske;
 		}
 
 		private Artikel Gespeichert(string Nummer)
@@ -67,25 +42,25 @@ namespace ML_Soft.Tests
 		[Fact]
 		public void Artikel_neu_mit_Preisen_suchen_kopieren_blättern_löschen()
 		{
-			Klick("Neuer Artikel");
-			Feld<TextBox>("TextBoxBezeichnung").Text = "Schraube";
-			Feld<TextBox>("TextBoxArtikelcodeWert").Text = "S1";
+			Klick(m, "Neuer Artikel");
+			Feld<TextBox>(m, "TextBoxBezeichnung").Text = "Schraube";
+			Feld<TextBox>(m, "TextBoxArtikelcodeWert").Text = "S1";
 			Seite(ArtikelControlControlMaske.Zusatzdaten);
-			Feld<TextBox>("TextBoxEANNummer").Text = "9001234567890";
+			Feld<TextBox>(m, "TextBoxEANNummer").Text = "9001234567890";
 			Seite(ArtikelControlControlMaske.Preislisten);
-			Feld<DoubleTextBox>("TextBoxPreislistePreis").Text = "2,5";
+			Feld<DoubleTextBox>(m, "TextBoxPreislistePreis").Text = "2,5";
 			Seite(ArtikelControlControlMaske.Staffelpreise);
-			Feld<DoubleTextBox>("TextBoxAbMenge1").Text = "10";
-			Feld<DoubleTextBox>("TextBoxPreis1").Text = "2";
+			Feld<DoubleTextBox>(m, "TextBoxAbMenge1").Text = "10";
+			Feld<DoubleTextBox>(m, "TextBoxPreis1").Text = "2";
 			Seite(ArtikelControlControlMaske.Einkaufspreise);
-			Eingabe(Feld<TextBoxKontakt>("TextBoxLieferant"), "300");
-			Feld<DoubleTextBox>("TextBoxLieferantPreis").Text = "1,2";
+			Eingabe(Feld<TextBoxKontakt>(m, "TextBoxLieferant"), "300");
+			Feld<DoubleTextBox>(m, "TextBoxLieferantPreis").Text = "1,2";
 			Seite(ArtikelControlControlMaske.Fremdsprachen);
-			Feld<TextBox>("TextBoxSpracheBezeichnung").Text = "Schraube (de)";
-			Klick("Speichern");
+			Feld<TextBox>(m, "TextBoxSpracheBezeichnung").Text = "Schraube (de)";
+			Klick(m, "Speichern");
 			// die Seiten zeigen die gespeicherten Posten der gewählten Preisliste und Sprache
-			Assert.Equal("2,50", Feld<DoubleTextBox>("TextBoxPreislistePreis").Text);
-			Assert.Equal("Schraube (de)", Feld<TextBox>("TextBoxSpracheBezeichnung").Text);
+			Assert.Equal("2,50", Feld<DoubleTextBox>(m, "TextBoxPreislistePreis").Text);
+			Assert.Equal("Schraube (de)", Feld<TextBox>(m, "TextBoxSpracheBezeichnung").Text);
 
 			Artikel a = Gespeichert("1");
 			Assert.Equal("Schraube", ((ArtikelItem)a).Bezeichnung);
@@ -98,42 +73,42 @@ namespace ML_Soft.Tests
 			Assert.Equal(new int[] { 1, 1, 1 }, new int[] { a.Preislisten.Count, a.Einkaufspreise.Count, a.FremdSprachen.Count });
 
 			// Kopie mit der nächsten Nummer und eigenem Code
-			Klick("Artikel kopieren");
+			Klick(m, "Artikel kopieren");
 			Seite(ArtikelControlControlMaske.Artikeldaten);
-			Feld<TextBox>("TextBoxArtikelcodeWert").Text = "S2";
-			Klick("Speichern");
+			Feld<TextBox>(m, "TextBoxArtikelcodeWert").Text = "S2";
+			Klick(m, "Speichern");
 			Assert.Equal("Schraube", ((ArtikelItem)Gespeichert("2")).Bezeichnung);
-			Assert.Equal("2", Feld<TextBoxArtikel>("TextBoxArtikelnummer").Text);
+			Assert.Equal("2", Feld<TextBoxArtikel>(m, "TextBoxArtikelnummer").Text);
 
-			Eingabe(Feld<TextBoxArtikel>("TextBoxArtikelnummer"), "1");
-			Assert.Equal("S1", Feld<TextBox>("TextBoxArtikelcodeWert").Text);
-			Eingabe(Feld<TextBoxArtikelCode>("TextBoxArtikelCode").TextBoxArtikelCodeNormal, "S2");
-			Assert.Equal("2", Feld<TextBoxArtikel>("TextBoxArtikelnummer").Text);
+			Eingabe(Feld<TextBoxArtikel>(m, "TextBoxArtikelnummer"), "1");
+			Assert.Equal("S1", Feld<TextBox>(m, "TextBoxArtikelcodeWert").Text);
+			Eingabe(Feld<TextBoxArtikelCode>(m, "TextBoxArtikelCode").TextBoxArtikelCodeNormal, "S2");
+			Assert.Equal("2", Feld<TextBoxArtikel>(m, "TextBoxArtikelnummer").Text);
 			fd.Database.ExecuteSQLQuery(fd.Tabellennamen.ReplaceTablenames("INSERT INTO $LAGERMENGEN$ (ID, ArtikelID, Bestand) VALUES (NEWID(), '" + a.ID + "', 7.5)"));
-			Eingabe(Feld<TextBox>("TextBoxEAN"), "9001234567890");
-			Assert.Equal("1", Feld<TextBoxArtikel>("TextBoxArtikelnummer").Text);
-			Assert.Equal("7,50", Feld<DoubleTextBox>("TextBoxBestand").Text);
+			Eingabe(Feld<TextBox>(m, "TextBoxEAN"), "9001234567890");
+			Assert.Equal("1", Feld<TextBoxArtikel>(m, "TextBoxArtikelnummer").Text);
+			Assert.Equal("7,50", Feld<DoubleTextBox>(m, "TextBoxBestand").Text);
 
-			Klick("Letzter Artikel");
-			Assert.Equal("2", Feld<TextBoxArtikel>("TextBoxArtikelnummer").Text);
-			Klick("Rückwärts");
-			Klick("Rückwärts");
-			Assert.Equal("1", Feld<TextBoxArtikel>("TextBoxArtikelnummer").Text);
-			Klick("Vorwärts");
-			Klick("Löschen");
+			Klick(m, "Letzter Artikel");
+			Assert.Equal("2", Feld<TextBoxArtikel>(m, "TextBoxArtikelnummer").Text);
+			Klick(m, "Rückwärts");
+			Klick(m, "Rückwärts");
+			Assert.Equal("1", Feld<TextBoxArtikel>(m, "TextBoxArtikelnummer").Text);
+			Klick(m, "Vorwärts");
+			Klick(m, "Löschen");
 			Assert.True(Gespeichert("2").Empty);
-			Assert.Equal("1", Feld<TextBoxArtikel>("TextBoxArtikelnummer").Text);
+			Assert.Equal("1", Feld<TextBoxArtikel>(m, "TextBoxArtikelnummer").Text);
 		}
 
 		[Fact]
 		public void Bemerkung_über_die_Seite_Bemerkungen()
 		{
-			Klick("Neuer Artikel");
-			Klick("Speichern");
+			Klick(m, "Neuer Artikel");
+			Klick(m, "Speichern");
 			Seite(ArtikelControlControlMaske.Bemerkungen);
-			Feld<TextBox>("TextBoxBemerkungen").Text = "nur auf Bestellung";
-			Feld<CheckBox>("CheckBoxWichtigeBemerkung").Checked = true;
-			Klick("Speichern");
+			Feld<TextBox>(m, "TextBoxBemerkungen").Text = "nur auf Bestellung";
+			Feld<CheckBox>(m, "CheckBoxWichtigeBemerkung").Checked = true;
+			Klick(m, "Speichern");
 
 			ArtikelItem a = Gespeichert("1");
 			Assert.Equal("nur auf Bestellung", a.Bemerkung);

@@ -11,12 +11,12 @@ using DAL.Bestellwesen.DBAL;
 using DAL.Bestellwesen.Forms;
 using DAL.Bestellwesen.Reports;
 using DAL.Common;
-using DAL.Common.Forms;
 using DAL.Firmendaten;
 using DAL.Konfiguration;
 using DAL.Konstante;
 using DAL.Kontakt;
 using Xunit;
+using static ML_Soft.Tests.Masken;
 
 namespace ML_Soft.Tests
 {
@@ -42,16 +42,6 @@ namespace ML_Soft.Tests
 		}
 
 		#region Hilfsmethoden
-		private KontaktItemView Lieferant(string Zuname)
-		{
-			Kontakt k = new Kontakt(fd);
-			k.New();
-			((KontaktItem)k).Zuname = Zuname;
-			((KontaktItem)k).Adressart = "L";
-			k.Update();
-			return new KontaktItemView((KontaktItem)k);
-		}
-
 		private void Sql(string Befehl)
 		{
 			fd.Database.ExecuteSQLQuery(fd.Tabellennamen.ReplaceTablenames(Befehl));
@@ -88,12 +78,6 @@ namespace ML_Soft.Tests
 			return new BestellvorschlagViewList(ds.Tables["Bestellvorschläge"]);
 		}
 
-		private static void Menü(ControlBase Maske, string Text)
-		{
-			foreach (MenuItem m in Maske.MenuItems)
-				if (m.Text == Text) m.PerformClick();
-		}
-
 		/// <summary>
 		/// Schließt den nächsten modalen Dialog (Hinweis, Seitenansicht), sobald er offen ist; liefert seine Bilder.
 		/// </summary>
@@ -125,7 +109,7 @@ namespace ML_Soft.Tests
 			belegnummer.New((KonfigurationItemView)KonfigurationItemView.StandardKonfigurationen[KonfigurationKennung.Belegnummer], 1);
 			((KonfigurationItem)belegnummer).Wert = "41";
 			belegnummer.Update();
-			KontaktItemView holz = Lieferant("Holz AG"), eisen = Lieferant("Eisen GmbH");
+			KontaktItemView holz = View(Adresse(fd, 2, "L", "Holz AG")), eisen = View(Adresse(fd, 3, "L", "Eisen GmbH"));
 			Artikel("1", 10, 50, 3, holz, 2.0, eisen, 1.5);
 			Artikel("2", 5, 20, 1, holz, 4.0);
 			Artikel("3", 5, 20, 9, holz, 1.0);
@@ -137,17 +121,17 @@ namespace ML_Soft.Tests
 			form.Show();
 			BestellvorschlagListView liste = (BestellvorschlagListView)maske.Controls.Find("BestellvorschlagListView", true)[0];
 
-			Menü(maske, "Neue Bestellvorschlagsliste");
+			Klick(maske, "Neue Bestellvorschlagsliste");
 			Assert.Equal(3, liste.ItemCount);
 			Assert.Equal(new[] { "1", "1", "Eisen GmbH", "Artikel 1", "47 Stk", 1.5.ToString("#,##0.00") + " EUR" }, liste.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
 			Assert.Equal("", liste.Items[2].SubItems[2].Text);
 
-			Menü(maske, "Auswahl ein/aus");
+			Klick(maske, "Auswahl ein/aus");
 			Assert.Equal(2, liste.SelectedDALItemViewArrayList.Count);
 			DialogSchließen();	// "Es ist kein Drucker installiert."
-			Menü(maske, "Bestellungen erzeugen");
+			Klick(maske, "Bestellungen erzeugen");
 			List<PictureBox> vorschau = DialogSchließen();
-			Menü(maske, "Drucken");
+			Klick(maske, "Drucken");
 			Assert.Equal(1, vorschau.Count);
 			form.Close();
 
@@ -161,14 +145,14 @@ namespace ML_Soft.Tests
 			alle.DatumBis = DateTime.Today.AddDays(1);
 			Assert.Equal(new[] { "Artikel 2: 19", "Artikel 1: 47" }, OffeneLieferungen.GetOffeneLieferungen(fd, alle).Cast<OffeneLieferungItemView>().Select(l => l.Bezeichnung + ": " + l.OffeneMenge));
 			Artikel artikel = new Artikel(fd);
-			artikel.Refresh(ArtikelnummerConverter.ToDBValue("1"), DAL.Common.DBAL.FetchDirection.curr);
+			artikel.Refresh(ArtikelnummerConverter.ToDBValue("1"), DAL.Common.DBAL.FetchDirection.fix);
 			Assert.Equal(47, artikel.InBe_Menge);
 		}
 
 		[Fact]
 		public void Bestellungen_je_Seite_und_offene_Lieferungen_eines_Lieferanten_auf_zwei_Seiten()
 		{
-			KontaktItemView holz = Lieferant("Holz AG"), eisen = Lieferant("Eisen GmbH");
+			KontaktItemView holz = View(Adresse(fd, 2, "L", "Holz AG")), eisen = View(Adresse(fd, 3, "L", "Eisen GmbH"));
 			Artikel("1", 10, 50, 3, eisen, 1.5);
 			Artikel("2", 5, 20, 1, holz, 4.0);
 			BestellvorschlagViewList vorschlag = Vorschlag(0, true, true);
@@ -192,7 +176,7 @@ namespace ML_Soft.Tests
 			maske.Controls.Find("TextBoxLieferantVon", true)[0].Text = eisen.Nummer.ToString();
 			maske.Controls.Find("TextBoxLieferantBis", true)[0].Text = eisen.Nummer.ToString();
 			List<PictureBox> seiten = DialogSchließen();
-			Menü(maske, "Vorschau");
+			Klick(maske, "Vorschau");
 			Assert.Equal(2, seiten.Count);
 
 			OffeneLieferungRestrictions auswahl = maske.PrepareRestrictions();
@@ -207,7 +191,7 @@ namespace ML_Soft.Tests
 		[Fact]
 		public void Vorschlag_mit_Toleranz_Minusbestand_Lagerplatz_Bestelltem_und_normaler_Warengruppe()
 		{
-			KontaktItemView holz = Lieferant("Holz AG");
+			KontaktItemView holz = View(Adresse(fd, 2, "L", "Holz AG"));
 			Artikel("1", 10, 30, 11, holz, 1.0);	// über dem Mindestbestand, mit 20 % Toleranz darunter
 			Artikel("2", 0, 0, -4, holz, 1.0);		// Minusbestand
 			Artikel a = Artikel("3", 10, 30, 2, holz, 1.0);	// ohne Lagerplatz

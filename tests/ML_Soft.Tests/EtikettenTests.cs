@@ -48,12 +48,6 @@ namespace ML_Soft.Tests
 			a.Update();
 		}
 
-		private static void Ausgeben(Etikettendrucken maske)
-		{
-			foreach (MenuItem m in maske.MenuItems)
-				if (m.Text == "Etiketten ausgeben") m.PerformClick();
-		}
-
 		/// <summary>Die Sätze einer dBASE-Datei als Feldname → Text (ohne Leerzeichen am Rand).</summary>
 		private static List<Dictionary<string, string>> Sätze(string Pfad)
 		{
@@ -77,11 +71,10 @@ namespace ML_Soft.Tests
 		{
 			Artikel("4711", "Schraube", 2.5, 10, 2, 100, 1.8);
 			Artikel("4712", "Mutter", 4, 5, 3.5, 0, 0);
-			Etikettendrucken maske = new Etikettendrucken(fd);
-			maske.CreateControl();
+			Etikettendrucken maske = Erzeugt(new Etikettendrucken(fd));
 			Feld<Teslab.DoubleTextBox.DoubleTextBox>(maske, "TextBoxAnzahlEtiketten").Value = 2;
 			Feld<TextBox>(maske, "TextBoxArtikelnummerVon").Text = "1";	// ab 1: ohne den leeren Artikel (Nummer 0)
-			Ausgeben(maske);
+			Klick(maske, "Etiketten ausgeben");
 
 			Assert.Equal("2", Feld<Label>(maske, "LabelArtikelTotal").Text);
 			Assert.Equal("4", Feld<Label>(maske, "LabelSaetze").Text);
@@ -98,7 +91,7 @@ namespace ML_Soft.Tests
 			// zweiter Lauf in die bestehende Datei: ein Etikett der Mutter mit der nächsten laufenden Nummer
 			Feld<Teslab.DoubleTextBox.DoubleTextBox>(maske, "TextBoxAnzahlEtiketten").Value = 1;
 			Feld<TextBox>(maske, "TextBoxArtikelnummerVon").Text = "4712";
-			Ausgeben(maske);
+			Klick(maske, "Etiketten ausgeben");
 			s = Sätze(Datei);
 			Assert.Equal(5, s.Count);
 			Assert.Equal("5", s[4]["LFDNR"]);

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DAL.Common.Forms;
-using DAL.Masterdaten;
 using GalleLin;
 using Xunit;
+using static ML_Soft.Tests.Masken;
 
 namespace ML_Soft.Tests
 {
@@ -16,39 +16,9 @@ namespace ML_Soft.Tests
 	{
 		private readonly TestDatenbank db = new TestDatenbank();
 
-		/// <summary>
-		/// Öffnet das Hauptfenster für den Benutzer; der Hinweis zur Lizenz wird geschlossen.
-		/// </summary>
 		private MainWindow Öffnen(string Benutzername)
 		{
-			BenutzerItemView benutzer = db.MasterDaten.Benutzer.Cast<BenutzerItemView>().First(b => b.Benutzername == Benutzername);
-			MainWindow mw = new MainWindow(db.Database, db.MasterDaten, benutzer);
-			Timer t = new Timer();
-			t.Interval = 50;
-			t.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-					if (f.Modal) f.Close();
-			};
-			t.Start();
-			mw.Show();
-			Application.DoEvents();
-			t.Stop();
-			return mw;
-		}
-
-		private static IEnumerable<MenuItem> Alle(Menu.MenuItemCollection Items)
-		{
-			foreach (MenuItem mi in Items)
-			{
-				yield return mi;
-				foreach (MenuItem sub in Alle(mi.MenuItems)) yield return sub;
-			}
-		}
-
-		private static MenuItem Punkt(MainWindow mw, string ID)
-		{
-			return Alle(mw.Menu.MenuItems).FirstOrDefault(mi => (mi.Tag as string) == ID);
+			return Hauptfenster(db.MasterDaten, Benutzername);
 		}
 
 		private static ControlBase Maske(Control c)

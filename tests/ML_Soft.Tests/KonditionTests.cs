@@ -1,7 +1,5 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
-using DAL.Artikel;
 using DAL.Common.Forms;
 using DAL.Einkaufskondition.Forms;
 using DAL.Firmendaten;
@@ -22,29 +20,13 @@ namespace ML_Soft.Tests
 	{
 		private readonly FirmenDaten fd = new TestDatenbank().NeueFirma();
 
-		#region Hilfsmethoden
-		private KontaktItem Adresse(string Zuname, string Art)
-		{
-			Kontakt k = new Kontakt(fd);
-			k.New();
-			((KontaktItem)k).Zuname = Zuname;
-			((KontaktItem)k).Adressart = Art;
-			k.Update();
-			return (KontaktItem)k;
-		}
-
-		#endregion
-
 		[Theory]
 		[InlineData("L", "Einkaufs", "Lieferantennummer")]
 		[InlineData("K", "Verkaufs", "Kundennummer")]
 		public void KonditionAnlegenBlätternÄndernLöschen(string Adressart, string Art, string Nummernfeld)
 		{
-			KontaktItem adresse = Adresse("Holz AG", Adressart);
-			Artikel a = new Artikel(fd);
-			a.New("4711", fd.Standardwerte);
-			((ArtikelItem)a).Bezeichnung = "Schraube";
-			a.Update();
+			KontaktItem adresse = Adresse(fd, 300, Adressart, "Holz AG");
+			NeuerArtikel(fd, "4711", "Schraube");
 			Func<ControlBase> neueMaske = () => Erzeugt(Art == "Einkaufs" ? (ControlBase)new EinkaufskonditionControl(fd) : new VerkaufskonditionControl(fd));
 
 			ControlBase c = neueMaske();
@@ -75,13 +57,10 @@ namespace ML_Soft.Tests
 		[Fact]
 		public void RechnungsanschriftMitUIDNummerAnlegenBlätternÄndernLöschen()
 		{
-			Kontakt huber = new Kontakt(fd);
-			huber.New();
-			((KontaktItem)huber).Zuname = "Huber";
-			((KontaktItem)huber).Adressart = "K";
+			Kontakt huber = Adresse(fd, 10, "K", "Huber");
 			huber.Kundenzusatzdaten.UID_NR = "ATU12345678";
 			huber.Update();
-			KontaktItem maier = Adresse("Maier", "L");
+			KontaktItem maier = Adresse(fd, 301, "L", "Maier");
 
 			ControlBase c = Erzeugt<ControlBase>(new RechnungsanschriftControl(fd));
 			Klick(c, "Neue Rechnungsanschrift");

@@ -1,13 +1,12 @@
-using System;
 using System.Windows.Forms;
 using DAL.Aktivität;
-using DAL.Aktivität.Forms;
 using DAL.Common.Forms;
 using DAL.Firmendaten;
 using DAL.Konstante;
 using DAL.Konstante.Forms;
 using DAL.Kontakt;
 using DAL.Kontakt.Forms;
+using GalleLin;
 using Xunit;
 using static ML_Soft.Tests.Masken;
 
@@ -19,20 +18,6 @@ namespace ML_Soft.Tests
 	public class KontakteTests
 	{
 		private readonly FirmenDaten fd = new TestDatenbank().NeueFirma();
-
-		#region Hilfsmethoden
-		/// <summary>
-		/// Legt über die Maske eine Adresse mit einer Aktivität an und speichert sie.
-		/// </summary>
-		private static void NeueAdresse(KontakteControl c, string Zuname, string Aktivität)
-		{
-			Klick(c, "Neue Adresse");
-			Feld<TextBox>(c, "TextBoxZuname").Text = Zuname;
-			Klick(c, "Neue Aktivität");
-			Feld<ComboBox>(c, "ComboBoxBeschreibung").Text = Aktivität;
-			Klick(c, "Speichern");
-		}
-		#endregion
 
 		[Fact]
 		public void AdresseMitKundendatenUndAktivitätSpeichernBlätternLöschen()
@@ -73,17 +58,18 @@ namespace ML_Soft.Tests
 		[Fact]
 		public void AktivitätenBlätternÖffnetDieAdresseDerAktivität()
 		{
-			KontakteControl c = new KontakteControl(fd);
-			c.CreateControl();
-			NeueAdresse(c, "Maier", "Anruf Maier");
-			NeueAdresse(c, "Huber", "Anruf Huber");
-
-			// verbunden wie im Hauptfenster
-			AktivitätenControl liste = new AktivitätenControl(fd);
-			liste.CreateControl();
-			liste.AktivitätSelected += new EventHandler(c.AktivitätSelected);
-			c.AktivitätenControl.ForwardActivity += new EventHandler(liste.ExternForwardActivity_Click);
-			c.AktivitätenControl.BackwardActivity += new EventHandler(liste.ExternBackwardActivity_Click);
+			foreach (Kontakt k in new[] { Adresse(fd, 10, "K", "Maier"), Adresse(fd, 11, "K", "Huber") })
+			{
+				AktivitätItem a = k.NewAktivität;
+				a.Beschreibung = "Anruf " + ((KontaktItem)k).Zuname;
+				k.Aktivitäten.Add(a);
+				k.UpdateAktivitäten();
+			}
+			// die Adressen und die Aktivitäten verbunden vom Hauptfenster; die Aktivitäten einmal geöffnet
+			MainWindow mw = Hauptfenster(fd.MasterDaten, "test");
+			Punkt(mw, "Aktivitätenverwaltung").PerformClick();
+			Punkt(mw, "Stammdaten.Adressen").PerformClick();
+			KontakteControl c = Feld<KontakteControl>(mw, "KontakteControl");
 
 			Klick(c, "Nächste Aktivität");
 			string erste = Feld<TextBox>(c, "TextBoxZuname").Text;
@@ -95,6 +81,7 @@ namespace ML_Soft.Tests
 			Assert.Equal("Anruf " + zweite, Feld<ComboBox>(c, "ComboBoxBeschreibung").Text);
 			Klick(c, "Vorige Aktivität");
 			Assert.Equal(erste, Feld<TextBox>(c, "TextBoxZuname").Text);
+			mw.Close();
 		}
 
 		[Fact]

@@ -96,7 +96,7 @@ namespace ML_Soft.Tests
 		}
 
 		[Fact]
-		public void Sicherung_schreibt_die_Datei_in_den_Ordner_und_zeigt_sie()
+		public void Sicherung_schreibt_die_Datei_in_den_Ordner_zeigt_sie_und_stellt_sie_wieder_her()
 		{
 			SicherungControl m = Erzeugt(new SicherungControl(fd.Database, fd.MasterDaten));
 			Assert.True(Directory.Exists(Feld<TextBox>(m, "TextBoxSicherungspfad").Text));
@@ -107,6 +107,10 @@ namespace ML_Soft.Tests
 			Klick(m, "Sichern");
 			Assert.Equal(new[] { Path.Combine(ordner, "Montag.dat") }, Directory.GetFiles(ordner));
 			Assert.Equal("Montag.dat", Feld<ListView>(m, "ListViewSicherungen").Items[0].Text);
+
+			db.MasterDaten.AddBenutzer("meier", "x");
+			Antworten(DialogResult.Yes, () => Klick(m, "Wiederherstellen"));
+			Assert.Equal(new[] { "test" }, db.MasterDaten.Benutzer.Cast<BenutzerItemView>().Select(b => b.Benutzername));
 		}
 	}
 }

@@ -99,7 +99,7 @@ namespace ML_Soft.Tests
 			liste.SelectedItem = liste.DALItemViewList.IndexOf(DAL.Vertreterprovision.VertreterprovisionViewListSortColumns.Kunde, "Kunz", false);
 			Assert.Equal(7, Feld<DoubleTextBox>(m, "TextBoxProvision1").Value);
 			Klick(m, "Löschen");
-			Assert.Equal(1, fd.VertreterprovisionViewList(101, FetchDirection.curr).Count);
+			Assert.Equal(1, fd.VertreterprovisionViewList(101, FetchDirection.fix).Count);
 			Assert.Equal(1, liste.ItemCount);
 		}
 
@@ -119,7 +119,7 @@ namespace ML_Soft.Tests
 		[Fact]
 		public void Aktivitäten_filtern_blättern_löschen()
 		{
-			Guid kunz = Adresse(fd, 201, "K", "Kunz"), lang = Adresse(fd, 202, "K", "Lang"), otto = Adresse(fd, 300, "M", "Otto");
+			Guid kunz = Adresse(fd, 201, "K", "Kunz").ID, lang = Adresse(fd, 202, "K", "Lang").ID, otto = Adresse(fd, 300, "M", "Otto").ID;
 			Action<string, Guid, Guid, int, int> aktivität = (Beschreibung, Kontakt, Verantwortlicher, Status, Tage) =>
 				fd.Database.ExecuteSQLQuery("INSERT INTO " + fd.Tabellennamen.Aktivitäten + " (ID, Beschreibung, Kontakt, Verantwortlicher, Status, Termin) VALUES (NEWID(), '" + Beschreibung + "', '" +
 					Kontakt + "', '" + Verantwortlicher + "', '" + fd.Konstanten.AktivitätStatus[Status].ID + "', CONVERT(datetime, '" + DateTime.Today.AddDays(Tage).ToString("yyyy.MM.dd") + "', 102))");

@@ -24,28 +24,6 @@ namespace ML_Soft.Tests
 		private readonly string Datei = Path.GetTempFileName();
 
 		#region Hilfsmethoden
-		private Kontakt Adresse(string Zuname, string Art, string WerbeCodes = "")
-		{
-			Kontakt k = new Kontakt(fd);
-			k.New();
-			((KontaktItem)k).Zuname = Zuname;
-			((KontaktItem)k).Adressart = Art;
-			((KontaktItem)k).WerbeCodes = WerbeCodes;
-			k.Kundenzusatzdaten.UID_NR = "ATU1";
-			k.Update();
-			return k;
-		}
-
-		private Artikel NeuerArtikel(string Nummer, string Bezeichnung, string EAN)
-		{
-			Artikel a = new Artikel(fd);
-			a.New(Nummer, fd.Standardwerte);
-			((ArtikelItem)a).Bezeichnung = Bezeichnung;
-			a.Artikelzusatzdaten.EAN_Nummer = EAN;
-			a.Update();
-			return a;
-		}
-
 		/// <summary>
 		/// Eine Rechnungszeile des Kunden; Datum als "jjjj.mm.tt".
 		/// </summary>
@@ -60,9 +38,14 @@ namespace ML_Soft.Tests
 		[Fact]
 		public void Statistik_gibt_Monat_Jahr_und_Vorjahr_je_Artikel_und_Kunde()
 		{
-			Kontakt huber = Adresse("Huber", "K"), maier = Adresse("Maier", "K");
-			Artikel cola = NeuerArtikel("4711", "Cola", "9001234567890");
-			NeuerArtikel("4712", "Fanta", "");
+			Kontakt huber = Adresse(fd, 10, "K", "Huber"), maier = Adresse(fd, 11, "K", "Maier");
+			foreach (Kontakt k in new[] { huber, maier })
+			{
+				k.Kundenzusatzdaten.UID_NR = "ATU1";	// mit Kundendaten
+				k.Update();
+			}
+			Artikel cola = NeuerArtikel(fd, "4711", "Cola", "9001234567890");
+			NeuerArtikel(fd, "4712", "Fanta");
 			string gutschrift = Guid.NewGuid().ToString();
 			fd.Database.ExecuteSQLQuery(fd.Tabellennamen.ReplaceTablenames("INSERT INTO $KONSTANTEN$ (ID, Kennung, Nummer, Bezeichnung, Wert) VALUES ('" + gutschrift + "', 'AUFTRAGART', 11, 'Gutschrift', 'Gutschrift')"));
 			Rechnungszeile(huber, "2023.03.10", "4711", 5);		// Vorjahr bis Juni
@@ -97,9 +80,12 @@ namespace ML_Soft.Tests
 		[Fact]
 		public void Serienbriefdatei_enthält_genau_die_gewählten_Adressen()
 		{
-			Adresse("Huber", "K", "1 ");
-			Adresse("Maier", "K");
-			Adresse("Holz AG", "L", "1 ");
+			Adresse(fd, 11, "K", "Maier");
+			foreach (Kontakt k in new[] { Adresse(fd, 10, "K", "Huber"), Adresse(fd, 12, "L", "Holz AG") })
+			{
+				((KontaktItem)k).WerbeCodes = "1 ";
+				k.Update();
+			}
 
 			ExportSerienbriefControl m = new ExportSerienbriefControl(fd);
 			m.CreateControl();
@@ -116,7 +102,7 @@ namespace ML_Soft.Tests
 		[Fact]
 		public void CS1504_Datei_mit_bekannter_und_unbekannter_EAN_gibt_ihr_Protokoll()
 		{
-			NeuerArtikel("4711", "Cola", "9001234567890");
+			NeuerArtikel(fd, "4711", "Cola", "9001234567890");
 			string ordner = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
 			string scanner = Path.Combine(ordner, "scan.txt");
 			File.WriteAllLines(scanner, new[] { "1\tCS1504", "3\t9001234567890", "1\t4000000000000" });
