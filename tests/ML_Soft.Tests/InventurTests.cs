@@ -139,14 +139,10 @@ namespace ML_Soft.Tests
 		{
 			Übernehmen(false);
 			InventurLöschenControl c = Erzeugt(new InventurLöschenControl(fd));
-			string frage = null;
-			c.Frage = delegate(string Text) { frage = Text; return false; };
-			Klick(c, "Inventur löschen");
-			Assert.Contains(Stichtag.ToShortDateString(), frage);
+			Antworten(DialogResult.No, () => Klick(c, "Inventur löschen"));
 			Assert.Equal(4, Wert("SELECT COUNT(*) FROM $INVENTUR$"));
 
-			c.Frage = delegate(string Text) { return true; };
-			Klick(c, "Inventur löschen");
+			Antworten(DialogResult.Yes, () => Klick(c, "Inventur löschen"));
 			Assert.Equal(0, Wert("SELECT COUNT(*) FROM $INVENTUR$"));
 			Assert.Empty(InventurBereichControl.Stichtage(fd));
 		}

@@ -18,14 +18,6 @@ namespace DAL.Inventur.Forms
 		private ComboBox ComboBoxStichtag;
 		private Label LabelErgebnis;
 
-		/// <summary>
-		/// Stellt die Frage vor dem Löschen; true heißt Ja.
-		/// </summary>
-		public Predicate<string> Frage = delegate(string Text)
-		{
-			return MessageBox.Show(Text, "Inventur löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-		};
-
 		public InventurLöschenControl(FirmenDaten fd) : base(fd)
 		{
 			InitializeComponent();
@@ -43,7 +35,7 @@ namespace DAL.Inventur.Forms
 				return;
 
 			DateTime stichtag = (DateTime)ComboBoxStichtag.SelectedItem;
-			if (!Frage("Soll die Inventur vom " + stichtag.ToShortDateString() + " gelöscht werden?"))
+			if (DialogResult.Yes != MessageBox.Show(this, "Soll die Inventur vom " + stichtag.ToShortDateString() + " gelöscht werden?", "Inventur löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 				return;
 
 			new InventurLöschenSQLCommand(_FirmenDaten.Database.ServerConnection, _FirmenDaten.Tabellennamen, stichtag).ExecuteNonQuery();
