@@ -89,7 +89,6 @@ namespace ML_Soft.Tests
 			Assert.Equal(new[] { zeile }, Zeilen(Feld<ListView>(l, "ListViewFirmen")));
 
 			UebersichtControl ü = Erzeugt(new UebersichtControl(db.Database, db.MasterDaten));
-			ü.UpdateView();		// wie das Hauptfenster beim Wechsel auf die Maske
 			Assert.Equal(new[] { db.Ordner, "GalleLin", db.MasterDaten.Version.Version }, new[] { Feld<Label>(ü, "LabelDatabaseServer1").Text, Feld<Label>(ü, "LabelDatabase1").Text, Feld<Label>(ü, "LabelDatabaseVersion1").Text });
 			Assert.Equal(new[] { zeile }, Zeilen(Feld<ListView>(ü, "ListViewFirmen")));
 			Assert.Equal(new[] { "test" }, Zeilen(Feld<ListView>(ü, "ListViewBenutzer")));

@@ -81,12 +81,14 @@ namespace ML_Soft.Tests
 		}
 
 		[Fact]
-		public void SetupZeigtJeMaskeIhreMenüpunkte()
+		public void SetupZeigtDieErsteSeiteGefülltUndJeMaskeIhreMenüpunkte()
 		{
 			TestDatenbank db = new TestDatenbank();
 			db.NeueFirma();
 			SetupFenster f = new SetupFenster(db.Database, db.MasterDaten, (DAL.Masterdaten.BenutzerItemView)db.MasterDaten.Benutzer[0]);
 			f.Show();
+			Assert.Equal(db.MasterDaten.Version.Version, Masken.Feld<Label>(f, "LabelDatabaseVersion1").Text);
+			Assert.Equal(db.MasterDaten.Benutzer.Count, Masken.Feld<ListView>(f, "ListViewBenutzer").Items.Count);
 			foreach (TabPage p in f.Seiten.TabPages)
 			{
 				f.Seiten.SelectedTab = p;

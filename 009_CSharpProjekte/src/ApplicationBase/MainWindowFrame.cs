@@ -132,13 +132,15 @@ namespace ApplicationBase
 		}
 
 		/// <summary>
-		/// Meldet eine Maske beim Hauptfenster an: ihre Menüpunkte führt MenuItem_Click aus.
+		/// Meldet eine Maske beim Hauptfenster an: ihre Menüpunkte führt MenuItem_Click aus. Sie wird gleich
+		/// erzeugt, damit Masken, die mit ihr verknüpft sind (Adressen mit Aktivitäten), sie benutzen können.
 		/// </summary>
 		protected void SetupControl(ControlBase Control)
 		{
 			Control.MenuItemClick += new MenuItemClickHandler(MenuItem_Click);
 			Control.Dock = DockStyle.Fill;
 			Fokus(Control);
+			Control.CreateControl();
 		}
 
 		private void Fokus(Control Parent)
@@ -165,13 +167,11 @@ namespace ApplicationBase
 				if (_Aktiv != null) _Aktiv.Visible = false;
 				if (neu.Parent != _Inhalt)
 					_Inhalt.Controls.Add(neu);
-				else
-				{
-					neu.InitViewLists();
-					neu.UpdateView();
-				}
+				neu.InitViewLists();
+				neu.UpdateView();
 				neu.Visible = true;
 				neu.BringToFront();
+				neu.Select();
 				_Aktiv = neu;
 
 				if (_MaskenMenü != null) Menu.MenuItems.Remove(_MaskenMenü);

@@ -172,7 +172,9 @@ namespace DAL.Common.Forms
 		protected override void OnCreateControl()
 		{
 			base.OnCreateControl();
-			if (!DesignMode) InitViewLists();
+			if (DesignMode) return;
+			InitViewLists();
+			UpdateView();
 		}
 	}
 
