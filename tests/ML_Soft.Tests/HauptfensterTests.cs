@@ -109,6 +109,23 @@ namespace ML_Soft.Tests
 		}
 
 		[Fact]
+		public void BelegdruckZeigtBeimWiederÖffnenDieWerteDerAuftragsartImFeld()
+		{
+			db.NeueFirma("Muster", "maier");
+			MainWindow mw = Öffnen("maier");
+			Punkt(mw, "Stammdaten.Konfiguration.Programmeinstellungen.Belegdruck").PerformClick();
+			ControlBase b = Maske(mw);
+			Masken.Feld<Teslab.DoubleTextBox.DoubleTextBox>(b, "TextBoxLZAN").Text = "3";
+			Masken.Klick(b, "Speichern");
+			Masken.Feld<DAL.Konstante.Forms.ComboBoxKonstante>(b, "ComboBoxAuftragsart").SelectedKonstanteNummer = 0;	// Standard
+			Punkt(mw, "Stammdaten.Adressen").PerformClick();
+			Punkt(mw, "Stammdaten.Konfiguration.Programmeinstellungen.Belegdruck").PerformClick();
+			Assert.Equal(1, Masken.Feld<DAL.Konstante.Forms.ComboBoxKonstante>(b, "ComboBoxAuftragsart").SelectedKonstanteNummer);
+			Assert.Equal(3, Masken.Feld<Teslab.DoubleTextBox.DoubleTextBox>(b, "TextBoxLZAN").Value);
+			mw.Close();
+		}
+
+		[Fact]
 		public void BenutzerSiehtNurFirmenUndMenüpunkteSeinerRolle()
 		{
 			db.NeueFirma("Muster", "maier");

@@ -52,6 +52,7 @@ namespace DAL.Konfiguration.Forms
 
             ComboBoxAuftragsart.SelectedIndexChanged += new System.EventHandler(this.ComboBoxAuftragsart_SelectedIndexChanged);
             ComboBoxBestellart.SelectedIndexChanged += new System.EventHandler(this.ComboBoxAuftragsart_SelectedIndexChanged);  
+            ComboBoxAuftragsart_SelectedIndexChanged(this, null);
         }
 
         public override bool BindToData()
