@@ -47,7 +47,7 @@ namespace Teslab.YesNoControl
 			this.Controls.Add(this.RadioButton1);
 			this.Name = "YesNoControl";
 			this.Size = new System.Drawing.Size(160, 24);
-			this.ResumeLayout(false);
+			this.ResumeLayout(true);	// ordnet die Optionsfelder an, auch wenn die Maske die Größe nicht ändert
 		}
 
 		#region Properties
