@@ -76,7 +76,8 @@ namespace Teslab.VSNetToolBar
 		}
 
 		/// <summary>
-		/// Zeigt nur die Menüpunkte, deren Rollen die Rolle enthalten (leer: alle Rollen).
+		/// Zeigt nur die Menüpunkte, deren Rollen die Rolle enthalten (leer: alle Rollen); die übrigen
+		/// sperrt es auch, denn Mono führt Alt-Tasten und Tastenkürzel unsichtbarer Punkte aus.
 		/// </summary>
 		public void ApplySecurity(string Rolle)
 		{
@@ -85,6 +86,7 @@ namespace Teslab.VSNetToolBar
 				string rollen = (string)e.Value;
 				bool sichtbar = rollen == "" || Array.IndexOf(rollen.Split(','), Rolle) != -1;
 				((MenuItem)e.Key).Visible = sichtbar;
+				((MenuItem)e.Key).Enabled = sichtbar;
 				ToolBarButton b = (ToolBarButton)_Buttons[e.Key];
 				if (b != null) b.Visible = sichtbar;
 			}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DAL.Common.Forms;
 using DAL.Masterdaten;
@@ -49,6 +50,15 @@ namespace ML_Soft.Tests
 		private static MenuItem Punkt(MainWindow mw, string ID)
 		{
 			return Alle(mw.Menu.MenuItems).FirstOrDefault(mi => (mi.Tag as string) == ID);
+		}
+
+		/// <summary>
+		/// Drückt die Taste im Fenster, wie Mono sie dem Menü weitergibt (WM_KEYDOWN, mit Alt WM_SYSKEYDOWN).
+		/// </summary>
+		private static void Taste(Form f, Keys Taste)
+		{
+			Message m = Message.Create(f.Handle, (Taste & Keys.Alt) != 0 ? 0x104 : 0x100, (IntPtr)(int)(Taste & Keys.KeyCode), IntPtr.Zero);
+			typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { m, Taste });
 		}
 
 		private static ControlBase Maske(Control c)
@@ -124,6 +134,23 @@ namespace ML_Soft.Tests
 			Assert.False(Punkt(verkauf, "Stammdaten.Konfiguration.Berechtigungen").Visible);
 			Assert.False(Punkt(verkauf, "Bestellwesen").Visible);
 			verkauf.Close();
+		}
+
+		[Fact]
+		public void VerborgenerMenüpunktÖffnetSichNichtPerTaste()
+		{
+			db.NeueFirma("Muster", "maier");
+			db.MasterDaten.AddBenutzer("huber", "x");
+			db.Database.ExecuteSQLQuery(db.Öffnen("Muster", "maier").Tabellennamen.ReplaceTablenames("UPDATE $BERECHTIGUNGEN$ SET Benutzerrolle = 'V'"));
+			MainWindow verkauf = Öffnen("maier");
+			// Alt, Alt+I, E: Inventur › Erfassung, die der Rolle V verborgen ist
+			foreach (Keys k in new[] { Keys.Menu | Keys.Alt, Keys.I | Keys.Alt, Keys.E }) Taste(verkauf, k);
+			Assert.Equal("KontakteControl", Maske(verkauf).GetType().Name);
+			verkauf.Close();
+			// ohne Berechtigung: Alt+S, T (Stammdaten › Textbausteine) ohne Ausnahme
+			MainWindow ohne = Öffnen("huber");
+			foreach (Keys k in new[] { Keys.Menu | Keys.Alt, Keys.S | Keys.Alt, Keys.T }) Taste(ohne, k);
+			ohne.Close();
 		}
 	}
 }
