@@ -15,6 +15,33 @@ namespace ApplicationBase
 	{
 		protected ServerConnection _Server = new ServerConnection();
 
+		/// <summary>
+		/// Ein Fehler in einer Maske wird mit seinem Text gemeldet, das Programm läuft weiter.
+		/// Mono gibt an ThreadException nur Fehler aus der Fensterprozedur; Tastenkürzel und Eingabetaste verarbeitet
+		/// seine Nachrichtenschleife vorher ohne Fehlerbehandlung: das tut darum der Filter und meldet ihre Fehler ebenso.
+		/// </summary>
+		protected ApplicationBase()
+		{
+			Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Fehler);
+			Application.AddMessageFilter(new Tastenfilter());
+		}
+
+		private static void Fehler(object sender, System.Threading.ThreadExceptionEventArgs e)
+		{
+			MessageBox.Show(e.Exception.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+
+		private class Tastenfilter : IMessageFilter
+		{
+			public bool PreFilterMessage(ref Message m)
+			{
+				Control c = Control.FromHandle(m.HWnd);
+				if (c == null || (m.Msg != 0x100 && m.Msg != 0x104)) return false;	// WM_KEYDOWN, WM_SYSKEYDOWN
+				try { return c.PreProcessMessage(ref m); }
+				catch (Exception e) { Application.OnThreadException(e); return true; }
+			}
+		}
+
 		public Int32 StartUpLogin()
 		{
 			// Das Programm arbeitet mit deutschen Zahlen- und Datumsformaten.
