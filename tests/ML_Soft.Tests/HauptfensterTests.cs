@@ -134,9 +134,9 @@ namespace ML_Soft.Tests
 			foreach (Keys k in new[] { Keys.Menu | Keys.Alt, Keys.I | Keys.Alt, Keys.E }) Taste(verkauf, k);
 			Assert.Equal("KontakteControl", Maske(verkauf).GetType().Name);
 			verkauf.Close();
-			// ohne Berechtigung: Alt+S, T (Stammdaten › Textbausteine) ohne Ausnahme
+			// ohne Berechtigung: Alt+S, T (Stammdaten › Textbausteine) und Strg+P (Datei › Drucken) ohne Ausnahme
 			MainWindow ohne = Öffnen("huber");
-			foreach (Keys k in new[] { Keys.Menu | Keys.Alt, Keys.S | Keys.Alt, Keys.T }) Taste(ohne, k);
+			foreach (Keys k in new[] { Keys.Menu | Keys.Alt, Keys.S | Keys.Alt, Keys.T, Keys.Control | Keys.P }) Taste(ohne, k);
 			ohne.Close();
 		}
 	}
