@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DAL.Aktivität;
 using DAL.Common.Forms;
@@ -131,6 +133,38 @@ namespace ML_Soft.Tests
 			Assert.True(Feld<CheckBox>(c, "CheckBoxSteuerkonstante").Checked);
 			Klick(c, "Löschen");
 			Assert.Equal(1, fd.Konstanten.Umsatzsteuerschlüssel.Count);
+		}
+
+		/// <summary>
+		/// Die Eingabetaste kommt wie in GalleLin als Nachricht in die Warteschlange, die die Nachrichtenschleife
+		/// mit dem Tastenfilter des Programms abholt (SendKeys braucht unter X11 einen Fenstermanager).
+		/// </summary>
+		[Fact]
+		public void EingabetasteMitUnbekannterNummerÖffnetDieAuswahlEinmal()
+		{
+			new GalleLin.GalleLin().Dispose();
+			Form f = new Form();
+			TextBoxKontakt t = new TextBoxKontakt { KontaktViewList = fd.KundenViewList, Text = "999" };
+			f.Controls.Add(t);
+			int auswahl = 0, takt = 0;
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				Form offen = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o != f && o.Modal);
+				if (offen != null) { auswahl++; offen.DialogResult = DialogResult.Cancel; }
+				else if (++takt == 2)
+				{
+					Assembly swf = typeof(Control).Assembly;
+					swf.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null,
+						new[] { typeof(IntPtr), swf.GetType("System.Windows.Forms.Msg"), typeof(IntPtr), typeof(IntPtr) }, null).Invoke(null,
+						new object[] { t.Handle, Enum.ToObject(swf.GetType("System.Windows.Forms.Msg"), 0x100), (IntPtr)(int)Keys.Return, IntPtr.Zero });
+				}
+				else if (takt == 20) f.DialogResult = DialogResult.Cancel;
+			};
+			timer.Start();
+			f.ShowDialog();
+			timer.Stop();
+			Assert.Equal(1, auswahl);
 		}
 	}
 }

@@ -31,14 +31,21 @@ namespace ApplicationBase
 			MessageBox.Show(e.Exception.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
+		/// <summary>
+		/// Monos Schleife verarbeitet danach die Nachricht, die der Filter per ref erhält, noch einmal vor, übersetzt und
+		/// verteilt aber ihre eigene Kopie: eine schon vorverarbeitete Taste bekommt sie darum als WM_NULL, damit jede
+		/// Taste genau einmal vorverarbeitet wird (sonst öffnet z.B. die Eingabetaste eine Auswahl zweimal).
+		/// </summary>
 		private class Tastenfilter : IMessageFilter
 		{
 			public bool PreFilterMessage(ref Message m)
 			{
 				Control c = Control.FromHandle(m.HWnd);
 				if (c == null || (m.Msg != 0x100 && m.Msg != 0x104)) return false;	// WM_KEYDOWN, WM_SYSKEYDOWN
-				try { return c.PreProcessMessage(ref m); }
+				try { if (c.PreProcessControlMessage(ref m) == PreProcessControlState.MessageProcessed) return true; }
 				catch (Exception e) { Application.OnThreadException(e); return true; }
+				m.Msg = 0;	// WM_NULL
+				return false;
 			}
 		}
 
