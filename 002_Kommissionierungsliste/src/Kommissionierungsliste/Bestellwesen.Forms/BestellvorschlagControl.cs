@@ -100,8 +100,9 @@ namespace DAL.Bestellwesen.Forms
 				
 				BestellvorschlagListView.BestellvorschlagViewList = new BestellvorschlagViewList(dataset.Tables["Bestellvorschläge"]);
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 				BestellvorschlagListView.BestellvorschlagViewList = null;
 			}
 
@@ -113,6 +114,7 @@ namespace DAL.Bestellwesen.Forms
 			if (keyData == Keys.Return && ActiveControl == TextBoxLFDNr)
 			{
 				int lfdNummer = (int)TextBoxLFDNr.Value;
+				if (BestellvorschlagListView.BestellvorschlagViewList != null)
 				foreach (BestellvorschlagItemView itemView in BestellvorschlagListView.BestellvorschlagViewList)
 				{                    
 					if (itemView.Nummer == lfdNummer)
@@ -398,6 +400,7 @@ namespace DAL.Bestellwesen.Forms
 		{		
 			if (BestellvorschlagListView.SelectedDALItemViewArrayList.Count == 0)
 			{
+				if (BestellvorschlagListView.BestellvorschlagViewList != null)
 				foreach (BestellvorschlagItemView itemView in BestellvorschlagListView.BestellvorschlagViewList)
 				{
 					if (!BestellvorschlagListView.SelectedDALItemViewArrayList.Contains(itemView))
@@ -435,8 +438,9 @@ namespace DAL.Bestellwesen.Forms
 
 				UpdateBestellvorschlagView();
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{			
+				MessageBox.Show(ex.Message);
 			}
 			Cursor = Cursors.Arrow;
 		}
