@@ -106,6 +106,8 @@ namespace DAL.Bestellwesen
 			Hashtable jeLieferant = new Hashtable();
 			foreach (BestellvorschlagItemView zeile in zeilen)
 			{
+				if (zeile.LieferantNummer == 0)
+					continue;
 				BestellKopfzeile kopfzeile = (BestellKopfzeile)jeLieferant[zeile.LieferantID];
 				if (kopfzeile == null)
 				{
