@@ -38,6 +38,14 @@ namespace ML_Soft.Tests
 			Assert.Equal(new[] { "TestfirmaAdressen", "TestfirmaArtikel", "TestfirmaKonstanten" }, new[] { zweite.Tabellennamen.Adressen, zweite.Tabellennamen.Artikel, zweite.Tabellennamen.Konstanten });
 			Assert.NotEqual(fd.Tabellennamen.Berechtigungen, zweite.Tabellennamen.Berechtigungen);
 			Assert.Equal("A", zweite.Benutzerrolle);
+			// eine Firma, die vor der ersten sortiert, und danach noch eine: jede erhält ein freies Präfix
+			foreach (string name in new[] { "Ahorn", "Birke" })
+			{
+				Feld<TextBox>(m, "TextBoxFirmenname").Text = name;
+				Klick(m, "Neue Firma");
+			}
+			db.MasterDaten.Clear();
+			Assert.Equal(new[] { "F1_", "F2_", "F3_", "F4_" }, db.MasterDaten.Firmen.Cast<FirmaItemView>().Select(f => f.TabellenPräfix).OrderBy(p => p));
 		}
 
 		[Fact]

@@ -224,8 +224,13 @@ namespace DAL.Masterdaten
 		public void AddFirma(string Bezeichnung, TabellenItemView Konstantentabelle, TabellenItemView Adresstabelle, TabellenItemView Artikeltabelle, BenutzerItemView Benutzer, int Nummer)
 		{
 			int n = 1;
-			foreach (FirmaItemView f in Firmen)
-				while (f.TabellenPräfix == "F" + n + "_") n++;
+			bool belegt = true;
+			while (belegt)
+			{
+				belegt = false;
+				foreach (FirmaItemView f in Firmen)
+					if (f.TabellenPräfix == "F" + n + "_") { n++; belegt = true; }
+			}
 			string präfix = "F" + n + "_";
 			Tabellennamen T = new Tabellennamen(präfix, Adresstabelle.Name, Artikeltabelle.Name, Konstantentabelle.Name, präfix + "Textbausteine");
 			Skript("Firma", T);
