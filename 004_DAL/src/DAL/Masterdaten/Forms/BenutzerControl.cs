@@ -54,6 +54,7 @@ namespace DAL.Masterdaten.Forms
 			this.TextBoxPassword.Name = "TextBoxPassword";
 			this.TextBoxPassword.Size = new System.Drawing.Size(152, 22);
 			this.TextBoxPassword.TabIndex = 59;
+			this.TextBoxPassword.PasswordChar = '*';
 			this.TextBoxPassword.Text = "Name";
 			// 
 			// TextBoxBenutzername
