@@ -84,7 +84,7 @@ namespace DAL.Artikel.DBAL
 
 		public ArtikelBatchnummerViewDataAdapter( IDbConnection DbConnection, Tabellennamen Tabellennamen ) : base( DbConnection, Tabellennamen.Artikel, SortColumns )
 		{
-			da.SelectCommand.CommandText = "SELECT abn.ID, abn.Artikelnummer, abn.MatchCode, abn.Bezeichnung, abn.ErstelltAm FROM $ARTIKELBATCHNUMMER$ As abn WHERE abn.ID <> '{00000000-0000-0000-0000-000000000000}'";
+			da.SelectCommand.CommandText = "SELECT abn.ID, abn.Batchnummer, abn.Artikelnummer, abn.MatchCode, abn.Bezeichnung, abn.ErstelltAm FROM $ARTIKELBATCHNUMMER$ As abn WHERE abn.ID <> '{00000000-0000-0000-0000-000000000000}'";
 			da.SelectCommand.CommandText = Tabellennamen.ReplaceTablenames( da.SelectCommand.CommandText );
 		}
 	}
