@@ -144,7 +144,7 @@ namespace DAL.Verkaufskondition.DBAL
             this.SelectCommand.Parameters.Clear();
             this.SelectCommand.Parameters.Add(new SqlParameter("@VerkaufskonditionID", VerkaufskonditionID));
             int Kontaktnummer = 0;
-            this.SelectCommand.Parameters.Add(new SqlParameter("@Kontaktnummer", Kontaktnummer));
+            this.SelectCommand.Parameters.Add(new SqlParameter("@KundenKontaktnummer", Kontaktnummer));
             this.SelectCommand.Parameters.Add(new SqlParameter("@FetchDirection", ""));
             this.SelectCommand.Parameters.Add(new SqlParameter("@PreislisteID", System.Guid.Empty));
             this.SelectCommand.Parameters.Add(new SqlParameter("@WarengruppeID", System.Guid.Empty));

@@ -2,11 +2,10 @@
 -- Parameter: @VerkaufskonditionID (bei @FetchDirection = ''), sonst die Kundennummer @KundenKontaktnummer, @FetchDirection
 --            und der Schlüssel @PreislisteID, @WarengruppeID, @ArtikelID:
 --            'next'/'previous' = der nächste/vorige Kunde mit einer Kondition dieses Schlüssels, sonst der Kunde mit der Nummer.
---            Der Abruf nach ID übergibt die Nummer als @Kontaktnummer; ein nicht übergebener Parameter ist NULL.
 -- Table -> Verkaufskondition, Table1 -> Kunde, Table2 -> Artikel
 DECLARE @KonditionID uniqueidentifier
 DECLARE @Nummer int
-SET @Nummer = ISNULL(@KundenKontaktnummer, @Kontaktnummer)
+SET @Nummer = @KundenKontaktnummer
 IF @FetchDirection = '' BEGIN SET @KonditionID = @VerkaufskonditionID END
 IF @FetchDirection = 'next' BEGIN SET @KonditionID = (SELECT TOP 1 vk.ID FROM $VERKAUFSKONDITIONEN$ vk, $ADRESSEN$ a
 	WHERE a.ID = vk.KundeID AND a.Nummer > @Nummer AND a.Gelöscht = 0
