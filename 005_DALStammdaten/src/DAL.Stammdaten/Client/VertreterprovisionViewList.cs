@@ -27,7 +27,7 @@ namespace DAL.Vertreterprovision
         /// </summary>
         /// <param name="dt">Endergebnistabelle des DataAdapter für die Verkaufskonditionsansicht.</param>
         public VertreterprovisionViewList(DataTable dt)
-            : base(dt, typeof(ArtikelItemView))
+            : base(dt, typeof(VertreterprovisionItemView))
         {
         }
        
