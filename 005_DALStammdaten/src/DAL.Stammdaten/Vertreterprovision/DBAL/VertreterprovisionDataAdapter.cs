@@ -182,7 +182,7 @@ namespace DAL.Vertreterprovision.DBAL
 			new SqlParameter("@VertreterprovisionID", VertreterprovisionID));
 			int Kontaktnummer = 0;
 			SelectCommand.Parameters.Add(
-			new SqlParameter("@Kontaktnummer", Kontaktnummer));
+			new SqlParameter("@VertreterKontaktnummer", Kontaktnummer));
 			SelectCommand.Parameters.Add(
 			new SqlParameter("@FetchDirection", ""));
 			SelectCommand.Parameters.Add(

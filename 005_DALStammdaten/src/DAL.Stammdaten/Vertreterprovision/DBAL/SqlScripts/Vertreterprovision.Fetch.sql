@@ -2,11 +2,10 @@
 -- Parameter: @VertreterprovisionID (bei @FetchDirection = ''), sonst die Vertreternummer @VertreterKontaktnummer, @FetchDirection
 --            und der Schlüssel @KundenID, @PreislisteID, @WarengruppeID, @ArtikelID:
 --            'next'/'previous' = der nächste/vorige Vertreter mit einer Provision dieses Schlüssels, sonst der Vertreter mit der Nummer.
---            Der Abruf nach ID übergibt die Nummer als @Kontaktnummer; ein nicht übergebener Parameter ist NULL.
 -- Table -> Vertreterprovision, Table1 -> Vertreter, Table2 -> Kunde, Table3 -> Artikel, Table4 -> Preisliste, Table5 -> Warengruppe
 DECLARE @ProvisionID uniqueidentifier
 DECLARE @Nummer int
-SET @Nummer = ISNULL(@VertreterKontaktnummer, @Kontaktnummer)
+SET @Nummer = @VertreterKontaktnummer
 IF @FetchDirection = '' BEGIN SET @ProvisionID = @VertreterprovisionID END
 IF @FetchDirection = 'next' BEGIN SET @ProvisionID = (SELECT TOP 1 vp.ID FROM $VERTRETERPROVISIONEN$ vp, $ADRESSEN$ a
 	WHERE a.ID = vp.VertreterID AND a.Nummer > @Nummer AND a.Gelöscht = 0 AND vp.KundeID = @KundenID
