@@ -129,7 +129,7 @@ namespace DAL.Artikel
 				DALItemViewReader.RowFilter = "EinzelstueckVerwaltung = 1";
 			
 			if( NurAktiveArtikel )
-				DALItemViewReader.RowFilter = "Aktiv = 1";
+				DALItemViewReader.RowFilter = NurArtikelMitEinzelstückverwaltung ? "EinzelstueckVerwaltung = 1 AND Aktiv = 1" : "Aktiv = 1";
 
 			if( NurArtikelMitEinzelstückverwaltung )
 				Description = "Artikel mit Einzelstückverwaltung";
