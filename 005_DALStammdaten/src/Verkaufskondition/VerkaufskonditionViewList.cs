@@ -13,7 +13,7 @@ namespace DAL.Verkaufskondition
 		{
 		}
 
-		public VerkaufskonditionViewList(DataTable dt): base(dt, typeof(ArtikelItemView))
+		public VerkaufskonditionViewList(DataTable dt): base(dt, typeof(VerkaufskonditionItemView))
 		{
 		}
 
