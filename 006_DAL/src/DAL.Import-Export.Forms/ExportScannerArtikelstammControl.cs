@@ -143,6 +143,7 @@ namespace DAL.ImportExport.Forms
 			string ExportDefaultPath = @"C:\ARTSTAMM.DAT";
 
 			int iCounter = 0;
+			bool bExportFehler = false;
 
 			// Haben wir auch etwas zu exportieren ?
 			if (cmdArtikelExport.RowCount == 0) return;
@@ -229,7 +230,8 @@ namespace DAL.ImportExport.Forms
 					}
 					catch (Exception exc)
 					{
-						// NOP
+						bExportFehler = true;
+						MessageBox.Show("Fehler beim Export des Artikelstamms nach " + Convert.ToString(iCounter) + " Sätzen: " + exc.Message, "Scanner Export", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 					finally
 					{
@@ -253,7 +255,8 @@ namespace DAL.ImportExport.Forms
 				lblProgrammState.Visible = false;
 				this.Cursor = oldCursor;
 
-				MessageBox.Show("Artikelstamm erfolgreich exportiert! Anzahl Sätze: "+Convert.ToString(iCounter), "Scanner Export", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				if (!bExportFehler)
+					MessageBox.Show("Artikelstamm erfolgreich exportiert! Anzahl Sätze: "+Convert.ToString(iCounter), "Scanner Export", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				btnCheckDatabase.Enabled = true;
 			}
 		}
