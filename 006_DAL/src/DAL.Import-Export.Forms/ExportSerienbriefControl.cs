@@ -364,24 +364,32 @@ namespace DAL.ImportExport.Forms
 			if (ListViewWerbeCodes.CheckedItems.Count > 0) s.WerbeCodes = ListViewWerbeCodes.CheckedItems;
 
 			Cursor = Cursors.WaitCursor;
-			KontaktViewList gewählt = new KontaktViewList(new KontaktViewDataAdapter(_FirmenDaten.Database.ServerConnection, _FirmenDaten.Tabellennamen,
-				new ArrayList(new object[] { s }), _FirmenDaten.Konstanten.Adressart), Adressart.Alle);
-			IDataReader rdr = new ExportSerienbriefCommand(_FirmenDaten.Database.ServerConnection, _FirmenDaten.Tabellennamen).ExecuteReader();
-			StreamWriter sw = new StreamWriter(TextBoxDatei.Text, false, Encoding.Default);
-			string[] werte = new string[rdr.FieldCount];
-			for (int i = 0; i < werte.Length; i++) werte[i] = rdr.GetName(i);
-			sw.WriteLine(string.Join(";", werte, 1, werte.Length - 1));
+			IDataReader rdr = null;
+			StreamWriter sw = null;
 			int anzahl = 0;
-			while (rdr.Read())
+			try
 			{
-				if (gewählt[(Guid)rdr["ID"]] == null) continue;
-				for (int i = 0; i < werte.Length; i++) werte[i] = Convert.ToString(rdr[i]);
+				KontaktViewList gewählt = new KontaktViewList(new KontaktViewDataAdapter(_FirmenDaten.Database.ServerConnection, _FirmenDaten.Tabellennamen,
+					new ArrayList(new object[] { s }), _FirmenDaten.Konstanten.Adressart), Adressart.Alle);
+				rdr = new ExportSerienbriefCommand(_FirmenDaten.Database.ServerConnection, _FirmenDaten.Tabellennamen).ExecuteReader();
+				sw = new StreamWriter(TextBoxDatei.Text, false, Encoding.Default);
+				string[] werte = new string[rdr.FieldCount];
+				for (int i = 0; i < werte.Length; i++) werte[i] = rdr.GetName(i);
 				sw.WriteLine(string.Join(";", werte, 1, werte.Length - 1));
-				anzahl++;
+				while (rdr.Read())
+				{
+					if (gewählt[(Guid)rdr["ID"]] == null) continue;
+					for (int i = 0; i < werte.Length; i++) werte[i] = Convert.ToString(rdr[i]);
+					sw.WriteLine(string.Join(";", werte, 1, werte.Length - 1));
+					anzahl++;
+				}
 			}
-			rdr.Close();
-			sw.Close();
-			Cursor = Cursors.Default;
+			finally
+			{
+				if (rdr != null) rdr.Close();
+				if (sw != null) sw.Close();
+				Cursor = Cursors.Default;
+			}
 			LabelErgebnis.Text = "Exportierte Adressen: " + anzahl;
 		}
 		#endregion
