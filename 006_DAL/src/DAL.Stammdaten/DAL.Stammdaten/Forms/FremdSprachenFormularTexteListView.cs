@@ -115,7 +115,13 @@ namespace DAL.Konfiguration.Forms
 		{
 			get
 			{
+				if ( _CheckedItemsKonfigurationViewList == null ) return null;
 				_CheckedItemsKonfigurationViewList.Clear();
+				foreach(ListViewItem i in Items)
+				{
+					KonfigurationItemView k = (KonfigurationItemView) i.Tag;
+					if ( i.Checked ) _CheckedItemsKonfigurationViewList.DALItemViewTable.Rows.Add(k.ID, KonfigurationItem.Kennungen[k.Kennung], k.Bezeichnung, k.Wert, k.Nummer);
+				}
 				return _CheckedItemsKonfigurationViewList;
 			}
 			set
