@@ -45,7 +45,7 @@ namespace DAL.Artikel.Forms
 				}
 				if (this._ArtikelInfoLabel != null)
 				{
-					this._ArtikelInfoLabel.Text = value.ToString();
+					this._ArtikelInfoLabel.Text = value != null ? value.ToString() : string.Empty;
 				}
 			}
 		}
