@@ -45,7 +45,7 @@ namespace DAL.Artikel.Forms
 				}
 				if (this._ArtikelbatchnummerInfoLabel != null)
 				{
-					this._ArtikelbatchnummerInfoLabel.Text = value.ToString();
+					this._ArtikelbatchnummerInfoLabel.Text = value != null ? value.ToString() : string.Empty;
 				}
 			}
 		}
