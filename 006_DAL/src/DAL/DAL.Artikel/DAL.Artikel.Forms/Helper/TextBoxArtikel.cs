@@ -251,7 +251,7 @@ namespace DAL.Artikel.Forms
 		{
 			if (keyData == Keys.Escape)
 			{
-				this.ArtikelItemView = (this.DefaultValue!=null ? this.DefaultValue : (ArtikelItemView)this.ArtikelViewList[0]);
+				this.ArtikelItemView = (this.DefaultValue!=null ? this.DefaultValue : (this.ArtikelViewList!=null ? (ArtikelItemView)this.ArtikelViewList[0] : null));
 				FireArtikelChanged(new ArtikelChangedEventArgs(this.ArtikelItemView));
 			}
 			if ((keyData == Keys.Return) && (this._SearchColumn==ArtikelViewListSortColumns.ArtikelNummer ))

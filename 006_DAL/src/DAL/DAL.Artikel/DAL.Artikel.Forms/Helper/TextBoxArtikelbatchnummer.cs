@@ -162,7 +162,7 @@ namespace DAL.Artikel.Forms
 		{
 			if (keyData == Keys.Escape)
 			{
-				this.ArtikelBatchnummerItemView = (this.DefaultValue!=null ? this.DefaultValue : (ArtikelBatchnummerItemView)this.ArtikelBatchnummerViewList[0]);
+				this.ArtikelBatchnummerItemView = (this.DefaultValue!=null ? this.DefaultValue : (this.ArtikelBatchnummerViewList!=null ? (ArtikelBatchnummerItemView)this.ArtikelBatchnummerViewList[0] : null));
 				FireArtikelbatchnummerChanged(new ArtikelBatchnummerChangedEventArgs(this.ArtikelBatchnummerItemView));
 			}
 			if ((keyData == Keys.Return) && (this._SearchColumn==ArtikelBatchnummerViewListSortColumns.ArtikelNummer ))
