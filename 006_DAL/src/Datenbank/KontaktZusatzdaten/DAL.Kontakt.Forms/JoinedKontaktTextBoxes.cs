@@ -35,7 +35,7 @@ namespace DAL.Kontakt.Forms
 			set {
 				_First.KontaktView=value;
 				_Second.KontaktView=value;			
-				if (_KundenInfoLabel!=null) _KundenInfoLabel.Text=value.ToString();
+				if (_KundenInfoLabel!=null) _KundenInfoLabel.Text=value!=null?value.ToString():"";
 			}
 		}
 
