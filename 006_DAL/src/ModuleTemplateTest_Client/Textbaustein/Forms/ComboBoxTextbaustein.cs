@@ -132,7 +132,7 @@ namespace DAL.Textbaustein.Forms
 
             // Zusatztexte setzen
             foreach (TextbausteinItemView tbv in _Textbausteine)
-                if (tbv.Kennung.CompareTo(kennung) >= 0) 
+                if (tbv.Kennung.CompareTo(kennung) == 0) 
                     ComboBoxZusatztext.Items.Add(tbv);
                 
             // den ersten Eintrag auswählen
