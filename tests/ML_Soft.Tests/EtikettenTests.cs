@@ -70,7 +70,7 @@ namespace ML_Soft.Tests
 		public void ZweiArtikelInZweiAusdruckenMitStaffelpreisenUndEinZweiterLaufHängtAn()
 		{
 			Artikel("4711", "Schraube", 2.5, 10, 2, 100, 1.8);
-			Artikel("4712", "Mutter", 4, 5, 3.5, 0, 0);
+			Artikel("4712", "Mutter M8", 4, 5, 3.5, 0, 0);
 			Etikettendrucken maske = Erzeugt(new Etikettendrucken(fd));
 			Feld<Teslab.DoubleTextBox.DoubleTextBox>(maske, "TextBoxAnzahlEtiketten").Value = 2;
 			Feld<TextBox>(maske, "TextBoxArtikelnummerVon").Text = "1";	// ab 1: ohne den leeren Artikel (Nummer 0)
@@ -86,7 +86,7 @@ namespace ML_Soft.Tests
 			Assert.Equal("2,5", s[1]["VKPR"]);
 			Assert.Equal("Euro", s[1]["WAEHRUNG"]);
 			Assert.Equal(new[] { "10", "2", "100", "1,8", "" }, new[] { s[1]["AB_MENGE1"], s[1]["PREIS1"], s[1]["AB_MENGE2"], s[1]["PREIS2"], s[1]["AB_MENGE3"] });
-			Assert.Equal(new[] { "Mutter", "4", "5", "3,5", "", "S", "1" }, new[] { s[3]["BEZ1"], s[3]["VKPR"], s[3]["AB_MENGE1"], s[3]["PREIS1"], s[3]["AB_MENGE2"], s[3]["CODE"], s[3]["PRLISTE"] });
+			Assert.Equal(new[] { "Mutter M8", "4", "5", "3,5", "", "S", "1" }, new[] { s[3]["BEZ1"], s[3]["VKPR"], s[3]["AB_MENGE1"], s[3]["PREIS1"], s[3]["AB_MENGE2"], s[3]["CODE"], s[3]["PRLISTE"] });
 
 			// zweiter Lauf in die bestehende Datei: ein Etikett der Mutter mit der nächsten laufenden Nummer
 			Feld<Teslab.DoubleTextBox.DoubleTextBox>(maske, "TextBoxAnzahlEtiketten").Value = 1;

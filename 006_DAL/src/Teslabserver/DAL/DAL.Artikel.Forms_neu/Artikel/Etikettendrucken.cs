@@ -410,7 +410,7 @@ namespace DAL.Artikel.Forms
                 else
                 {
                     int position = tempString.LastIndexOf(' ', tempString.Length - 1);
-                    if (position != -1)
+                    if (position != -1 && Value.Length > Length)
                         tempString = tempString.Substring(0, position);
                 }
                 Value = Value.Substring(tempString.Length);
