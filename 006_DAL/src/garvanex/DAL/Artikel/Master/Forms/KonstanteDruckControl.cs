@@ -80,8 +80,11 @@ namespace DAL.Konstante.Forms
                 }
 
             }
-            ComboBoxKennungVon.Text = ComboBoxKennungVon.Items[0].ToString();
-            ComboBoxKennungBis.Text = ComboBoxKennungBis.Items[ComboBoxKennungBis.Items.Count - 1].ToString();
+            if (ComboBoxKennungVon.Items.Count > 0)
+            {
+                ComboBoxKennungVon.Text = ComboBoxKennungVon.Items[0].ToString();
+                ComboBoxKennungBis.Text = ComboBoxKennungBis.Items[ComboBoxKennungBis.Items.Count - 1].ToString();
+            }
             TextBoxNummerVon.Text = "0";
             TextBoxNummerBis.Text = "9999";
 
