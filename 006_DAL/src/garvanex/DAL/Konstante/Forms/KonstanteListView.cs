@@ -77,6 +77,7 @@ namespace DAL.Konstante.Forms
 			set
 			{
 				SelectedItems.Clear();
+				if (value == null) return;
 				foreach (ListViewItem li in Items)
 				{
 					if (((KonstanteItemView)li.Tag).ID != value.ID) continue;
