@@ -270,7 +270,7 @@ namespace DBAL.SQL.Client {
 			{
 				try 
 				{
-					return((ICloneable)_SqlConnection).Clone();
+					return new SqlConnection((IDbConnection)((ICloneable)_SqlConnection).Clone());
 				}
 				catch (Exception e) 
 				{
