@@ -103,7 +103,7 @@ namespace DBAL.SQL.Client
         {
             get
             {
-                return ((System.Collections.IList)_SqlParameterCollection)[index];
+                return new SqlParameter((System.Data.SqlClient.SqlParameter)((System.Collections.IList)_SqlParameterCollection)[index]);
             }
             set
             {
