@@ -147,7 +147,7 @@ namespace DBAL {
         /// <summary>Raises the StateChange event.</summary>
         protected void FireStateChange(StateChangeEventArgs e) {
             if (this.stateChangedAction != null) {
-                this.stateChangedAction(this, null);
+                this.stateChangedAction(this, e);
             }
         }
         #endregion
@@ -288,6 +288,8 @@ namespace DBAL {
                     SQLScript = "";
                 ExecuteSQLQuery(sql, Transaction);
             }
+            if (SQLScript.Trim().Length > 0)
+                ExecuteSQLQuery(SQLScript, Transaction);
         }
 
         public void ExecuteSQLScript(string SQLScript)
@@ -302,6 +304,8 @@ namespace DBAL {
                     SQLScript = "";
                 ExecuteSQLQuery(sql);
             }
+            if (SQLScript.Trim().Length > 0)
+                ExecuteSQLQuery(SQLScript);
         }
         #endregion
     }
