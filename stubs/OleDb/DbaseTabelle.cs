@@ -9,7 +9,7 @@
 //   C linksbündig mit Leerzeichen aufgefüllt, N rechtsbündig als Text mit '.' und den Nachkommastellen, nur Leerzeichen = NULL.
 //   0x1A markiert das Dateiende.
 //
-// Das leere Etikettenformular (Ressource ML_Soft.Artikel.Listen.ETIKETT.DBF, 006_DAL/…/Artikel/Listen/ETIKETT.DBF, 1314 Byte):
+// Das leere Etikettenformular (Ressource ML_Soft.Artikel.Listen.ETIKETT.DBF, DAL/Artikel/Forms/Listen/ETIKETT.DBF, 1314 Byte):
 //   0 Sätze, 40 Felder in der Reihenfolge der insert-Anweisung von Etikettendrucken, Kopflänge 1313, Satzlänge 382;
 //   VarChar-Parameter als C in ihrer Größe, Zahlen als N: LFDNR N5, ARTNR C15, BEZ1-BEZ4 C25, VKPR C8, WAEHRUNG C4,
 //   VR_EINHEIT N7, VR_ME C4, CA_BREITE C4, BREITE N7.2, BREITENTXT C10, CA_GEWICHT C4, GEWICHT C3, GEW_TEXT C4,
