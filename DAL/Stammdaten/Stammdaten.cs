@@ -31,15 +31,13 @@ namespace DAL.Stammdaten
 		public Standardwerte(KonstanteViewList AlleKonstanten)
 		{
 			Konstanten = new SortedList();
-			KonstanteItemView item;
 			int i;
 			KonstanteKennung Kennung;
 			KonstanteItemView olditem;
 
 			// zunächst die letzten Elemente aufsuchen
-			foreach (KonstanteItemView item_loopVariable in AlleKonstanten)
+			foreach (KonstanteItemView item in AlleKonstanten)
 			{
-				item = item_loopVariable;
 				i = Konstante.Kennung.IndexOfValue(item.Kennung);
 				if (i == -1)
 				{
@@ -63,9 +61,8 @@ namespace DAL.Stammdaten
 
 			// gefundene Konstanten den Umsatzsteuer-Befreiungstexten zuweisen
 			// ===============================================================
-			foreach (KonstanteItemView item_loopVariable in AlleKonstanten)
+			foreach (KonstanteItemView item in AlleKonstanten)
 			{
-				item = item_loopVariable;
 				i = Konstante.Kennung.IndexOfValue(item.Kennung);
 				if (i == -1)
 				{
