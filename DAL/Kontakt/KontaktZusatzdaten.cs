@@ -420,22 +420,22 @@ namespace DAL.Kontakt
 			positionswert				= (double)drKundeninfo["Positionswert"];
 			sonderRabatt				= (double)drKundeninfo["Sonderrabatt"];
 			konditionenRabatt			= (double)drKundeninfo["Konditionenrabatt"];
-			if (((DataRow)drKundeninfo).Table.Columns.IndexOf("Lieferscheinnummer") > 0)
+			if (drKundeninfo.Table.Columns.IndexOf("Lieferscheinnummer") > 0)
 				lieferscheinnummer			= System.Convert.ToInt32(drKundeninfo["Lieferscheinnummer"]);
 			else 
 				lieferscheinnummer = 0;
-			if (((DataRow)drKundeninfo).Table.Columns.IndexOf("RechnungsartNummer") > 0)
+			if (drKundeninfo.Table.Columns.IndexOf("RechnungsartNummer") > 0)
 			{
 				if (drKundeninfo["RechnungsartNummer"] != System.DBNull.Value)
 					rechnungsart	= System.Convert.ToInt32(drKundeninfo["RechnungsartNummer"]);
 			}
-			if (((DataRow)drKundeninfo).Table.Columns.IndexOf("Rechnungsartbezeichnung") > 0)
+			if (drKundeninfo.Table.Columns.IndexOf("Rechnungsartbezeichnung") > 0)
 			{
 				if(drKundeninfo["Rechnungsartbezeichnung"] != System.DBNull.Value)
 					rechnungsartbezeichnung	= System.Convert.ToString(drKundeninfo["Rechnungsartbezeichnung"]);
 			}
 			artikelcode = "";
-			if (((DataRow)drKundeninfo).Table.Columns.IndexOf("Artikelcode") > 0)
+			if (drKundeninfo.Table.Columns.IndexOf("Artikelcode") > 0)
 			{
 				if(drKundeninfo["Artikelcode"] != System.DBNull.Value)
 					artikelcode	= System.Convert.ToString(drKundeninfo["Artikelcode"]);

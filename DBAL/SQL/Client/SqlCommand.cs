@@ -196,7 +196,7 @@ namespace DBAL.SQL.Client {
 				
 				try 
 				{
-					return (object) _SqlCommand.ExecuteScalar();
+					return _SqlCommand.ExecuteScalar();
 				}
 				catch (Exception e) 
 				{
