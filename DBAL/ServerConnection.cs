@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.Common;
 namespace DBAL {
     public class ServerConnection : System.Data.IDbConnection {
         ServerConnectionInfo sci;
@@ -42,15 +43,15 @@ namespace DBAL {
                 if (this._DbConnection.State == System.Data.ConnectionState.Closed || 
                     this._DbConnection.State == System.Data.ConnectionState.Broken) {
                     if (value.LoginInfo.LoginName == "windowsanmeldung") {
-                        this._DbConnection.ConnectionString =
-                            "integrated security=true;" +
-                            "server=" + value.Server;
+                        this._DbConnection.ConnectionString = new DbConnectionStringBuilder {
+                            { "integrated security", "true" },
+                            { "server", value.Server } }.ConnectionString;
                     }
                     else {
-                        this._DbConnection.ConnectionString =
-                            "user id=" + value.LoginInfo.LoginName + ";" +
-                            "password=" + value.LoginInfo.Password + ";" +
-                            "server=" + value.Server;
+                        this._DbConnection.ConnectionString = new DbConnectionStringBuilder {
+                            { "user id", value.LoginInfo.LoginName },
+                            { "password", value.LoginInfo.Password },
+                            { "server", value.Server } }.ConnectionString;
                     }
                 }
 

@@ -29,12 +29,11 @@ namespace DBAL
 
 			if (DbConnection != null)
 			{
-				foreach(string s in DbConnection.ConnectionString.Split(';'))
-				{
-					if (s.StartsWith("user id=")) _loginName = s.Substring("user id=".Length);
-					if (s.StartsWith("password=")) _loginPassword = s.Substring("password=".Length);
-					if (s.StartsWith("server=")) _servername = s.Substring("server=".Length);
-				}
+				System.Data.Common.DbConnectionStringBuilder csb = new System.Data.Common.DbConnectionStringBuilder();
+				csb.ConnectionString = DbConnection.ConnectionString;
+				if (csb.ContainsKey("user id")) _loginName = csb["user id"].ToString();
+				if (csb.ContainsKey("password")) _loginPassword = csb["password"].ToString();
+				if (csb.ContainsKey("server")) _servername = csb["server"].ToString();
 				_current = DbConnection.Database;
 			}
 

@@ -43,10 +43,10 @@ namespace System.Data.SqlClient
 			{
 				_ConnectionString = value ?? "";
 				_Folder = _Catalog = null;
-				foreach (string s in _ConnectionString.Split(';'))
+				DbConnectionStringBuilder b = new DbConnectionStringBuilder { ConnectionString = _ConnectionString };
+				foreach (string s in b.Keys)
 				{
-					int i = s.IndexOf('=');
-					string k = i < 0 ? "" : s.Substring(0, i).Trim().ToLowerInvariant(), v = s.Substring(i + 1).Trim();
+					string k = s.ToLowerInvariant(), v = b[s].ToString();
 					if (k == "server" || k == "data source" || k == "address") _Folder = v;
 					if (k == "database" || k == "initial catalog") _Catalog = v;
 				}

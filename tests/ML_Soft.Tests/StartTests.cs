@@ -15,7 +15,7 @@ namespace ML_Soft.Tests
 	/// </summary>
 	public class StartTests
 	{
-		private readonly string Ordner = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gallelin-" + Guid.NewGuid().ToString("N"));
+		private readonly string Ordner = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gallelin; " + Guid.NewGuid().ToString("N"));
 
 		private EinrichtenDialog Einrichten()
 		{
