@@ -84,6 +84,10 @@ namespace ML_Soft.Tests
 
 			Eingabe(Feld<TextBoxArtikel>(m, "TextBoxArtikelnummer"), "1");
 			Assert.Equal("S1", Feld<TextBox>(m, "TextBoxArtikelcodeWert").Text);
+			TextBoxArtikel farbe = new TextBoxArtikel();
+			farbe.SearchColumn = ArtikelViewListSortColumns.ArtikelCodeColorit;
+			farbe.ArtikelItemView = Feld<TextBoxArtikel>(m, "TextBoxArtikelnummer").ArtikelItemView;
+			Assert.Equal("S1", farbe.Text);
 			Eingabe(Feld<TextBoxArtikelCode>(m, "TextBoxArtikelCode").TextBoxArtikelCodeNormal, "S2");
 			Assert.Equal("2", Feld<TextBoxArtikel>(m, "TextBoxArtikelnummer").Text);
 			fd.Database.ExecuteSQLQuery(fd.Tabellennamen.ReplaceTablenames("INSERT INTO $LAGERMENGEN$ (ID, ArtikelID, Bestand) VALUES (NEWID(), '" + a.ID + "', 7.5)"));

@@ -154,9 +154,9 @@ namespace DAL.Artikel.Forms
 				case ArtikelViewListSortColumns.ArtikelCodeNummer :
 					return _ArtikelItemView.ArtikelCodeNummer.ToString();
 				case ArtikelViewListSortColumns.ArtikelCodeColorit :
-					return _ArtikelItemView.ArtikelCodeSize.ToString();
-				case ArtikelViewListSortColumns.ArtikelCodeSize :
 					return _ArtikelItemView.ArtikelCodeColorit.ToString();
+				case ArtikelViewListSortColumns.ArtikelCodeSize :
+					return _ArtikelItemView.ArtikelCodeSize.ToString();
 			}
 			return "";
 		}
