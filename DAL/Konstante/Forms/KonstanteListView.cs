@@ -7,7 +7,7 @@ namespace DAL.Konstante.Forms
   {
 		private bool _bShowBezeichnungOnly = false;
 		private KonstanteViewList _KonstanteViewList = null;
-		private KonstanteViewList _CheckedItemsKonstanteViewList = null;
+		private KonstanteViewList _CheckedItemsKonstanteViewList = DAL.Konstante.KonstanteViewList.Empty;
 
 		public KonstanteViewList KonstanteViewList
 		{
