@@ -26,6 +26,7 @@ namespace DAL.Aktivität
 
             Row["ID"]                 = NeueAktivitätView.ID;
             Row["Kontakt"]            = NeueAktivitätView.Kontakt;
+            Row["Kontaktnummer"]      = NeueAktivitätView.Kontaktnummer;
             Row["Verantwortlicher"]   = NeueAktivitätView.Verantwortlicher;
             Row["Erfasser"]           = NeueAktivitätView.Erfasser;
             Row["Beschreibung"]       = NeueAktivitätView.Beschreibung;
