@@ -208,7 +208,7 @@ namespace DBAL.SQL.Client {
 			{
 				try 
 				{
-					return _SqlConnection.CreateCommand();
+					return new SqlCommand(_SqlConnection.CreateCommand());
 				}
 				catch (Exception e) 
 				{
